@@ -1,0 +1,15 @@
+using StrawberryShake;
+using StrawberryShake.Serialization;
+using StrawberryShake.Transport;
+
+namespace Ixdalor.GraphQL
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
+    public interface IBillingWorkspaceDetail_Me_WorkspaceUser_Price_Product_Metadata
+    {
+        /// <summary>
+        /// ProductType classifies the plan.
+        /// </summary>
+        Ixdalor.GraphQL.ProductType ProductType { get; }
+    }
+}

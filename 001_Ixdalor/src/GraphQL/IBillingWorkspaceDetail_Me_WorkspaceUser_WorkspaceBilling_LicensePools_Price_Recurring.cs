@@ -1,0 +1,17 @@
+using StrawberryShake;
+using StrawberryShake.Serialization;
+using StrawberryShake.Transport;
+
+namespace Ixdalor.GraphQL
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
+    public interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price_Recurring
+    {
+        /// <summary>
+        /// The pool is billed every IntervalCount times Interval.
+        /// </summary>
+        Ixdalor.GraphQL.RecurringInterval Interval { get; }
+
+        global::System.Int32 IntervalCount { get; }
+    }
+}

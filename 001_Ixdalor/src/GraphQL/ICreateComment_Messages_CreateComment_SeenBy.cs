@@ -1,0 +1,9 @@
+namespace Ixdalor.GraphQL;
+
+[System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
+public partial interface ICreateComment_Messages_CreateComment_SeenBy
+{
+    System.DateTimeOffset SeenAt { get; }
+
+    Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User User { get; }
+}

@@ -1,0 +1,9 @@
+namespace Ixdalor.GraphQL;
+
+[System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
+public partial interface ICreateReply_Messages_CreateReply_Channel
+{
+    System.Guid Id { get; }
+
+    System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
+}

@@ -1,0 +1,9 @@
+namespace Ixdalor.GraphQL;
+
+[System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
+public partial interface ICreateReply_Messages_CreateReply_SeenBy_User
+{
+    System.Guid Id { get; }
+
+    string DisplayName { get; }
+}

@@ -1,0 +1,9 @@
+namespace Ixdalor.GraphQL;
+
+[System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
+public partial interface ICreateUploadLink_UploadLinks_Create
+{
+    System.Guid Id { get; }
+
+    string Name { get; }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Collections.Immutable;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+using global::StrawberryShake;
+using global::StrawberryShake.Serialization;
+
+namespace Ixdalor.GraphQL
+{
+    [GeneratedCode("StrawberryShake", "11.0.0")]
+    public class JobSummaryQuery
+        : IJobSummaryQuery
+        , global::StrawberryShake.IOperationRequestFactory
+    {
+        private readonly IOperationExecutor<IJobSummaryResult> _operationExecutor;
+        private readonly IInputValueFormatter _uUIDFormatter;
+        private readonly ImmutableArray<Action<OperationRequest>> _configure = ImmutableArray<Action<OperationRequest>>.Empty;
+
+        public JobSummaryQuery(
+            IOperationExecutor<IJobSummaryResult> operationExecutor,
+            ISerializerResolver serializerResolver)
+        {
+            _operationExecutor = operationExecutor ?? throw new ArgumentNullException(nameof(operationExecutor));
+            _uUIDFormatter = serializerResolver.GetInputValueFormatter("UUID");
+        }
+
+        private JobSummaryQuery(
+            IOperationExecutor<IJobSummaryResult> operationExecutor,
+            ImmutableArray<Action<OperationRequest>> configure,
+            IInputValueFormatter uUIDFormatter)
+        {
+            _operationExecutor = operationExecutor;
+            _configure = configure;
+            _uUIDFormatter = uUIDFormatter;
+        }
+
+        System.Type global::StrawberryShake.IOperationRequestFactory.ResultType { get; } = typeof(IJobSummaryResult);
+
+        /// <inheritdoc />
+        public IJobSummaryQuery With(
+            Action<global::StrawberryShake.OperationRequest> configure)
+        {
+            return new JobSummaryQuery(
+                _operationExecutor,
+                _configure.Add(configure),
+                _uUIDFormatter);
+        }
+
+        /// <inheritdoc />
+        public IJobSummaryQuery WithRequestUri(
+            Uri requestUri)
+        {
+            return With(r => r.ContextData["StrawberryShake.Transport.Http.HttpConnection.RequestUri"] = requestUri);
+        }
+
+        /// <inheritdoc />
+        public IJobSummaryQuery WithHttpClient(
+            HttpClient httpClient)
+        {
+            return With(r => r.ContextData["StrawberryShake.Transport.Http.HttpConnection.HttpClient"] = httpClient);
+        }
+
+        /// <inheritdoc />
+        public async Task<IOperationResult<IJobSummaryResult>> ExecuteAsync(
+            System.Guid id,
+            CancellationToken cancellationToken = default)
+        {
+            var request = CreateRequest(id);
+
+            foreach (var configure in _configure)
+            {
+                configure(request);
+            }
+
+            return await _operationExecutor.ExecuteAsync(request, cancellationToken).ConfigureAwait(false);
+        }
+
+        /// <inheritdoc />
+        public IObservable<IOperationResult<IJobSummaryResult>> Watch(
+            System.Guid id,
+            global::StrawberryShake.ExecutionStrategy? strategy = null)
+        {
+            var request = CreateRequest(id);
+
+            return _operationExecutor.Watch(request, strategy);
+        }
+
+        private OperationRequest CreateRequest(
+            System.Guid id)
+        {
+            var variables = new Dictionary<string, object>();
+            variables.Add("id", FormatId(id));
+
+            return CreateRequest(variables);
+        }
+
+        private OperationRequest CreateRequest(
+            IReadOnlyDictionary<string, object> variables)
+        {
+            return new OperationRequest(
+                JobSummaryQueryDocument.Instance.Hash.Value,
+                "JobSummary",
+                JobSummaryQueryDocument.Instance,
+                variables,
+                null,
+                RequestStrategy.Default);
+        }
+        private object FormatId(System.Guid value) => _uUIDFormatter.Format(value);
+
+        OperationRequest global::StrawberryShake.IOperationRequestFactory.Create(
+            IReadOnlyDictionary<string, object> variables)
+        {
+            return CreateRequest(variables);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using StrawberryShake;
+using System;
+using System.Collections.Generic;
+
+namespace Ixdalor.GraphQL.State
+{
+    [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
+    public class BillingChargePreviewResultInfo : global::StrawberryShake.IOperationResultDataInfo
+    {
+        public BillingChargePreviewResultInfo(global::Ixdalor.GraphQL.BillingQueryData billing)
+        {
+            Billing = billing;
+        }
+
+        public global::Ixdalor.GraphQL.BillingQueryData Billing { get; }
+
+        public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds { get; }
+            = global::System.Array.Empty<global::StrawberryShake.EntityId>();
+
+        public global::System.UInt64 Version { get; } = 0;
+
+        public global::StrawberryShake.IOperationResultDataInfo WithVersion(global::System.UInt64 version)
+        {
+            return new BillingChargePreviewResultInfo(
+                Billing);
+        }
+    }
+}

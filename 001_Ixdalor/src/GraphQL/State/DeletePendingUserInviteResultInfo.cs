@@ -1,0 +1,41 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Net.Http;
+using StrawberryShake;
+
+#nullable enable
+
+namespace Ixdalor.GraphQL.State
+{
+    /// <inheritdoc />
+    [GeneratedCode("StrawberryShake", "11.0.0")]
+    public class DeletePendingUserInviteResultInfo
+        : global::StrawberryShake.IOperationResultDataInfo
+    {
+        /// <summary>
+        /// Creates a new instance of <see cref="DeletePendingUserInviteResultInfo"/>.
+        /// </summary>
+        public DeletePendingUserInviteResultInfo(global::Ixdalor.GraphQL.State.UserInviteMutationsData userInvites)
+        {
+            UserInvites = userInvites;
+        }
+
+        /// <summary>
+        /// Gets <c>DeletePendingUserInviteResultInfo.UserInvites</c>.
+        /// </summary>
+        public global::Ixdalor.GraphQL.State.UserInviteMutationsData UserInvites { get; }
+
+        /// <inheritdoc />
+        public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds
+            => global::System.Array.Empty<global::StrawberryShake.EntityId>();
+
+        /// <inheritdoc />
+        public ulong Version => 0;
+
+        /// <inheritdoc />
+        public global::StrawberryShake.IOperationResultDataInfo WithVersion(ulong version)
+            => new global::Ixdalor.GraphQL.State.DeletePendingUserInviteResultInfo(UserInvites);
+
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Net.Http;
+using StrawberryShake;
+
+#nullable enable
+
+namespace Ixdalor.GraphQL.State
+{
+    /// <inheritdoc />
+    [GeneratedCode("StrawberryShake", "11.0.0")]
+    public class FolderChildrenResultInfo
+        : global::StrawberryShake.IOperationResultDataInfo
+    {
+        /// <summary>
+        /// Creates a new instance of <see cref="FolderChildrenResultInfo"/>.
+        /// </summary>
+        public FolderChildrenResultInfo(global::Ixdalor.GraphQL.State.FolderEntryData? entry)
+        {
+            Entry = entry;
+        }
+
+        /// <summary>
+        /// Gets <c>FolderChildrenResultInfo.Entry</c>.
+        /// </summary>
+        public global::Ixdalor.GraphQL.State.FolderEntryData? Entry { get; }
+
+        /// <inheritdoc />
+        public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds
+            => global::System.Array.Empty<global::StrawberryShake.EntityId>();
+
+        /// <inheritdoc />
+        public ulong Version => 0;
+
+        /// <inheritdoc />
+        public global::StrawberryShake.IOperationResultDataInfo WithVersion(ulong version)
+            => new global::Ixdalor.GraphQL.State.FolderChildrenResultInfo(Entry);
+
+    }
+}

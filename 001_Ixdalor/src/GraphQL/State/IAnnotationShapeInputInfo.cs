@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+
+namespace Ixdalor.GraphQL.State
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "16.1.3.0")]
+    internal interface IAnnotationShapeInputInfo
+    {
+        bool IsToolSet { get; }
+
+        bool IsColorSet { get; }
+
+        bool IsStrokeWidthSet { get; }
+
+        bool IsGeometrySet { get; }
+    }
+}

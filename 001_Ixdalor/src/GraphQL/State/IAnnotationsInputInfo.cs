@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+
+namespace Ixdalor.GraphQL.State
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "16.1.3.0")]
+    internal interface IAnnotationsInputInfo
+    {
+        bool IsBoldSet { get; }
+
+        bool IsItalicSet { get; }
+
+        bool IsStrikethroughSet { get; }
+
+        bool IsUnderlineSet { get; }
+
+        bool IsCodeSet { get; }
+    }
+}

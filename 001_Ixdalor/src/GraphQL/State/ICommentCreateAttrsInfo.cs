@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+
+namespace Ixdalor.GraphQL.State
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "16.1.3.0")]
+    internal interface ICommentCreateAttrsInfo
+    {
+        bool IsRichTextSet { get; }
+
+        bool IsStartTimeMsSet { get; }
+
+        bool IsEndTimeMsSet { get; }
+
+        bool IsAnnotationsSet { get; }
+    }
+}

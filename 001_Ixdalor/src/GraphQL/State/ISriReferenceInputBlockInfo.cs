@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+
+namespace Ixdalor.GraphQL.State
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "16.1.3.0")]
+    internal interface ISriReferenceInputBlockInfo
+    {
+        bool IsSriSet { get; }
+
+        bool IsDisplayNameSet { get; }
+
+        bool IsFileSizeSet { get; }
+    }
+}

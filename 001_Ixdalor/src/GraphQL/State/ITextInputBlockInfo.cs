@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+
+namespace Ixdalor.GraphQL.State
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "16.1.3.0")]
+    internal interface ITextInputBlockInfo
+    {
+        bool IsContentSet { get; }
+
+        bool IsAnnotationsSet { get; }
+
+        bool IsHrefSet { get; }
+    }
+}

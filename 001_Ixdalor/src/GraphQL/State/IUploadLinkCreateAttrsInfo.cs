@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+
+namespace Ixdalor.GraphQL.State
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "16.1.3.0")]
+    internal interface IUploadLinkCreateAttrsInfo
+    {
+        bool IsNameSet { get; }
+
+        bool IsAgentTargetSet { get; }
+
+        bool IsPasswordSet { get; }
+
+        bool IsExpiresAtSet { get; }
+    }
+}

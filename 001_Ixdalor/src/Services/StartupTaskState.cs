@@ -1,0 +1,16 @@
+namespace Ixdalor.Services;
+
+public enum StartupTaskState
+{
+    Pending,
+
+    Running,
+
+    Completed,
+
+    Interrupted,
+
+    Failed,
+
+    Other,
+}

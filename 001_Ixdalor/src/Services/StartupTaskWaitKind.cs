@@ -1,0 +1,10 @@
+namespace Ixdalor.Services;
+
+public enum StartupTaskWaitKind
+{
+    None,
+
+    Running,
+
+    Failed,
+}
