@@ -1,9 +1,6 @@
 using System.Net.Http.Json;
 using System.Text.Json.Serialization;
-using Ixdalor.Core.Configuration;
 using Ixdalor.Core.Logging;
-using Ixdalor.Core.Packaging;
-using Ixdalor.ViewModels;
 
 namespace Ixdalor.Services;
 
