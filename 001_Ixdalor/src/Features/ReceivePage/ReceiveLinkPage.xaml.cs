@@ -164,7 +164,7 @@ public sealed partial class ReceiveLinkPage : UserControl
 
     private void OnAuthPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName is nameof(AuthService.State) or nameof(AuthService.EmailVerified))
+        if (e.PropertyName is nameof(AuthManager.State) or nameof(AuthManager.EmailVerified))
         {
             _viewModel?.CountOpen();
             _reviewViewModel?.SignInChanged();
@@ -173,7 +173,7 @@ public sealed partial class ReceiveLinkPage : UserControl
 
     private void OnHelperPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName is nameof(HelperController.Phase) or nameof(HelperController.StatusMessage))
+        if (e.PropertyName is nameof(HelperManager.Phase) or nameof(HelperManager.StatusMessage))
         {
             RenderHelperPhase();
         }
