@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Entity.Agent.V1;
-using Entity.V1;
 using Ixdalor.Core.Logging;
 
 namespace Ixdalor.Services;

@@ -63,6 +63,8 @@ public sealed partial class VfsCacheHealthStore : ObservableObject
             return v is not null && v.HasTotalBytes ? v.TotalBytes : null;
         }
     }
+    /// <summary>Both volume figures were reported, so free-of-total can be shown.</summary>
+    public bool HasVolumeFigures => VolumeFreeBytes is not null && VolumeTotalBytes is not null;
     public string VolumeName
     {
         get
