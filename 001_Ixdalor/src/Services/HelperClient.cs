@@ -8,7 +8,6 @@ using Entity.Agent.V1;
 using Google.Protobuf;
 using Grpc.Core;
 using Grpc.Core.Interceptors;
-using Ixdalor.Core.Grpc;
 using Ixdalor.Core.Logging;
 using Grpc.Net.Client;
 

@@ -41,7 +41,7 @@ public sealed class VfsCacheActions : IMessage<VfsCacheActions>, IEquatable<VfsC
 
     [DebuggerNonUserCode]
     [GeneratedCode("protoc", null)]
-    public static MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[221];
+    public static MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[182];
 
     [DebuggerNonUserCode]
     [GeneratedCode("protoc", null)]
@@ -406,7 +406,7 @@ public sealed class VfsVolumeSpace : IMessage<VfsVolumeSpace>, IEquatable<VfsVol
 
     [DebuggerNonUserCode]
     [GeneratedCode("protoc", null)]
-    public static MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[222];
+    public static MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[183];
 
     [DebuggerNonUserCode]
     [GeneratedCode("protoc", null)]

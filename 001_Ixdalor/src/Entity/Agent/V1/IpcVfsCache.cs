@@ -27,18 +27,6 @@ public enum VfsCacheLocationPhase {
 }
 
 /// <summary>
-/// Unspecified is zero, so it is never sent. A receiver cannot tell it apart from a message that
-/// carries no failure at all.
-/// </summary>
-public enum VfsCacheRelocationFailure {
-  Unspecified = 0,
-
-  TargetUnsealedSourceSafe = 1,
-
-  ProgressFailureSafetyUnproven = 2,
-}
-
-/// <summary>
 /// None is zero and is therefore omitted on the wire. Any reason the desktop app must act on has to
 /// be nonzero.
 /// </summary>
@@ -77,10 +65,10 @@ public sealed class VfsCacheMove : pb::IMessage<VfsCacheMove>, pb::IMessage, glo
   [global::System.Diagnostics.DebuggerNonUserCode]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
   public static pbr::MessageDescriptor Descriptor {
-    // Index 219 is this message's position in the reflection descriptor's message list. Reordering
+    // Index 180 is this message's position in the reflection descriptor's message list. Reordering
     // or inserting messages in the schema shifts it, and the descriptor would then name another
     // type.
-    get { return UdsReflection.Descriptor.MessageTypes[219]; }
+    get { return UdsReflection.Descriptor.MessageTypes[180]; }
   }
 
   [global::System.Diagnostics.DebuggerNonUserCode]
@@ -381,8 +369,8 @@ public sealed class VfsCacheLocation : pb::IMessage<VfsCacheLocation>, pb::IMess
   [global::System.Diagnostics.DebuggerNonUserCode]
   [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
   public static pbr::MessageDescriptor Descriptor {
-    // Depends on schema order, as index 219 does for VfsCacheMove.
-    get { return UdsReflection.Descriptor.MessageTypes[220]; }
+    // Depends on schema order, as index 180 does for VfsCacheMove.
+    get { return UdsReflection.Descriptor.MessageTypes[181]; }
   }
 
   [global::System.Diagnostics.DebuggerNonUserCode]

@@ -17,8 +17,8 @@ namespace Entity.Agent.V1 {
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
         public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
           // The index must match this message's position in the file descriptor, so adding or
-          // reordering messages there shifts 196 through 199 together.
-          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[196]; }
+          // reordering messages there shifts 172 through 175 together.
+          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[172]; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -355,9 +355,9 @@ namespace Entity.Agent.V1 {
 
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
         public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
-          // The index must stay at 197, just after ProxyLayoutVfsSetting, to match the
+          // The index must stay at 173, just after ProxyLayoutVfsSetting, to match the
           // descriptor's message order.
-          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[197]; }
+          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[173]; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -472,7 +472,7 @@ namespace Entity.Agent.V1 {
 
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
         public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
-          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[198]; }
+          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[174]; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -623,7 +623,7 @@ namespace Entity.Agent.V1 {
 
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
         public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
-          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[199]; }
+          get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[175]; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]

@@ -31,7 +31,7 @@ namespace Entity.Agent.V1 {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[191]; }
+      get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[171]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]

@@ -29,9 +29,9 @@ namespace Entity.Agent.V1 {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      // Index 184 is this message's position in the file descriptor. Reordering the messages in
+      // Index 170 is this message's position in the file descriptor. Reordering the messages in
       // the schema changes it.
-      get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[184]; }
+      get { return global::Entity.Agent.V1.UdsReflection.Descriptor.MessageTypes[170]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]

@@ -38,7 +38,7 @@ public sealed class SetupRequestVfs : IMessage<SetupRequestVfs>, IEquatable<Setu
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     public static MessageParser<SetupRequestVfs> Parser => _parser;
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
-    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[203];
+    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[176];
 
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor => Descriptor;
@@ -268,7 +268,7 @@ public sealed class CodecRequirementVfsStep : IMessage<CodecRequirementVfsStep>,
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     public static MessageParser<CodecRequirementVfsStep> Parser => _parser;
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
-    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[204];
+    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[177];
 
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor => Descriptor;
@@ -415,7 +415,7 @@ public sealed class ProxyVfsFileQueued : IMessage<ProxyVfsFileQueued>, IEquatabl
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     public static MessageParser<ProxyVfsFileQueued> Parser => _parser;
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
-    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[205];
+    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[178];
 
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor => Descriptor;
@@ -518,7 +518,7 @@ public sealed class ProxyVfsFileEncoding : IMessage<ProxyVfsFileEncoding>, IEqua
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     public static MessageParser<ProxyVfsFileEncoding> Parser => _parser;
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
-    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[206];
+    public static Google.Protobuf.Reflection.MessageDescriptor Descriptor => UdsReflection.Descriptor.MessageTypes[179];
 
     [DebuggerNonUserCode, GeneratedCode("protoc", null)]
     Google.Protobuf.Reflection.MessageDescriptor IMessage.Descriptor => Descriptor;

@@ -286,16 +286,6 @@ namespace Entity.Agent.V1 {
   }
 
   /// <summary>
-  /// Only the move outcomes are listed; zero is the unset default, not a successful move.
-  /// </summary>
-  public enum VfsCacheChoiceReason {
-    [pbr::OriginalName("VFS_CACHE_CHOICE_REASON_UNSPECIFIED")] Unspecified = 0,
-    [pbr::OriginalName("VFS_CACHE_CHOICE_REASON_MOVE_FAILED")] MoveFailed = 1,
-    [pbr::OriginalName("VFS_CACHE_CHOICE_REASON_MOVE_CANCELLED")] MoveCancelled = 2,
-    [pbr::OriginalName("VFS_CACHE_CHOICE_REASON_MOVE_INTERRUPTED")] MoveInterrupted = 3,
-  }
-
-  /// <summary>
   /// Explains a cache health state; read with VfsCacheHealthState, with zero when no reason was
   /// given.
   /// </summary>
@@ -316,36 +306,6 @@ namespace Entity.Agent.V1 {
     [pbr::OriginalName("VFS_CACHE_HEALTH_STATE_SUSPENDED")] Suspended = 2,
     [pbr::OriginalName("VFS_CACHE_HEALTH_STATE_DEGRADED")] Degraded = 3,
     [pbr::OriginalName("VFS_CACHE_HEALTH_STATE_DISABLED")] Disabled = 4,
-  }
-
-  /// <summary>
-  /// Phases are numbered in declaration order only; numeric order does not imply the order in which
-  /// phases occur.
-  /// </summary>
-  public enum VfsCacheLocationPhase {
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_UNSPECIFIED")] Unspecified = 0,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_REVIEWING")] Reviewing = 1,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_AT_HOME")] AtHome = 2,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_ON_FALLBACK")] OnFallback = 3,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_SHUT")] Shut = 4,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_CACHE_OFF")] CacheOff = 5,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_MOVING")] Moving = 6,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_HYDRATING")] Hydrating = 7,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_OPENING")] Opening = 8,
-    [pbr::OriginalName("VFS_CACHE_LOCATION_PHASE_RESETTING")] Resetting = 9,
-  }
-
-  /// <summary>
-  /// RollingBack is a stage of its own, so a move can report progress while being undone.
-  /// </summary>
-  public enum VfsCacheMoveStage {
-    [pbr::OriginalName("VFS_CACHE_MOVE_STAGE_UNSPECIFIED")] Unspecified = 0,
-    [pbr::OriginalName("VFS_CACHE_MOVE_STAGE_PREPARING")] Preparing = 1,
-    [pbr::OriginalName("VFS_CACHE_MOVE_STAGE_COPYING")] Copying = 2,
-    [pbr::OriginalName("VFS_CACHE_MOVE_STAGE_CATCHING_UP")] CatchingUp = 3,
-    [pbr::OriginalName("VFS_CACHE_MOVE_STAGE_SWITCHING")] Switching = 4,
-    [pbr::OriginalName("VFS_CACHE_MOVE_STAGE_RECLAIMING")] Reclaiming = 5,
-    [pbr::OriginalName("VFS_CACHE_MOVE_STAGE_ROLLING_BACK")] RollingBack = 6,
   }
 
   /// <summary>
