@@ -384,11 +384,11 @@ public sealed class HelperClient : IAsyncDisposable
     public async Task SetDefaultProxyLayoutAsync(ProxyVfsLayout layout, CancellationToken cancellationToken = default) =>
         await Stub.ManageProxiesAsync(new ManageProxiesRequest { SetDefaultLayout = new SetDefaultProxyLayoutVfsAction { Layout = layout } }, cancellationToken: cancellationToken).ConfigureAwait(false);
 
-    /// <summary>Reads the proxy state of one file or container by SRI; <paramref name="includeFiles"/> also lists the files under a container.</summary>
-    public async Task<ProxyStatusVfsResult> GetProxyStatusAsync(string sri, bool includeFiles, CancellationToken cancellationToken = default)
+    /// <summary>Reads the proxy state of one file or container by SRI; <paramref name="includeInProgress"/> also lists the files under a container.</summary>
+    public async Task<ProxyStatusVfsResult> GetProxyStatusAsync(string sri, bool includeInProgress, CancellationToken cancellationToken = default)
     {
         var response = await Stub.ManageProxiesAsync(
-            new ManageProxiesRequest { Status = new ProxyStatusVfsAction { Sri = sri, IncludeFiles = includeFiles } },
+            new ManageProxiesRequest { Status = new ProxyStatusVfsAction { Sri = sri, IncludeFiles = includeInProgress } },
             cancellationToken: cancellationToken).ConfigureAwait(false);
         return response.Status;
     }
