@@ -1,3 +1,4 @@
+using Entity.Agent.V1;
 using Ixdalor.Core.Logging;
 
 namespace Ixdalor.Services;
@@ -76,7 +77,7 @@ public sealed class AmplitudeEvents
         var request = new SendAmplitudeEventRequest
         {
             Name = trackedEvent.Name,
-            Properties = { trackedEvent.Properties ?? new Dictionary<string, string>() },
+            Properties = { new Dictionary<string, string>(trackedEvent.Properties ?? new Dictionary<string, string>()) },
         };
 
         if (await _helper.SendAmplitudeEventAsync(request))
