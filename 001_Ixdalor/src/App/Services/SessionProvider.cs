@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
-using Ixdalor.App.GraphQL;
 
-namespace Ixdalor.App.Services;
+namespace Ixdalor.Services;
 
 /// <summary>
 /// Abstraction over session key material. Implemented by <see cref="SessionStore"/>.

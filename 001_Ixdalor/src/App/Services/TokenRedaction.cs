@@ -1,7 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 
-namespace Ixdalor.App.Services;
+namespace Ixdalor.Services;
 
 /// <summary>
 /// Scrubs sensitive material from free-form text before it reaches a log.

@@ -1,27 +1,5 @@
 namespace Ixdalor.Core.Subscription;
 
-/// <summary>
-/// The numbers are explicit and not in declaration order; keep each value when adding or reordering
-/// members.
-/// </summary>
-public enum SubscriptionStatus
-{
-    Paused = 5,
-    Trialing = 6,
-    Active = 0,
-    Cancelled = 1,
-    PastDue = 4,
-    AccountCancelled = 2,
-    Unpaid = 3
-}
-
-public enum SubscriptionProductType
-{
-    Trial = 0,
-    SingleWorkspace = 1,
-    MultiWorkspace = 2
-}
-
 public sealed record SubscriptionMembership(
     string WorkspaceUserId,
     string WorkspaceName,
