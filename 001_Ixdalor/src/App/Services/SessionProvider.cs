@@ -3,7 +3,8 @@ using System.Threading.Tasks;
 namespace Ixdalor.Services;
 
 /// <summary>
-/// Abstraction over session key material. Implemented by <see cref="SessionStore"/>.
+/// Abstraction over session key material. Implemented by <see cref="AuthManager"/>, which holds
+/// the helper's session.
 /// </summary>
 public interface ISessionProvider
 {

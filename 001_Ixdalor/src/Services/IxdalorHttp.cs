@@ -1,0 +1,29 @@
+namespace Ixdalor.Services;
+
+/// <summary>
+/// The app's HTTP client for the Ixdalor API outside the generated GraphQL client (link pages,
+/// images, resend verification, support): every request carries the signed-in token and the
+/// session headers.
+/// </summary>
+public static class IxdalorHttp
+{
+    public static HttpClient Client { get; } = new(Authorized(new HttpClientHandler()));
+
+    /// <summary>The token and session headers of <see cref="AuthManager.Current"/>, in front of <paramref name="inner"/>.</summary>
+    internal static DelegatingHandler Authorized(HttpMessageHandler? inner = null) =>
+        new DeviceTokenHandler(() => AuthManager.Current?.Token, new CurrentSession())
+        {
+            InnerHandler = inner,
+        };
+
+    /// <summary>The session headers of whichever manager is current when a request goes out.</summary>
+    private sealed class CurrentSession : IRequestHeaderProvider
+    {
+        private static readonly IReadOnlyDictionary<string, string> None = new Dictionary<string, string>();
+
+        public Task<IReadOnlyDictionary<string, string>> GetHeadersAsync() =>
+            AuthManager.Current is { } auth
+                ? new SessionProvider(auth).GetHeadersAsync()
+                : Task.FromResult(None);
+    }
+}
