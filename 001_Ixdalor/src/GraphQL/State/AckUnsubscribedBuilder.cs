@@ -7,19 +7,19 @@ namespace Ixdalor.GraphQL.State
 {
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class AckUnsubscribedBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IAckUnsubscribedResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IAckUnsubscribedResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
         public AckUnsubscribedBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAckUnsubscribedResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAckUnsubscribedResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAckUnsubscribedResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAckUnsubscribedResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
             global::System.Text.Json.JsonElement obj)

@@ -7,27 +7,27 @@ namespace Ixdalor.GraphQL.State
 {
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class AgentNavBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IAgentNavResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IAgentNavResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.FolderEntryStatus> _folderEntryStatusParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.FolderEntryStatus> _folderEntryStatusParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _agentTargetGraphqlWrapperParser;
 
         public AgentNavBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAgentNavResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAgentNavResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _folderEntryStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.FolderEntryStatus>("FolderEntryStatus") ?? throw new global::System.ArgumentException("No serializer for type `FolderEntryStatus` found.");
+            _folderEntryStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.FolderEntryStatus>("FolderEntryStatus") ?? throw new global::System.ArgumentException("No serializer for type `FolderEntryStatus` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<bool, bool>("Boolean") ?? throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
             _agentTargetGraphqlWrapperParser = serializerResolver.GetLeafValueParser<string, string>("AgentTargetGraphqlWrapper") ?? throw new global::System.ArgumentException("No serializer for type `AgentTargetGraphqlWrapper` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAgentNavResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAgentNavResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
             global::System.Text.Json.JsonElement obj)
@@ -130,7 +130,7 @@ namespace Ixdalor.GraphQL.State
 
         }
 
-        private global::Ixdalor.GraphQL.State.FolderEntryStatus Deserialize_NonNullableFolderEntryStatus(
+        private global::Ixdalor.GraphQL.FolderEntryStatus Deserialize_NonNullableFolderEntryStatus(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue) throw new global::System.ArgumentNullException();

@@ -10,27 +10,27 @@ namespace Ixdalor.GraphQL.State
 {
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class AgentsBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IAgentsResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IAgentsResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.AgentType> _agentTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.AgentType> _agentTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.DateTimeOffset> _dateTimeParser;
 
         public AgentsBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAgentsResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAgentsResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _agentTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.AgentType>("AgentType") ?? throw new global::System.ArgumentException("No serializer for type `AgentType` found.");
+            _agentTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.AgentType>("AgentType") ?? throw new global::System.ArgumentException("No serializer for type `AgentType` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<bool, bool>("Boolean") ?? throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
             _dateTimeParser = serializerResolver.GetLeafValueParser<string, global::System.DateTimeOffset>("DateTime") ?? throw new global::System.ArgumentException("No serializer for type `DateTime` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAgentsResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAgentsResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
             global::System.Text.Json.JsonElement obj)
@@ -157,7 +157,7 @@ namespace Ixdalor.GraphQL.State
 
         }
 
-        private global::Ixdalor.GraphQL.State.AgentType Deserialize_NonNullableAgentType(
+        private global::Ixdalor.GraphQL.AgentType Deserialize_NonNullableAgentType(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue) throw new global::System.ArgumentNullException();

@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IAssignLicensesResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IAssignLicensesResult);
 
         public global::Ixdalor.GraphQL.State.AssignLicensesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,10 +29,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("AssignLicensesResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IAssignLicenses_Licenses MapNonNullableIAssignLicenses_Licenses(
+        private global::Ixdalor.GraphQL.IAssignLicenses_Licenses MapNonNullableIAssignLicenses_Licenses(
             global::Ixdalor.GraphQL.State.LicenseMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IAssignLicenses_Licenses? __retVal = null;
+            global::Ixdalor.GraphQL.IAssignLicenses_Licenses? __retVal = null;
 
             if (data.__typename.Equals("LicenseMutations", StringComparison.Ordinal))
             {
@@ -48,10 +48,10 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IAssignLicenses_Licenses_Assign MapNonNullableIAssignLicenses_Licenses_Assign(
+        private global::Ixdalor.GraphQL.IAssignLicenses_Licenses_Assign MapNonNullableIAssignLicenses_Licenses_Assign(
             global::Ixdalor.GraphQL.State.LicenseAssignmentsData data)
         {
-            global::Ixdalor.GraphQL.State.IAssignLicenses_Licenses_Assign? __retVal = null;
+            global::Ixdalor.GraphQL.IAssignLicenses_Licenses_Assign? __retVal = null;
 
             if (data.__typename.Equals("LicenseAssignments", StringComparison.Ordinal))
             {
@@ -67,14 +67,14 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IAssignLicenses_Licenses_Assign_Pool MapNonNullableIAssignLicenses_Licenses_Assign_Pool(
+        private global::Ixdalor.GraphQL.IAssignLicenses_Licenses_Assign_Pool MapNonNullableIAssignLicenses_Licenses_Assign_Pool(
             global::Ixdalor.GraphQL.State.LicensePoolData data)
         {
-            global::Ixdalor.GraphQL.State.IAssignLicenses_Licenses_Assign_Pool? __retVal = null;
+            global::Ixdalor.GraphQL.IAssignLicenses_Licenses_Assign_Pool? __retVal = null;
 
             if (data.__typename.Equals("LicensePool", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.AssignLicenses_Licenses_Assign_Pool_LicensePool(
+                __retVal = new global::Ixdalor.GraphQL.AssignLicenses_Licenses_Assign_Pool_LicensePool(
                     data.Quantity ?? throw new ArgumentNullException(),
                     data.Assigned ?? throw new ArgumentNullException(),
                     data.Invited ?? throw new ArgumentNullException(),

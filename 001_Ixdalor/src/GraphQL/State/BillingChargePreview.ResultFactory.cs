@@ -12,7 +12,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IBillingChargePreviewResult);
+            => typeof(global::Ixdalor.GraphQL.IBillingChargePreviewResult);
 
         public global::Ixdalor.GraphQL.State.BillingChargePreviewResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -26,9 +26,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("BillingChargePreviewResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing MapNonNullableIBillingChargePreview_Billing(global::Ixdalor.GraphQL.BillingQueryData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing MapNonNullableIBillingChargePreview_Billing(global::Ixdalor.GraphQL.State.BillingQueryData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing mappedData = null;
 
             if (data.__typename.Equals("BillingQuery", global::System.StringComparison.Ordinal))
             {
@@ -45,13 +45,13 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview MapNonNullableIBillingChargePreview_Billing_Preview(global::Ixdalor.GraphQL.ChargePreviewData data)
+        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview MapNonNullableIBillingChargePreview_Billing_Preview(global::Ixdalor.GraphQL.State.ChargePreviewData data)
         {
             global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview mappedData = null;
 
             if (data.__typename.Equals("ChargePreview", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingChargePreview_Billing_Preview_ChargePreview
+                mappedData = new global::Ixdalor.GraphQL.BillingChargePreview_Billing_Preview_ChargePreview
                 (
                     MapNonNullableIBillingChargePreview_Billing_Preview_DueToday(data.DueToday ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableIBillingChargePreview_Billing_Preview_ProrationCredit(data.ProrationCredit ?? throw new global::System.ArgumentNullException()),
@@ -71,9 +71,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_DueToday MapNonNullableIBillingChargePreview_Billing_Preview_DueToday(global::Ixdalor.GraphQL.MoneyData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_DueToday MapNonNullableIBillingChargePreview_Billing_Preview_DueToday(global::Ixdalor.GraphQL.State.MoneyData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_DueToday mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_DueToday mappedData = null;
 
             if (data.__typename.Equals("Money", global::System.StringComparison.Ordinal))
             {
@@ -91,9 +91,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_ProrationCredit MapNonNullableIBillingChargePreview_Billing_Preview_ProrationCredit(global::Ixdalor.GraphQL.MoneyData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_ProrationCredit MapNonNullableIBillingChargePreview_Billing_Preview_ProrationCredit(global::Ixdalor.GraphQL.State.MoneyData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_ProrationCredit mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_ProrationCredit mappedData = null;
 
             if (data.__typename.Equals("Money", global::System.StringComparison.Ordinal))
             {
@@ -111,7 +111,7 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount MapIBillingChargePreview_Billing_Preview_Discount(global::Ixdalor.GraphQL.DiscountData data)
+        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount MapIBillingChargePreview_Billing_Preview_Discount(global::Ixdalor.GraphQL.State.DiscountData data)
         {
             if (data is null)
             {
@@ -122,7 +122,7 @@ namespace Ixdalor.GraphQL.State
 
             if (data.__typename.Equals("Discount", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingChargePreview_Billing_Preview_Discount_Discount
+                mappedData = new global::Ixdalor.GraphQL.BillingChargePreview_Billing_Preview_Discount_Discount
                 (
                     data.Code,
                     data.PercentOff,
@@ -141,14 +141,14 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount_AmountOff MapIBillingChargePreview_Billing_Preview_Discount_AmountOff(global::Ixdalor.GraphQL.MoneyData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount_AmountOff MapIBillingChargePreview_Billing_Preview_Discount_AmountOff(global::Ixdalor.GraphQL.State.MoneyData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount_AmountOff mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount_AmountOff mappedData = null;
 
             if (data.__typename.Equals("Money", global::System.StringComparison.Ordinal))
             {
@@ -166,9 +166,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_NextChargeAmount MapNonNullableIBillingChargePreview_Billing_Preview_NextChargeAmount(global::Ixdalor.GraphQL.MoneyData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_NextChargeAmount MapNonNullableIBillingChargePreview_Billing_Preview_NextChargeAmount(global::Ixdalor.GraphQL.State.MoneyData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_NextChargeAmount mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_NextChargeAmount mappedData = null;
 
             if (data.__typename.Equals("Money", global::System.StringComparison.Ordinal))
             {
@@ -186,7 +186,7 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<IBillingChargePreview_Billing_Preview_Lines> MapNonNullableIBillingChargePreview_Billing_Preview_LinesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.PreviewLineData> list)
+        private global::System.Collections.Generic.IReadOnlyList<IBillingChargePreview_Billing_Preview_Lines> MapNonNullableIBillingChargePreview_Billing_Preview_LinesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.PreviewLineData> list)
         {
             if (list == null)
             {
@@ -195,7 +195,7 @@ namespace Ixdalor.GraphQL.State
 
             global::System.Collections.Generic.List<IBillingChargePreview_Billing_Preview_Lines> mappedList = new global::System.Collections.Generic.List<IBillingChargePreview_Billing_Preview_Lines>();
 
-            foreach (global::Ixdalor.GraphQL.PreviewLineData current in list)
+            foreach (global::Ixdalor.GraphQL.State.PreviewLineData current in list)
             {
                 mappedList.Add(MapNonNullableIBillingChargePreview_Billing_Preview_Lines(current));
             }
@@ -203,13 +203,13 @@ namespace Ixdalor.GraphQL.State
             return mappedList;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Lines MapNonNullableIBillingChargePreview_Billing_Preview_Lines(global::Ixdalor.GraphQL.PreviewLineData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Lines MapNonNullableIBillingChargePreview_Billing_Preview_Lines(global::Ixdalor.GraphQL.State.PreviewLineData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Lines mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Lines mappedData = null;
 
             if (data.__typename.Equals("PreviewLine", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingChargePreview_Billing_Preview_Lines_PreviewLine
+                mappedData = new global::Ixdalor.GraphQL.BillingChargePreview_Billing_Preview_Lines_PreviewLine
                 (
                     data.Description,
                     data.Quantity ?? throw new global::System.ArgumentNullException(),
@@ -225,9 +225,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Lines_Amount MapNonNullableIBillingChargePreview_Billing_Preview_Lines_Amount(global::Ixdalor.GraphQL.MoneyData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Lines_Amount MapNonNullableIBillingChargePreview_Billing_Preview_Lines_Amount(global::Ixdalor.GraphQL.State.MoneyData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Lines_Amount mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Lines_Amount mappedData = null;
 
             if (data.__typename.Equals("Money", global::System.StringComparison.Ordinal))
             {

@@ -7,12 +7,12 @@ namespace Ixdalor.GraphQL.State
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
     public class BillingChargePreviewResultInfo : global::StrawberryShake.IOperationResultDataInfo
     {
-        public BillingChargePreviewResultInfo(global::Ixdalor.GraphQL.BillingQueryData billing)
+        public BillingChargePreviewResultInfo(global::Ixdalor.GraphQL.State.BillingQueryData billing)
         {
             Billing = billing;
         }
 
-        public global::Ixdalor.GraphQL.BillingQueryData Billing { get; }
+        public global::Ixdalor.GraphQL.State.BillingQueryData Billing { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds { get; }
             = global::System.Array.Empty<global::StrawberryShake.EntityId>();

@@ -15,11 +15,11 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class BillingChargePreviewBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IBillingChargePreviewResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IBillingChargePreviewResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Ixdalor.GraphQL.State.DiscountDuration> _discountDurationParser;
+            global::Ixdalor.GraphQL.DiscountDuration> _discountDurationParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
             global::System.Guid> _uUIDParser;
@@ -44,7 +44,7 @@ namespace Ixdalor.GraphQL.State
         /// at construction rather than at the first response that happens to contain that scalar.
         /// </summary>
         public BillingChargePreviewBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingChargePreviewResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingChargePreviewResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
         {
@@ -56,7 +56,7 @@ namespace Ixdalor.GraphQL.State
             // only surfaces as this ArgumentException.
             _discountDurationParser = serializerResolver.GetLeafValueParser<
                 string,
-                global::Ixdalor.GraphQL.State.DiscountDuration>("DiscountDuration")
+                global::Ixdalor.GraphQL.DiscountDuration>("DiscountDuration")
                 ?? throw new global::System.ArgumentException(
                     "No serializer for type `DiscountDuration` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<
@@ -92,7 +92,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         protected override
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingChargePreviewResult>
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingChargePreviewResult>
             ResultDataFactory { get; }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace Ixdalor.GraphQL.State
         /// Parses the enum through the registered DiscountDuration parser. An unknown string value
         /// is handled by that parser, not here.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.DiscountDuration
+        private global::Ixdalor.GraphQL.DiscountDuration
             Deserialize_NonNullableDiscountDuration(
                 global::System.Text.Json.JsonElement? obj
             )

@@ -12,7 +12,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IBillingDiscountCodeResult);
+            => typeof(global::Ixdalor.GraphQL.IBillingDiscountCodeResult);
 
         public global::Ixdalor.GraphQL.State.BillingDiscountCodeResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -26,9 +26,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("BillingDiscountCodeResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingDiscountCode_Billing MapNonNullableIBillingDiscountCode_Billing(global::Ixdalor.GraphQL.BillingQueryData data)
+        private global::Ixdalor.GraphQL.IBillingDiscountCode_Billing MapNonNullableIBillingDiscountCode_Billing(global::Ixdalor.GraphQL.State.BillingQueryData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingDiscountCode_Billing mappedData = null;
+            global::Ixdalor.GraphQL.IBillingDiscountCode_Billing mappedData = null;
 
             if (data.__typename.Equals("BillingQuery", global::System.StringComparison.Ordinal))
             {
@@ -45,7 +45,7 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingDiscountCode_Billing_Discount MapIBillingDiscountCode_Billing_Discount(global::Ixdalor.GraphQL.DiscountData data)
+        private global::Ixdalor.GraphQL.State.IBillingDiscountCode_Billing_Discount MapIBillingDiscountCode_Billing_Discount(global::Ixdalor.GraphQL.State.DiscountData data)
         {
             if (data is null)
             {
@@ -56,7 +56,7 @@ namespace Ixdalor.GraphQL.State
 
             if (data.__typename.Equals("Discount", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingDiscountCode_Billing_Discount_Discount
+                mappedData = new global::Ixdalor.GraphQL.BillingDiscountCode_Billing_Discount_Discount
                 (
                     data.Code,
                     data.PercentOff,
@@ -75,14 +75,14 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount_AmountOff MapIBillingChargePreview_Billing_Preview_Discount_AmountOff(global::Ixdalor.GraphQL.MoneyData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount_AmountOff MapIBillingChargePreview_Billing_Preview_Discount_AmountOff(global::Ixdalor.GraphQL.State.MoneyData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount_AmountOff mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount_AmountOff mappedData = null;
 
             if (data.__typename.Equals("Money", global::System.StringComparison.Ordinal))
             {

@@ -7,12 +7,12 @@ namespace Ixdalor.GraphQL.State
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
     public class BillingDiscountCodeResultInfo : global::StrawberryShake.IOperationResultDataInfo
     {
-        public BillingDiscountCodeResultInfo(global::Ixdalor.GraphQL.BillingQueryData billing)
+        public BillingDiscountCodeResultInfo(global::Ixdalor.GraphQL.State.BillingQueryData billing)
         {
             Billing = billing;
         }
 
-        public global::Ixdalor.GraphQL.BillingQueryData Billing { get; }
+        public global::Ixdalor.GraphQL.State.BillingQueryData Billing { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds { get; }
             = global::System.Array.Empty<global::StrawberryShake.EntityId>();

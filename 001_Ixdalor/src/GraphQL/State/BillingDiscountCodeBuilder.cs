@@ -13,11 +13,11 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class BillingDiscountCodeBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IBillingDiscountCodeResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IBillingDiscountCodeResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
-            global::Ixdalor.GraphQL.State.DiscountDuration> _discountDurationParser;
+            global::Ixdalor.GraphQL.DiscountDuration> _discountDurationParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             string,
             string> _stringParser;
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// Boolean parsers.
         /// </summary>
         public BillingDiscountCodeBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingDiscountCodeResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingDiscountCodeResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
         {
@@ -44,7 +44,7 @@ namespace Ixdalor.GraphQL.State
                 ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
             _discountDurationParser = serializerResolver.GetLeafValueParser<
                 string,
-                global::Ixdalor.GraphQL.State.DiscountDuration>("DiscountDuration")
+                global::Ixdalor.GraphQL.DiscountDuration>("DiscountDuration")
                 ?? throw new global::System.ArgumentException(
                     "No serializer for type `DiscountDuration` found.");
             _stringParser = serializerResolver.GetLeafValueParser<
@@ -70,7 +70,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         protected override
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingDiscountCodeResult>
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingDiscountCodeResult>
             ResultDataFactory { get; }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// An unrecognised enum string is left to the registered DiscountDuration parser.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.DiscountDuration
+        private global::Ixdalor.GraphQL.DiscountDuration
             Deserialize_NonNullableDiscountDuration(
                 global::System.Text.Json.JsonElement? obj
             )

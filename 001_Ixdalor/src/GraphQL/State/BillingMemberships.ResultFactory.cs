@@ -12,7 +12,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IBillingMembershipsResult);
+            => typeof(global::Ixdalor.GraphQL.IBillingMembershipsResult);
 
         public global::Ixdalor.GraphQL.State.BillingMembershipsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -26,13 +26,13 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("BillingMembershipsResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me MapNonNullableIBillingMemberships_Me(global::Ixdalor.GraphQL.UserData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me MapNonNullableIBillingMemberships_Me(global::Ixdalor.GraphQL.State.UserData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me mappedData = null;
 
             if (data.__typename.Equals("User", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_User
+                mappedData = new global::Ixdalor.GraphQL.BillingMemberships_Me_User
                 (
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.DisplayName ?? throw new global::System.ArgumentNullException(),
@@ -47,7 +47,7 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<IBillingMemberships_Me_WorkspaceUsers> MapNonNullableIBillingMemberships_Me_WorkspaceUsersNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.WorkspaceUserData> list)
+        private global::System.Collections.Generic.IReadOnlyList<IBillingMemberships_Me_WorkspaceUsers> MapNonNullableIBillingMemberships_Me_WorkspaceUsersNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.WorkspaceUserData> list)
         {
             if (list == null)
             {
@@ -56,7 +56,7 @@ namespace Ixdalor.GraphQL.State
 
             global::System.Collections.Generic.List<IBillingMemberships_Me_WorkspaceUsers> mappedList = new global::System.Collections.Generic.List<IBillingMemberships_Me_WorkspaceUsers>();
 
-            foreach (global::Ixdalor.GraphQL.WorkspaceUserData current in list)
+            foreach (global::Ixdalor.GraphQL.State.WorkspaceUserData current in list)
             {
                 mappedList.Add(MapNonNullableIBillingMemberships_Me_WorkspaceUsers(current));
             }
@@ -64,13 +64,13 @@ namespace Ixdalor.GraphQL.State
             return mappedList;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers MapNonNullableIBillingMemberships_Me_WorkspaceUsers(global::Ixdalor.GraphQL.WorkspaceUserData data)
+        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers MapNonNullableIBillingMemberships_Me_WorkspaceUsers(global::Ixdalor.GraphQL.State.WorkspaceUserData data)
         {
             global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers mappedData = null;
 
             if (data.__typename.Equals("WorkspaceUser", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_WorkspaceUsers_WorkspaceUser
+                mappedData = new global::Ixdalor.GraphQL.BillingMemberships_Me_WorkspaceUsers_WorkspaceUser
                 (
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.Role ?? throw new global::System.ArgumentNullException(),
@@ -91,18 +91,18 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Subscription MapIBillingMemberships_Me_WorkspaceUsers_Subscription(global::Ixdalor.GraphQL.SubscriptionData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Subscription MapIBillingMemberships_Me_WorkspaceUsers_Subscription(global::Ixdalor.GraphQL.State.SubscriptionData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Subscription mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Subscription mappedData = null;
 
             if (data.__typename.Equals("Subscription", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_WorkspaceUsers_Subscription_Subscription
+                mappedData = new global::Ixdalor.GraphQL.BillingMemberships_Me_WorkspaceUsers_Subscription_Subscription
                 (
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.Status ?? throw new global::System.ArgumentNullException(),
@@ -117,7 +117,7 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price MapIBillingMemberships_Me_WorkspaceUsers_Price(global::Ixdalor.GraphQL.PriceData data)
+        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price MapIBillingMemberships_Me_WorkspaceUsers_Price(global::Ixdalor.GraphQL.State.PriceData data)
         {
             if (data is null)
             {
@@ -128,7 +128,7 @@ namespace Ixdalor.GraphQL.State
 
             if (data.__typename.Equals("Price", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_WorkspaceUsers_Price_Price
+                mappedData = new global::Ixdalor.GraphQL.BillingMemberships_Me_WorkspaceUsers_Price_Price
                 (
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.Currency ?? throw new global::System.ArgumentNullException(),
@@ -145,9 +145,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Amount MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Amount(global::Ixdalor.GraphQL.MoneyData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Amount MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Amount(global::Ixdalor.GraphQL.State.MoneyData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Amount mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Amount mappedData = null;
 
             if (data.__typename.Equals("Money", global::System.StringComparison.Ordinal))
             {
@@ -164,14 +164,14 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring MapIBillingMemberships_Me_WorkspaceUsers_Price_Recurring(global::Ixdalor.GraphQL.PriceRecurringData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring MapIBillingMemberships_Me_WorkspaceUsers_Price_Recurring(global::Ixdalor.GraphQL.State.PriceRecurringData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring mappedData = null;
 
             if (data.__typename.Equals("PriceRecurring", global::System.StringComparison.Ordinal))
             {
@@ -189,9 +189,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Product MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Product(global::Ixdalor.GraphQL.ProductData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Product(global::Ixdalor.GraphQL.State.ProductData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Product mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product mappedData = null;
 
             if (data.__typename.Equals("Product", global::System.StringComparison.Ordinal))
             {
@@ -210,9 +210,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata(global::Ixdalor.GraphQL.ProductMetadataData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata(global::Ixdalor.GraphQL.State.ProductMetadataData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata mappedData = null;
 
             if (data.__typename.Equals("ProductMetadata", global::System.StringComparison.Ordinal))
             {
@@ -229,13 +229,13 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Workspace MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Workspace(global::Ixdalor.GraphQL.WorkspaceData data)
+        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Workspace MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Workspace(global::Ixdalor.GraphQL.State.WorkspaceData data)
         {
             global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Workspace mappedData = null;
 
             if (data.__typename.Equals("Workspace", global::System.StringComparison.Ordinal))
             {
-                mappedData = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_WorkspaceUsers_Workspace_Workspace
+                mappedData = new global::Ixdalor.GraphQL.BillingMemberships_Me_WorkspaceUsers_Workspace_Workspace
                 (
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.DisplayName ?? throw new global::System.ArgumentNullException(),

@@ -7,12 +7,12 @@ namespace Ixdalor.GraphQL.State
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
     public class BillingMembershipsResultInfo : global::StrawberryShake.IOperationResultDataInfo
     {
-        public BillingMembershipsResultInfo(global::Ixdalor.GraphQL.UserData me)
+        public BillingMembershipsResultInfo(global::Ixdalor.GraphQL.State.UserData me)
         {
             Me = me;
         }
 
-        public global::Ixdalor.GraphQL.UserData Me { get; }
+        public global::Ixdalor.GraphQL.State.UserData Me { get; }
 
         public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds { get; }
             = global::System.Array.Empty<global::StrawberryShake.EntityId>();

@@ -14,12 +14,12 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class BillingMembershipsBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IBillingMembershipsResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IBillingMembershipsResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.WorkspaceUserRole> _workspaceUserRoleParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.SubscriptionStatusType> _subscriptionStatusTypeParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.RecurringInterval> _recurringIntervalParser;
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.ProductType> _productTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.WorkspaceUserRole> _workspaceUserRoleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.SubscriptionStatusType> _subscriptionStatusTypeParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.RecurringInterval> _recurringIntervalParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.ProductType> _productTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.DateTimeOffset> _dateTimeParser;
@@ -27,7 +27,7 @@ namespace Ixdalor.GraphQL.State
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Int32, global::System.Int32> _intParser;
 
         public BillingMembershipsBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingMembershipsResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingMembershipsResult> resultDataFactory
             ,             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
             )
         {
@@ -37,10 +37,10 @@ namespace Ixdalor.GraphQL.State
             // Every scalar parser is resolved once, at construction. A missing registration fails
             // here with ArgumentException naming the GraphQL type, instead of failing later in the
             // middle of a response.
-            _workspaceUserRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.WorkspaceUserRole>("WorkspaceUserRole") ?? throw new global::System.ArgumentException("No serializer for type `WorkspaceUserRole` found.");
-            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.SubscriptionStatusType>("SubscriptionStatusType") ?? throw new global::System.ArgumentException("No serializer for type `SubscriptionStatusType` found.");
-            _recurringIntervalParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.RecurringInterval>("RecurringInterval") ?? throw new global::System.ArgumentException("No serializer for type `RecurringInterval` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
+            _workspaceUserRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.WorkspaceUserRole>("WorkspaceUserRole") ?? throw new global::System.ArgumentException("No serializer for type `WorkspaceUserRole` found.");
+            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.SubscriptionStatusType>("SubscriptionStatusType") ?? throw new global::System.ArgumentException("No serializer for type `SubscriptionStatusType` found.");
+            _recurringIntervalParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.RecurringInterval>("RecurringInterval") ?? throw new global::System.ArgumentException("No serializer for type `RecurringInterval` found.");
+            _productTypeParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.ProductType>("ProductType") ?? throw new global::System.ArgumentException("No serializer for type `ProductType` found.");
             // The key must match the schema's scalar name exactly. "UUID" is mapped to Guid, so
             // registering the scalar under a different name breaks construction.
             _uUIDParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
@@ -52,7 +52,7 @@ namespace Ixdalor.GraphQL.State
             _intParser = serializerResolver.GetLeafValueParser<global::System.Int32, global::System.Int32>("Int") ?? throw new global::System.ArgumentException("No serializer for type `Int` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingMembershipsResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingMembershipsResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -184,7 +184,7 @@ namespace Ixdalor.GraphQL.State
                 return new WorkspaceUserData(
                     __typename,
                     new global::System.Nullable<global::System.Guid>(Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id"))),
-                    new global::System.Nullable<global::Ixdalor.GraphQL.State.WorkspaceUserRole>(Deserialize_NonNullableWorkspaceUserRole(obj.GetPropertyOrNull("role"))),
+                    new global::System.Nullable<global::Ixdalor.GraphQL.WorkspaceUserRole>(Deserialize_NonNullableWorkspaceUserRole(obj.GetPropertyOrNull("role"))),
                     Deserialize_DateTimeOffset(obj.GetPropertyOrNull("unsubscribedAt")),
                     Deserialize_DateTimeOffset(obj.GetPropertyOrNull("userAckUnsubscribedAt")),
                     new global::System.Nullable<global::System.Boolean>(Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("licenseWorks"))),
@@ -198,7 +198,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceUserRole Deserialize_NonNullableWorkspaceUserRole(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.WorkspaceUserRole Deserialize_NonNullableWorkspaceUserRole(global::System.Text.Json.JsonElement? obj)
         {
             if(!obj.HasValue)
             {
@@ -272,7 +272,7 @@ namespace Ixdalor.GraphQL.State
                 // The subscription id is kept as a string and is not parsed as a UUID, unlike
                 // user, workspace and owner ids.
                 var id = Deserialize_NonNullableString(obj.GetPropertyOrNull("id"));
-                var status = new global::System.Nullable<global::Ixdalor.GraphQL.State.SubscriptionStatusType>(Deserialize_NonNullableSubscriptionStatusType(obj.GetPropertyOrNull("status")));
+                var status = new global::System.Nullable<global::Ixdalor.GraphQL.SubscriptionStatusType>(Deserialize_NonNullableSubscriptionStatusType(obj.GetPropertyOrNull("status")));
                 // trialEnd is an optional Int32. GetInt32 throws FormatException for a fractional
                 // number, and OverflowException-style failures occur for values outside the Int32
                 // range, so a large epoch value in milliseconds would not fit.
@@ -294,7 +294,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(global::System.Text.Json.JsonElement? obj)
         {
             if(!obj.HasValue)
             {
@@ -424,13 +424,13 @@ namespace Ixdalor.GraphQL.State
                 // example, interval MONTH with count 3 describes a quarterly charge.
                 return new PriceRecurringData(
                     __typename,
-                    new global::System.Nullable<global::Ixdalor.GraphQL.State.RecurringInterval>(Deserialize_NonNullableRecurringInterval(obj.GetPropertyOrNull("interval"))),
+                    new global::System.Nullable<global::Ixdalor.GraphQL.RecurringInterval>(Deserialize_NonNullableRecurringInterval(obj.GetPropertyOrNull("interval"))),
                     new global::System.Nullable<global::System.Int32>(Deserialize_NonNullableInt32(obj.GetPropertyOrNull("intervalCount"))));
             }
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.RecurringInterval Deserialize_NonNullableRecurringInterval(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.RecurringInterval Deserialize_NonNullableRecurringInterval(global::System.Text.Json.JsonElement? obj)
         {
             if(!obj.HasValue)
             {
@@ -499,12 +499,12 @@ namespace Ixdalor.GraphQL.State
                 // rejected by the ProductType parser, not here.
                 return new ProductMetadataData(
                     __typename,
-                    new global::System.Nullable<global::Ixdalor.GraphQL.State.ProductType>(Deserialize_NonNullableProductType(obj.GetPropertyOrNull("productType"))));
+                    new global::System.Nullable<global::Ixdalor.GraphQL.ProductType>(Deserialize_NonNullableProductType(obj.GetPropertyOrNull("productType"))));
             }
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
         {
             if(!obj.HasValue)
             {

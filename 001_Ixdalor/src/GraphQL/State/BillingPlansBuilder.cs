@@ -14,9 +14,9 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
     public class BillingPlansBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IBillingPlansResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IBillingPlansResult>
     {
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingPlansResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingPlansResult> ResultDataFactory { get; }
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Ixdalor.GraphQL.ProductType> _productTypeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, global::Ixdalor.GraphQL.RecurringInterval> _recurringIntervalParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<System.String, System.Guid> _uUIDParser;
@@ -29,7 +29,7 @@ namespace Ixdalor.GraphQL.State
         /// response.
         /// </summary>
         public BillingPlansBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingPlansResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingPlansResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             // Only the factory is null-checked; the resolver is used directly, so a null resolver

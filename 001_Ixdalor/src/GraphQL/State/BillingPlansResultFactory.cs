@@ -98,7 +98,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                billingPlans_Workspace_AvailableSubscriptionProducts = new global::Ixdalor.GraphQL.State.BillingPlans_Workspace_AvailableSubscriptionProducts_Product(Id, Name, Description, Metadata, Features, MapNonNullableIBillingPlans_Workspace_AvailableSubscriptionProducts_PricesNonNullableArray(data.Prices));
+                billingPlans_Workspace_AvailableSubscriptionProducts = new global::Ixdalor.GraphQL.BillingPlans_Workspace_AvailableSubscriptionProducts_Product(Id, Name, Description, Metadata, Features, MapNonNullableIBillingPlans_Workspace_AvailableSubscriptionProducts_PricesNonNullableArray(data.Prices));
             }
             else
             {
@@ -118,7 +118,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                var ProductType = (global::Ixdalor.GraphQL.State.ProductType)data.ProductType;
+                var ProductType = (global::Ixdalor.GraphQL.ProductType)data.ProductType;
                 billingPlans_Workspace_AvailableSubscriptionProducts_Metadata = new global::Ixdalor.GraphQL.State.BillingPlans_Workspace_AvailableSubscriptionProducts_Metadata_ProductMetadata(ProductType);
             }
             else
@@ -155,7 +155,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 var Excluded = data.Excluded;
-                billingPlans_Workspace_AvailableSubscriptionProducts_Features = new global::Ixdalor.GraphQL.State.BillingPlans_Workspace_AvailableSubscriptionProducts_Features_ProductFeatures(Highlighted, Included, Excluded);
+                billingPlans_Workspace_AvailableSubscriptionProducts_Features = new global::Ixdalor.GraphQL.BillingPlans_Workspace_AvailableSubscriptionProducts_Features_ProductFeatures(Highlighted, Included, Excluded);
             }
             else
             {
@@ -210,7 +210,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 var Product = MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Product(data.Product);
-                billingPlans_Workspace_AvailableSubscriptionProducts_Prices = new global::Ixdalor.GraphQL.State.BillingPlans_Workspace_AvailableSubscriptionProducts_Prices_Price(Id, Currency, Amount, Recurring, Product);
+                billingPlans_Workspace_AvailableSubscriptionProducts_Prices = new global::Ixdalor.GraphQL.BillingPlans_Workspace_AvailableSubscriptionProducts_Prices_Price(Id, Currency, Amount, Recurring, Product);
             }
             else
             {
@@ -256,7 +256,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                var Interval = (global::Ixdalor.GraphQL.State.RecurringInterval)data.Interval;
+                var Interval = (global::Ixdalor.GraphQL.RecurringInterval)data.Interval;
                 if (data.IntervalCount == null)
                 {
                     throw new global::System.ArgumentNullException();
@@ -315,7 +315,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                var ProductType = (global::Ixdalor.GraphQL.State.ProductType)data.ProductType;
+                var ProductType = (global::Ixdalor.GraphQL.ProductType)data.ProductType;
                 billingMemberships_Me_WorkspaceUsers_Price_Product_Metadata = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata_ProductMetadata(ProductType);
             }
             else

@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
         /// Reports the interface type rather than the concrete BillingWorkspaceDetailResult, so
         /// lookups keyed on the non-generic interface match IBillingWorkspaceDetailResult.
         /// </summary>
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IBillingWorkspaceDetailResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IBillingWorkspaceDetailResult);
     
         /// <inheritdoc />
         public global::Ixdalor.GraphQL.State.BillingWorkspaceDetailResult Create(

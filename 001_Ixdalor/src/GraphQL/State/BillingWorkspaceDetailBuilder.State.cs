@@ -4,7 +4,7 @@ using StrawberryShake.Serialization;
 namespace Ixdalor.GraphQL.State;
 
 [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
-public class BillingWorkspaceDetailBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IBillingWorkspaceDetailResult>
+public class BillingWorkspaceDetailBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IBillingWorkspaceDetailResult>
 {
     private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.WorkspaceUserRole> _workspaceUserRoleParser;
     private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.SubscriptionStatusType> _subscriptionStatusTypeParser;
@@ -23,7 +23,7 @@ public class BillingWorkspaceDetailBuilder : global::StrawberryShake.OperationRe
     /// ArgumentException rather than failing partway through a response.
     /// </summary>
     public BillingWorkspaceDetailBuilder(
-        global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingWorkspaceDetailResult> resultDataFactory,
+        global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingWorkspaceDetailResult> resultDataFactory,
         global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
     {
         // A null result data factory is rejected here. The base builder uses this factory to turn
@@ -42,7 +42,7 @@ public class BillingWorkspaceDetailBuilder : global::StrawberryShake.OperationRe
         _floatParser = serializerResolver.GetLeafValueParser<double, double>("Float") ?? throw new System.ArgumentException("No serializer for type `Float` found.");
     }
 
-    protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IBillingWorkspaceDetailResult> ResultDataFactory { get; }
+    protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IBillingWorkspaceDetailResult> ResultDataFactory { get; }
 
     /// <summary>
     /// Entry point called by the operation result builder with the response's data object. A

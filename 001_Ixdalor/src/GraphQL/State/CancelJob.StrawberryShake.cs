@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
         /// Reports the interface type rather than the concrete CancelJobResult, so lookups keyed on
         /// the non-generic interface match ICancelJobResult.
         /// </summary>
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.ICancelJobResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.ICancelJobResult);
     
         /// <inheritdoc />
         public global::Ixdalor.GraphQL.State.CancelJobResult Create(

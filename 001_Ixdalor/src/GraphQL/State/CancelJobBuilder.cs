@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL.State
     public class CancelJobBuilder
         : OperationResultBuilder<ICancelJobResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus> _jobStatusParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.JobStatus> _jobStatusParser;
         private readonly ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
         public CancelJobBuilder(
@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
         {
             ResultDataFactory = resultDataFactory
                 ?? throw new ArgumentNullException(nameof(resultDataFactory));
-            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus>("JobStatus")
+            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.JobStatus>("JobStatus")
                 ?? throw new ArgumentException("No serializer for type `JobStatus` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID")
                 ?? throw new ArgumentException("No serializer for type `UUID` found.");
@@ -132,7 +132,7 @@ namespace Ixdalor.GraphQL.State
             return _uUIDParser.Parse(obj.Value.GetString())!;
         }
 
-        private global::Ixdalor.GraphQL.State.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
+        private global::Ixdalor.GraphQL.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
         {
             if (!obj.HasValue)
             {

@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.ICancelSubscriptionResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.ICancelSubscriptionResult);
 
         public global::Ixdalor.GraphQL.State.CancelSubscriptionResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,10 +29,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("CancelSubscriptionResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.ICancelSubscription_Billing MapNonNullableICancelSubscription_Billing(
+        private global::Ixdalor.GraphQL.ICancelSubscription_Billing MapNonNullableICancelSubscription_Billing(
             global::Ixdalor.GraphQL.State.BillingMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICancelSubscription_Billing? __retVal = null;
+            global::Ixdalor.GraphQL.ICancelSubscription_Billing? __retVal = null;
 
             if (data.__typename.Equals("BillingMutations", StringComparison.Ordinal))
             {
@@ -48,14 +48,14 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.ICancelSubscription_Billing_CancelSubscription MapNonNullableICancelSubscription_Billing_CancelSubscription(
+        private global::Ixdalor.GraphQL.ICancelSubscription_Billing_CancelSubscription MapNonNullableICancelSubscription_Billing_CancelSubscription(
             global::Ixdalor.GraphQL.State.SubscriptionData data)
         {
-            global::Ixdalor.GraphQL.State.ICancelSubscription_Billing_CancelSubscription? __retVal = null;
+            global::Ixdalor.GraphQL.ICancelSubscription_Billing_CancelSubscription? __retVal = null;
 
             if (data.__typename.Equals("Subscription", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.CancelSubscription_Billing_CancelSubscription_Subscription(
+                __retVal = new global::Ixdalor.GraphQL.CancelSubscription_Billing_CancelSubscription_Subscription(
                     data.Id ?? throw new ArgumentNullException(),
                     data.Status ?? throw new ArgumentNullException(),
                     data.CancelAt,

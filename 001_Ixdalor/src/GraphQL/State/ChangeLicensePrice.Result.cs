@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IChangeLicensePriceResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IChangeLicensePriceResult);
 
         public global::Ixdalor.GraphQL.State.ChangeLicensePriceResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,14 +29,14 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("ChangeLicensePriceResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IChangeLicensePrice_Licenses MapNonNullableIChangeLicensePrice_Licenses(
+        private global::Ixdalor.GraphQL.IChangeLicensePrice_Licenses MapNonNullableIChangeLicensePrice_Licenses(
             global::Ixdalor.GraphQL.State.LicenseMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IChangeLicensePrice_Licenses? __retVal = null;
+            global::Ixdalor.GraphQL.IChangeLicensePrice_Licenses? __retVal = null;
 
             if (data.__typename.Equals("LicenseMutations", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.ChangeLicensePrice_Licenses_LicenseMutations(
+                __retVal = new global::Ixdalor.GraphQL.ChangeLicensePrice_Licenses_LicenseMutations(
                     MapNonNullableIChangeLicensePrice_Licenses_ChangePriceNonNullableArray(
                     data.ChangePrice ?? throw new ArgumentNullException()));
             }
@@ -48,7 +48,7 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private IReadOnlyList<global::Ixdalor.GraphQL.State.IChangeLicensePrice_Licenses_ChangePrice> MapNonNullableIChangeLicensePrice_Licenses_ChangePriceNonNullableArray(
+        private IReadOnlyList<global::Ixdalor.GraphQL.IChangeLicensePrice_Licenses_ChangePrice> MapNonNullableIChangeLicensePrice_Licenses_ChangePriceNonNullableArray(
             IReadOnlyList<global::Ixdalor.GraphQL.State.LicensePoolData> list)
         {
             if (list == null)
@@ -56,7 +56,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var __retVal = new List<global::Ixdalor.GraphQL.State.IChangeLicensePrice_Licenses_ChangePrice>();
+            var __retVal = new List<global::Ixdalor.GraphQL.IChangeLicensePrice_Licenses_ChangePrice>();
 
             foreach (global::Ixdalor.GraphQL.State.LicensePoolData __child in list)
             {
@@ -68,14 +68,14 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IChangeLicensePrice_Licenses_ChangePrice MapNonNullableIChangeLicensePrice_Licenses_ChangePrice(
+        private global::Ixdalor.GraphQL.IChangeLicensePrice_Licenses_ChangePrice MapNonNullableIChangeLicensePrice_Licenses_ChangePrice(
             global::Ixdalor.GraphQL.State.LicensePoolData data)
         {
-            global::Ixdalor.GraphQL.State.IChangeLicensePrice_Licenses_ChangePrice? __retVal = null;
+            global::Ixdalor.GraphQL.IChangeLicensePrice_Licenses_ChangePrice? __retVal = null;
 
             if (data.__typename.Equals("LicensePool", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.ChangeLicensePrice_Licenses_ChangePrice_LicensePool(
+                __retVal = new global::Ixdalor.GraphQL.ChangeLicensePrice_Licenses_ChangePrice_LicensePool(
                     data.Quantity ?? throw new ArgumentNullException(),
                     data.Assigned ?? throw new ArgumentNullException(),
                     data.Invited ?? throw new ArgumentNullException(),

@@ -41,11 +41,11 @@ namespace Ixdalor.GraphQL.State
         /// "UploadLinkMutations" throws NotSupportedException, and a null ClearExpiration throws
         /// ArgumentNullException.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IClearUploadLinkExpiration_UploadLinks
+        private global::Ixdalor.GraphQL.IClearUploadLinkExpiration_UploadLinks
             MapNonNullableIClearUploadLinkExpiration_UploadLinks(
                 global::Ixdalor.GraphQL.State.UploadLinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IClearUploadLinkExpiration_UploadLinks result = null;
+            global::Ixdalor.GraphQL.IClearUploadLinkExpiration_UploadLinks result = null;
 
             if (data.__typename.Equals("UploadLinkMutations", global::System.StringComparison.Ordinal))
             {
@@ -61,11 +61,11 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IClearUploadLinkExpiration_UploadLinks_ClearExpiration
+        private global::Ixdalor.GraphQL.IClearUploadLinkExpiration_UploadLinks_ClearExpiration
             MapNonNullableIClearUploadLinkExpiration_UploadLinks_ClearExpiration(
                 global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.IClearUploadLinkExpiration_UploadLinks_ClearExpiration result = null;
+            global::Ixdalor.GraphQL.IClearUploadLinkExpiration_UploadLinks_ClearExpiration result = null;
 
             // The __typename check is ordinal and case-sensitive, so "uploadlink" would not match
             // and would throw.

@@ -35,11 +35,11 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.IClearUploadLinkPassword_UploadLinks
+        private global::Ixdalor.GraphQL.IClearUploadLinkPassword_UploadLinks
             MapNonNullableIClearUploadLinkPassword_UploadLinks(
                 global::Ixdalor.GraphQL.State.UploadLinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IClearUploadLinkPassword_UploadLinks result = null;
+            global::Ixdalor.GraphQL.IClearUploadLinkPassword_UploadLinks result = null;
 
             // Only the exact, case-sensitive typename "UploadLinkMutations" is mapped; a null
             // ClearPassword payload throws ArgumentNullException.
@@ -57,11 +57,11 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IClearUploadLinkPassword_UploadLinks_ClearPassword
+        private global::Ixdalor.GraphQL.IClearUploadLinkPassword_UploadLinks_ClearPassword
             MapNonNullableIClearUploadLinkPassword_UploadLinks_ClearPassword(
                 global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.IClearUploadLinkPassword_UploadLinks_ClearPassword result = null;
+            global::Ixdalor.GraphQL.IClearUploadLinkPassword_UploadLinks_ClearPassword result = null;
 
             // Both Id and PasswordRequired must be present; a missing PasswordRequired flag throws
             // rather than defaulting to false.

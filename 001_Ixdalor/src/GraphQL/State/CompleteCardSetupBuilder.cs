@@ -7,14 +7,14 @@ namespace Ixdalor.GraphQL.State
 {
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class CompleteCardSetupBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.ICompleteCardSetupResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.ICompleteCardSetupResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<int, int> _intParser;
 
         public CompleteCardSetupBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ICompleteCardSetupResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ICompleteCardSetupResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
             _intParser = serializerResolver.GetLeafValueParser<int, int>("Int") ?? throw new global::System.ArgumentException("No serializer for type `Int` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ICompleteCardSetupResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ICompleteCardSetupResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
             global::System.Text.Json.JsonElement obj)

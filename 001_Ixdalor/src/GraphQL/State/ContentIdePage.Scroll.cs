@@ -31,13 +31,13 @@ namespace Ixdalor.GraphQL.State
         /// The non-generic interface reports the interface type rather than the concrete class, so
         /// callers that resolve factories by type must ask for INetworkSearchResult.
         /// </summary>
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.INetworkSearchResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.INetworkSearchResult);
 
         /// <summary>
         /// A null list throws, but an empty list is valid and yields an empty result. Order is
         /// kept, and duplicates are mapped one by one.
         /// </summary>
-        private IReadOnlyList<global::Ixdalor.GraphQL.State.INetworkSearch_Network> MapNonNullableINetworkSearch_NetworkNonNullableArray(IReadOnlyList<global::Ixdalor.GraphQL.NetworkMemberData> list)
+        private IReadOnlyList<global::Ixdalor.GraphQL.INetworkSearch_Network> MapNonNullableINetworkSearch_NetworkNonNullableArray(IReadOnlyList<global::Ixdalor.GraphQL.State.NetworkMemberData> list)
         {
             if (list == null)
             {
@@ -46,7 +46,7 @@ namespace Ixdalor.GraphQL.State
 
             // A fresh list is built so that every element passes through the typename and null
             // checks before the result is returned.
-            var list2 = new List<global::Ixdalor.GraphQL.State.INetworkSearch_Network>();
+            var list2 = new List<global::Ixdalor.GraphQL.INetworkSearch_Network>();
             foreach (var item in list)
             {
                 list2.Add(MapNonNullableINetworkSearch_Network(item));
@@ -54,16 +54,16 @@ namespace Ixdalor.GraphQL.State
             return list2;
         }
 
-        private global::Ixdalor.GraphQL.State.INetworkSearch_Network MapNonNullableINetworkSearch_Network(global::Ixdalor.GraphQL.NetworkMemberData data)
+        private global::Ixdalor.GraphQL.INetworkSearch_Network MapNonNullableINetworkSearch_Network(global::Ixdalor.GraphQL.State.NetworkMemberData data)
         {
-            global::Ixdalor.GraphQL.State.INetworkSearch_Network? result_;
+            global::Ixdalor.GraphQL.INetworkSearch_Network? result_;
                 // The typename is compared ordinally and case-sensitively, so "networkMember" is
                 // rejected with NotSupportedException.
                 if (data.__typename.Equals("NetworkMember", StringComparison.Ordinal))
                 {
                     // A missing User aborts the whole search result rather than dropping one
                     // member. HasAccessToContext is passed through unchecked.
-                    result_ = new global::Ixdalor.GraphQL.State.NetworkSearch_Network_NetworkMember((global::Ixdalor.GraphQL.State.INetworkSearch_Network_User)MapNonNullableINetworkSearch_Network_User(data.User ?? throw new ArgumentNullException()), data.HasAccessToContext);
+                    result_ = new global::Ixdalor.GraphQL.State.NetworkSearch_Network_NetworkMember((global::Ixdalor.GraphQL.INetworkSearch_Network_User)MapNonNullableINetworkSearch_Network_User(data.User ?? throw new ArgumentNullException()), data.HasAccessToContext);
                 }
                 else
                 {
@@ -72,9 +72,9 @@ namespace Ixdalor.GraphQL.State
             return result_;
         }
 
-        private global::Ixdalor.GraphQL.State.INetworkSearch_Network_User MapNonNullableINetworkSearch_Network_User(global::Ixdalor.GraphQL.PublicUserData data)
+        private global::Ixdalor.GraphQL.INetworkSearch_Network_User MapNonNullableINetworkSearch_Network_User(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.INetworkSearch_Network_User? result_;
+            global::Ixdalor.GraphQL.INetworkSearch_Network_User? result_;
                 if (data.__typename.Equals("PublicUser", StringComparison.Ordinal))
                 {
                     // Id, DisplayName and PrimaryEmail must be present. ProfilePictureUrl is the
@@ -114,11 +114,11 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("MarkCommentsSeenResultInfo expected.");
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IMarkCommentsSeenResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IMarkCommentsSeenResult);
 
-        private global::Ixdalor.GraphQL.State.IMarkCommentsSeen_Messages MapNonNullableIMarkCommentsSeen_Messages(global::Ixdalor.GraphQL.MessageMutationsData data)
+        private global::Ixdalor.GraphQL.IMarkCommentsSeen_Messages MapNonNullableIMarkCommentsSeen_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IMarkCommentsSeen_Messages? result_;
+            global::Ixdalor.GraphQL.IMarkCommentsSeen_Messages? result_;
                 if (data.__typename.Equals("MessageMutations", StringComparison.Ordinal))
                 {
                     // A null MarkSeen payload throws, so callers never see a result that lacks the
@@ -154,11 +154,11 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("RequestFileHashResultInfo expected.");
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IRequestFileHashResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IRequestFileHashResult);
 
-        private global::Ixdalor.GraphQL.State.IRequestFileHash_Files MapNonNullableIRequestFileHash_Files(global::Ixdalor.GraphQL.FilesMutationsData data)
+        private global::Ixdalor.GraphQL.IRequestFileHash_Files MapNonNullableIRequestFileHash_Files(global::Ixdalor.GraphQL.State.FilesMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IRequestFileHash_Files? result_;
+            global::Ixdalor.GraphQL.IRequestFileHash_Files? result_;
                 if (data.__typename.Equals("FilesMutations", StringComparison.Ordinal))
                 {
                     // RequestFileHash must be non-null, otherwise ArgumentNullException is raised
@@ -192,11 +192,11 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("EntryHashStateResultInfo expected.");
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IEntryHashStateResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IEntryHashStateResult);
 
-        private global::Ixdalor.GraphQL.State.IEntryHashState_Entry MapNonNullableIEntryHashState_Entry(global::Ixdalor.GraphQL.FolderEntryData data)
+        private global::Ixdalor.GraphQL.IEntryHashState_Entry MapNonNullableIEntryHashState_Entry(global::Ixdalor.GraphQL.State.FolderEntryData data)
         {
-            global::Ixdalor.GraphQL.State.IEntryHashState_Entry? result_;
+            global::Ixdalor.GraphQL.IEntryHashState_Entry? result_;
                 if (data.__typename.Equals("FolderEntry", StringComparison.Ordinal))
                 {
                     // Id is required, but HashState is passed as delivered without a null check.

@@ -625,7 +625,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)
             {

@@ -26,9 +26,9 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages MapNonNullableICreateComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages MapNonNullableICreateComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages return_value = default!;
             if (data.__typename.Equals("MessageMutations", global::System.StringComparison.Ordinal))
             {
                 global::Ixdalor.GraphQL.State.MessageData? __createComment = data.CreateComment;
@@ -91,7 +91,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel? __channel = MapICreateComment_Messages_CreateComment_Channel(data.Channel);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? __channel = MapICreateComment_Messages_CreateComment_Channel(data.Channel);
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IRichTextBlockData>? __richText = data.RichText;
 
                 if (__richText == null)
@@ -105,7 +105,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Message(__id.Value, __parentId, __channelId, __createdById.Value, __startTimeMs, __endTimeMs, __createdAt.GetValueOrDefault(), __updatedAt.GetValueOrDefault(), data.ResolvedAt, __resolvedBy, MapNonNullableICreateComment_Messages_CreateComment_Creator(__creator), __channel, MapNonNullableICreateComment_Messages_CreateComment_RichTextNonNullableArray(__richText), __annotations, MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(__seenBy));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Message(__id.Value, __parentId, __channelId, __createdById.Value, __startTimeMs, __endTimeMs, __createdAt.GetValueOrDefault(), __updatedAt.GetValueOrDefault(), data.ResolvedAt, __resolvedBy, MapNonNullableICreateComment_Messages_CreateComment_Creator(__creator), __channel, MapNonNullableICreateComment_Messages_CreateComment_RichTextNonNullableArray(__richText), __annotations, MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(__seenBy));
             }
             else
             {
@@ -175,14 +175,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel return_value = default!;
             if (data.__typename.Equals("Channel", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -281,7 +281,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 string? __href = __gqltag_0.Href;
                 global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_TextBlock(__content, __href, __annotations);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_TextBlock(__content, __href, __annotations);
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData __gqltag_1)
             {
@@ -319,7 +319,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
             }
             else if (data is global::Ixdalor.GraphQL.State.ListItemBlockData __gqltag_2)
             {
@@ -330,7 +330,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IRichTextBlockData>? __items = __gqltag_2.Items;
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_ListItemBlock(__ordered.Value, MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(__items));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_ListItemBlock(__ordered.Value, MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(__items));
             }
             else if (data is global::Ixdalor.GraphQL.State.MentionBlockData __gqltag_3)
             {
@@ -341,7 +341,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_MentionBlock(__userId.Value, __user);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_MentionBlock(__userId.Value, __user);
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData __gqltag_4)
             {
@@ -365,7 +365,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
             }
             else
             {
@@ -418,7 +418,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(__bold.GetValueOrDefault(), __italic.GetValueOrDefault(), __strikethrough.GetValueOrDefault(), __underline.GetValueOrDefault(), __code.Value);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(__bold.GetValueOrDefault(), __italic.GetValueOrDefault(), __strikethrough.GetValueOrDefault(), __underline.GetValueOrDefault(), __code.Value);
             }
             else
             {
@@ -457,7 +457,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 string? __href = __gqltag_0.Href;
                 global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(__content, __href, __annotations);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(__content, __href, __annotations);
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData __gqltag_1)
             {
@@ -495,7 +495,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
             }
             else if (data is global::Ixdalor.GraphQL.State.ListItemBlockData __gqltag_2)
             {
@@ -510,7 +510,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(__userId.Value, __user);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(__userId.Value, __user);
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData __gqltag_4)
             {
@@ -534,7 +534,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
             }
             else
             {
@@ -598,7 +598,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(__version.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(__shapes));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(__version.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(__shapes));
             }
             else
             {
@@ -629,7 +629,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes return_value = default!;
             if (data.__typename.Equals("AnnotationShape", global::System.StringComparison.Ordinal))
             {
-                global::Ixdalor.GraphQL.State.AnnotationTool? __tool = data.Tool;
+                global::Ixdalor.GraphQL.AnnotationTool? __tool = data.Tool;
 
                 if (__tool == null)
                 {
@@ -655,7 +655,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(__tool.GetValueOrDefault(), __color, __strokeWidth.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(__geometry));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(__tool.GetValueOrDefault(), __color, __strokeWidth.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(__geometry));
             }
             else
             {
@@ -670,7 +670,7 @@ namespace Ixdalor.GraphQL.State
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData __gqltag_0)
             {
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.AnnotationPointData>? __points = __gqltag_0.Points;
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(__points));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(__points));
             }
             else if (data is global::Ixdalor.GraphQL.State.SegmentGeometryData __gqltag_1)
             {
@@ -814,7 +814,7 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData>? list)
         {
             if (list == null)
@@ -822,7 +822,7 @@ namespace Ixdalor.GraphQL.State
                 throw new global::System.ArgumentNullException();
             }
 
-            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy> new_list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy>();
+            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> new_list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy>();
 
             foreach (var item in list)
             {
@@ -831,9 +831,9 @@ namespace Ixdalor.GraphQL.State
             return new_list;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy return_value = default!;
             if (data.__typename.Equals("MessageSeenReceipt", global::System.StringComparison.Ordinal))
             {
                 global::System.DateTimeOffset? __seenAt = data.SeenAt;
@@ -857,9 +857,9 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;

@@ -9,7 +9,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IJobSummaryResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IJobSummaryResult);
 
         public global::Ixdalor.GraphQL.State.JobSummaryResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -30,14 +30,14 @@ namespace Ixdalor.GraphQL.State
             );
         }
 
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job MapNonNullableIJobSummary_Job(global::Ixdalor.GraphQL.State.JobData data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job MapNonNullableIJobSummary_Job(global::Ixdalor.GraphQL.State.JobData data)
         {
-            global::Ixdalor.GraphQL.State.IJobSummary_Job entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job entity = default!;
 
             switch (data.__typename)
             {
                 case "Job":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_Job
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_Job
                     (
                         id: data.Id ?? throw new System.ArgumentNullException(),
                         jobType: data.JobType ?? throw new System.ArgumentNullException(),
@@ -64,18 +64,18 @@ namespace Ixdalor.GraphQL.State
 
             return entity;
         }
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_Attention? MapIJobSummary_Job_Attention(global::Ixdalor.GraphQL.State.JobAttentionData? data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_Attention? MapIJobSummary_Job_Attention(global::Ixdalor.GraphQL.State.JobAttentionData? data)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_Attention entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_Attention entity = default!;
 
             switch (data.__typename)
             {
                 case "JobAttention":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_Attention_JobAttention
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_Attention_JobAttention
                     (
                         message: data.Message ?? throw new System.ArgumentNullException(),
                         jobEntryId: data.JobEntryId,
@@ -90,18 +90,18 @@ namespace Ixdalor.GraphQL.State
 
             return entity;
         }
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_Progress? MapIJobSummary_Job_Progress(global::Ixdalor.GraphQL.State.JobProgressData? data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_Progress? MapIJobSummary_Job_Progress(global::Ixdalor.GraphQL.State.JobProgressData? data)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_Progress entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_Progress entity = default!;
 
             switch (data.__typename)
             {
                 case "JobProgress":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_Progress_JobProgress
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_Progress_JobProgress
                     (
                         bytesCompleted: data.BytesCompleted ?? throw new System.ArgumentNullException(),
                         bytesTotal: data.BytesTotal ?? throw new System.ArgumentNullException(),
@@ -118,9 +118,9 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_Creator MapNonNullableIJobSummary_Job_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_Creator MapNonNullableIJobSummary_Job_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_Creator entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_Creator entity = default!;
 
             switch (data.__typename)
             {
@@ -150,7 +150,7 @@ namespace Ixdalor.GraphQL.State
             switch (data.__typename)
             {
                 case "StorageProvider":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_SourceAgent_StorageProvider
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_SourceAgent_StorageProvider
                     (
                         id: data.Id ?? throw new System.ArgumentNullException(),
                         displayName: data.DisplayName ?? throw new System.ArgumentNullException(),
@@ -165,18 +165,18 @@ namespace Ixdalor.GraphQL.State
 
             return entity;
         }
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent_BandwidthReport? MapIJobSummary_Job_SourceAgent_BandwidthReport(global::Ixdalor.GraphQL.State.BandwidthReportData? data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport? MapIJobSummary_Job_SourceAgent_BandwidthReport(global::Ixdalor.GraphQL.State.BandwidthReportData? data)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent_BandwidthReport entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport entity = default!;
 
             switch (data.__typename)
             {
                 case "BandwidthReport":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_SourceAgent_BandwidthReport_BandwidthReport
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_SourceAgent_BandwidthReport_BandwidthReport
                     (
                         uploadLimit: MapNonNullableIJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit(data.UploadLimit ?? throw new System.ArgumentNullException()),
                         downloadLimit: MapNonNullableIJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit(data.DownloadLimit ?? throw new System.ArgumentNullException()),
@@ -199,7 +199,7 @@ namespace Ixdalor.GraphQL.State
             switch (data.__typename)
             {
                 case "BandwidthLimit":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_SourceAgent_BandwidthReport_UploadLimit_BandwidthLimit
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_SourceAgent_BandwidthReport_UploadLimit_BandwidthLimit
                     (
                         enabled: data.Enabled ?? throw new System.ArgumentNullException(),
                         useFixedLimit: data.UseFixedLimit ?? throw new System.ArgumentNullException(),
@@ -222,7 +222,7 @@ namespace Ixdalor.GraphQL.State
             switch (data.__typename)
             {
                 case "BandwidthLimit":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit_BandwidthLimit
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit_BandwidthLimit
                     (
                         enabled: data.Enabled ?? throw new System.ArgumentNullException(),
                         useFixedLimit: data.UseFixedLimit ?? throw new System.ArgumentNullException(),
@@ -248,7 +248,7 @@ namespace Ixdalor.GraphQL.State
             switch (data.__typename)
             {
                 case "StorageProvider":
-                    entity = new global::Ixdalor.GraphQL.State.JobSummary_Job_DestinationAgent_StorageProvider
+                    entity = new global::Ixdalor.GraphQL.JobSummary_Job_DestinationAgent_StorageProvider
                     (
                         id: data.Id ?? throw new System.ArgumentNullException(),
                         displayName: data.DisplayName ?? throw new System.ArgumentNullException(),
@@ -263,13 +263,13 @@ namespace Ixdalor.GraphQL.State
 
             return entity;
         }
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_DestinationFolderEntry? MapIJobSummary_Job_DestinationFolderEntry(global::Ixdalor.GraphQL.State.FolderEntryResultData? data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_DestinationFolderEntry? MapIJobSummary_Job_DestinationFolderEntry(global::Ixdalor.GraphQL.State.FolderEntryResultData? data)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_DestinationFolderEntry entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_DestinationFolderEntry entity = default!;
 
             switch (data.__typename)
             {
@@ -288,14 +288,14 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IJobSummary_Job_Entries> MapNonNullableIJobSummary_Job_EntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IJobSummary_Job_Entries> MapNonNullableIJobSummary_Job_EntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData> list)
         {
             if (list is null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            var l = new System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IJobSummary_Job_Entries>();
+            var l = new System.Collections.Generic.List<global::Ixdalor.GraphQL.IJobSummary_Job_Entries>();
             foreach (var item in list)
             {
                 l.Add(MapNonNullableIJobSummary_Job_Entries(item));
@@ -304,9 +304,9 @@ namespace Ixdalor.GraphQL.State
             return l;
         }
 
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_Entries MapNonNullableIJobSummary_Job_Entries(global::Ixdalor.GraphQL.State.JobEntryData data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_Entries MapNonNullableIJobSummary_Job_Entries(global::Ixdalor.GraphQL.State.JobEntryData data)
         {
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_Entries entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_Entries entity = default!;
 
             switch (data.__typename)
             {

@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL.State
     public class CreateLinkBuilder
         : OperationResultBuilder<ICreateLinkResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.LinkType> _linkTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.LinkType> _linkTypeParser;
         private readonly ILeafValueParser<string, global::System.String> _stringParser;
         private readonly ILeafValueParser<string, string> _agentTargetGraphqlWrapperParser;
         private readonly ILeafValueParser<string, global::System.DateTimeOffset> _dateTimeParser;
@@ -27,7 +27,7 @@ namespace Ixdalor.GraphQL.State
         {
             ResultDataFactory = resultDataFactory
                 ?? throw new ArgumentNullException(nameof(resultDataFactory));
-            _linkTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.LinkType>("LinkType")
+            _linkTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.LinkType>("LinkType")
                 ?? throw new ArgumentException("No serializer for type `LinkType` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, global::System.String>("String")
                 ?? throw new ArgumentException("No serializer for type `String` found.");
@@ -169,7 +169,7 @@ namespace Ixdalor.GraphQL.State
             return _stringParser.Parse(obj.Value.GetString())!;
         }
 
-        private global::Ixdalor.GraphQL.State.LinkType Deserialize_NonNullableLinkType(JsonElement? obj)
+        private global::Ixdalor.GraphQL.LinkType Deserialize_NonNullableLinkType(JsonElement? obj)
         {
             if (!obj.HasValue)
             {

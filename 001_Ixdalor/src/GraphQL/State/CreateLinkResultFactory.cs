@@ -34,11 +34,11 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateLink_Links
+        private global::Ixdalor.GraphQL.ICreateLink_Links
             MapNonNullableICreateLink_Links(
                 global::Ixdalor.GraphQL.State.LinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateLink_Links result = null;
+            global::Ixdalor.GraphQL.ICreateLink_Links result = null;
 
             // The typename must equal "LinkMutations" exactly; a null Create payload throws
             // ArgumentNullException.
@@ -56,11 +56,11 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateLink_Links_Create
+        private global::Ixdalor.GraphQL.ICreateLink_Links_Create
             MapNonNullableICreateLink_Links_Create(
                 global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateLink_Links_Create result = null;
+            global::Ixdalor.GraphQL.ICreateLink_Links_Create result = null;
 
             // Id, Name, LinkType and Url are all required, so a reply missing any one of them
             // fails the whole mapping with ArgumentNullException.

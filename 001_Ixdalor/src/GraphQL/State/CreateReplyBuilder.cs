@@ -7,9 +7,9 @@ using System.Text.Json;
 namespace Ixdalor.GraphQL.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public class CreateReplyBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.ICreateReplyResult>
+    public class CreateReplyBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.ICreateReplyResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.AnnotationTool> _annotationToolParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.AnnotationTool> _annotationToolParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Boolean, global::System.Boolean> _booleanParser;
@@ -18,10 +18,10 @@ namespace Ixdalor.GraphQL.State
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.DateTimeOffset> _dateTimeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Double, global::System.Double> _floatParser;
 
-        public CreateReplyBuilder(global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ICreateReplyResult> resultDataFactory, global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
+        public CreateReplyBuilder(global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ICreateReplyResult> resultDataFactory, global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException("resultDataFactory");
-            _annotationToolParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.AnnotationTool>("AnnotationTool") ?? throw new global::System.ArgumentException("No serializer for type `AnnotationTool` found.");
+            _annotationToolParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.AnnotationTool>("AnnotationTool") ?? throw new global::System.ArgumentException("No serializer for type `AnnotationTool` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
             _stringParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<global::System.Boolean, global::System.Boolean>("Boolean") ?? throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
@@ -31,7 +31,7 @@ namespace Ixdalor.GraphQL.State
             _floatParser = serializerResolver.GetLeafValueParser<global::System.Double, global::System.Double>("Float") ?? throw new global::System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ICreateReplyResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ICreateReplyResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -418,7 +418,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
             {

@@ -29,7 +29,7 @@ namespace Ixdalor.GraphQL.State
             // non-generic interface see only the interface type.
             get
             {
-                return typeof(global::Ixdalor.GraphQL.State.ICreateReplyResult);
+                return typeof(global::Ixdalor.GraphQL.ICreateReplyResult);
             }
         }
 
@@ -64,9 +64,9 @@ namespace Ixdalor.GraphQL.State
         /// Maps the root mutation object. The __typename comparison is ordinal and case-sensitive,
         /// so "messageMutations" is rejected with NotSupportedException just like an unknown type.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateReply_Messages MapNonNullableICreateReply_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
+        private global::Ixdalor.GraphQL.ICreateReply_Messages MapNonNullableICreateReply_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateReply_Messages entity = null;
+            global::Ixdalor.GraphQL.ICreateReply_Messages entity = null;
             // __typename itself is not null-checked; a null type name throws
             // NullReferenceException here before any field is read.
             if (data.__typename.Equals("MessageMutations", global::System.StringComparison.Ordinal))
@@ -97,7 +97,7 @@ namespace Ixdalor.GraphQL.State
             {
                 // The reply result reuses the CreateComment_* mapper and type names for its nested
                 // parts; changing those types changes what both operations expose.
-                entity = new global::Ixdalor.GraphQL.State.CreateReply_Messages_CreateReply_Message(
+                entity = new global::Ixdalor.GraphQL.CreateReply_Messages_CreateReply_Message(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.ParentId,
                     data.ChannelId,
@@ -175,14 +175,14 @@ namespace Ixdalor.GraphQL.State
         /// Channel is optional, but once present its Members list is required; an empty list is
         /// kept as an empty list.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel entity = null;
             if (data.__typename.Equals("Channel", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Channel_Channel(
@@ -265,14 +265,14 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText entity;
             if (data is global::Ixdalor.GraphQL.State.TextBlockData textBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_TextBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_TextBlock(
                     textBlock.Content ?? throw new global::System.ArgumentNullException(),
                     textBlock.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(textBlock.Annotations));
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData attachmentBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
                     attachmentBlock.Id ?? throw new global::System.ArgumentNullException(),
                     attachmentBlock.Filename ?? throw new global::System.ArgumentNullException(),
                     attachmentBlock.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -283,19 +283,19 @@ namespace Ixdalor.GraphQL.State
             {
                 // Top-level list items map their nested Items recursively; Items has no ?? guard
                 // here, and the array mapper throws ArgumentNullException on null.
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
                     listItemBlock.Ordered ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(listItemBlock.Items));
             }
             else if (data is global::Ixdalor.GraphQL.State.MentionBlockData mentionBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_MentionBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_MentionBlock(
                     mentionBlock.UserId ?? throw new global::System.ArgumentNullException(),
                     MapICreateComment_Messages_CreateComment_RichText_User(mentionBlock.User));
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData sriReferenceBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
                     sriReferenceBlock.Sri ?? throw new global::System.ArgumentNullException(),
                     sriReferenceBlock.DisplayName ?? throw new global::System.ArgumentNullException(),
                     sriReferenceBlock.FileSize ?? throw new global::System.ArgumentNullException());
@@ -322,7 +322,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations entity = null;
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
                     data.Bold ?? throw new global::System.ArgumentNullException(),
                     data.Italic ?? throw new global::System.ArgumentNullException(),
                     data.Strikethrough ?? throw new global::System.ArgumentNullException(),
@@ -362,14 +362,14 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items entity;
             if (data is global::Ixdalor.GraphQL.State.TextBlockData textBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
                     textBlock.Content ?? throw new global::System.ArgumentNullException(),
                     textBlock.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(textBlock.Annotations));
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData attachmentBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
                     attachmentBlock.Id ?? throw new global::System.ArgumentNullException(),
                     attachmentBlock.Filename ?? throw new global::System.ArgumentNullException(),
                     attachmentBlock.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -384,13 +384,13 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.MentionBlockData mentionBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
                     mentionBlock.UserId ?? throw new global::System.ArgumentNullException(),
                     MapICreateComment_Messages_CreateComment_RichText_User(mentionBlock.User));
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData sriReferenceBlock)
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
                     sriReferenceBlock.Sri ?? throw new global::System.ArgumentNullException(),
                     sriReferenceBlock.DisplayName ?? throw new global::System.ArgumentNullException(),
                     sriReferenceBlock.FileSize ?? throw new global::System.ArgumentNullException());
@@ -444,7 +444,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations entity = null;
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
                     data.Version ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(data.Shapes ?? throw new global::System.ArgumentNullException()));
             }
@@ -481,7 +481,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes entity = null;
             if (data.__typename.Equals("AnnotationShape", global::System.StringComparison.Ordinal))
             {
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
                     data.Tool ?? throw new global::System.ArgumentNullException(),
                     data.Color ?? throw new global::System.ArgumentNullException(),
                     data.StrokeWidth ?? throw new global::System.ArgumentNullException(),
@@ -506,7 +506,7 @@ namespace Ixdalor.GraphQL.State
             {
                 // Points has no ?? guard; a null list is still rejected by the array mapper. A
                 // path with zero points is accepted.
-                entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
+                entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(pathGeometry.Points));
             }
             else if (data is global::Ixdalor.GraphQL.State.SegmentGeometryData segmentGeometry)
@@ -606,14 +606,14 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData> list)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var entities = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy>();
+            var entities = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy>();
             foreach (var data in list)
             {
                 entities.Add(MapNonNullableICreateComment_Messages_CreateComment_SeenBy(data));
@@ -626,9 +626,9 @@ namespace Ixdalor.GraphQL.State
         /// Each seen receipt needs both SeenAt and User; an empty SeenBy list is valid and means no
         /// receipts were returned.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy entity = null;
             if (data.__typename.Equals("MessageSeenReceipt", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_SeenBy_MessageSeenReceipt(
@@ -647,9 +647,9 @@ namespace Ixdalor.GraphQL.State
         /// Seen-by users carry only Id and DisplayName; ProfilePictureUrl is not copied here,
         /// unlike the other PublicUser mappings.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User entity = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_SeenBy_User_PublicUser(

@@ -34,11 +34,11 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs
+        private global::Ixdalor.GraphQL.ICreateTransferJob_Jobs
             MapNonNullableICreateTransferJob_Jobs(
                 global::Ixdalor.GraphQL.State.JobMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs result = null;
+            global::Ixdalor.GraphQL.ICreateTransferJob_Jobs result = null;
 
             // The typename must be "JobMutations"; the payload sits under Create2, and a null
             // there throws ArgumentNullException.
@@ -56,11 +56,11 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2
+        private global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2
             MapNonNullableICreateTransferJob_Jobs_Create2(
                 global::Ixdalor.GraphQL.State.InitializingJobData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2 result = null;
+            global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2 result = null;
 
             // An InitializingJob needs both Id and State; State is a union, which the next mapper
             // resolves.
@@ -84,11 +84,11 @@ namespace Ixdalor.GraphQL.State
         /// __typename string. The cases are tried in order: pending, then started job, then failed.
         /// Any other subtype throws NotSupportedException.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2_State
+        private global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2_State
             MapNonNullableICreateTransferJob_Jobs_Create2_State(
                 global::Ixdalor.GraphQL.State.IInitializingJobStateData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2_State result;
+            global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2_State result;
 
             if (data is global::Ixdalor.GraphQL.State.InitializingJobPendingData concreteData0)
             {
@@ -135,7 +135,7 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2_State_Progress
+        private global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2_State_Progress
             MapICreateTransferJob_Jobs_Create2_State_Progress(
                 global::Ixdalor.GraphQL.State.JobProgressData data)
         {
@@ -146,7 +146,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2_State_Progress result = null;
+            global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2_State_Progress result = null;
 
             if (data.__typename.Equals("JobProgress", global::System.StringComparison.Ordinal))
             {
@@ -165,7 +165,7 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2_State_TransferLimit
+        private global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2_State_TransferLimit
             MapICreateTransferJob_Jobs_Create2_State_TransferLimit(
                 global::Ixdalor.GraphQL.State.TransferLimitExceededData data)
         {
@@ -175,7 +175,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateTransferJob_Jobs_Create2_State_TransferLimit result = null;
+            global::Ixdalor.GraphQL.ICreateTransferJob_Jobs_Create2_State_TransferLimit result = null;
 
             if (data.__typename.Equals("TransferLimitExceeded", global::System.StringComparison.Ordinal))
             {

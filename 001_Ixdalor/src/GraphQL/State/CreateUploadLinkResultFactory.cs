@@ -35,11 +35,11 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateUploadLink_UploadLinks
+        private global::Ixdalor.GraphQL.ICreateUploadLink_UploadLinks
             MapNonNullableICreateUploadLink_UploadLinks(
                 global::Ixdalor.GraphQL.State.UploadLinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateUploadLink_UploadLinks result = null;
+            global::Ixdalor.GraphQL.ICreateUploadLink_UploadLinks result = null;
 
             // The typename must be exactly "UploadLinkMutations"; a null Create payload throws
             // ArgumentNullException.
@@ -57,11 +57,11 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateUploadLink_UploadLinks_Create
+        private global::Ixdalor.GraphQL.ICreateUploadLink_UploadLinks_Create
             MapNonNullableICreateUploadLink_UploadLinks_Create(
                 global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateUploadLink_UploadLinks_Create result = null;
+            global::Ixdalor.GraphQL.ICreateUploadLink_UploadLinks_Create result = null;
 
             // The created upload link must carry both Id and Name; if either is null, the mapping
             // throws.

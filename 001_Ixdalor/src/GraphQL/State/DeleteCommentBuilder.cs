@@ -32,7 +32,7 @@ public class DeleteCommentBuilder : global::StrawberryShake.OperationResultBuild
         return new DeleteCommentResultInfo(Deserialize_NonNullableIDeleteComment_Messages(obj.GetPropertyOrNull("messages")));
     }
 
-    private global::Ixdalor.GraphQL.MessageMutationsData Deserialize_NonNullableIDeleteComment_Messages(global::System.Text.Json.JsonElement? obj)
+    private global::Ixdalor.GraphQL.State.MessageMutationsData Deserialize_NonNullableIDeleteComment_Messages(global::System.Text.Json.JsonElement? obj)
     {
         // An absent property and an explicit JSON null both throw, because "messages" is
         // non-nullable in the operation.
@@ -56,7 +56,7 @@ public class DeleteCommentBuilder : global::StrawberryShake.OperationResultBuild
         // schema later, falls through to NotSupportedException.
         if (typename?.Equals("MessageMutations", global::System.StringComparison.Ordinal) == true)
         {
-            return new global::Ixdalor.GraphQL.MessageMutationsData(
+            return new global::Ixdalor.GraphQL.State.MessageMutationsData(
                 typename,
                 default,
                 default,
@@ -69,7 +69,7 @@ public class DeleteCommentBuilder : global::StrawberryShake.OperationResultBuild
         throw new global::System.NotSupportedException();
     }
 
-    private global::Ixdalor.GraphQL.MessageData Deserialize_NonNullableIDeleteComment_Messages_Delete(global::System.Text.Json.JsonElement? obj)
+    private global::Ixdalor.GraphQL.State.MessageData Deserialize_NonNullableIDeleteComment_Messages_Delete(global::System.Text.Json.JsonElement? obj)
     {
         if (obj is null)
         {
@@ -88,7 +88,7 @@ public class DeleteCommentBuilder : global::StrawberryShake.OperationResultBuild
 
         if (typename?.Equals("Message", global::System.StringComparison.Ordinal) == true)
         {
-            return new global::Ixdalor.GraphQL.MessageData(
+            return new global::Ixdalor.GraphQL.State.MessageData(
                 typename,
                 Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
                 Deserialize_Guid(obj.GetPropertyOrNull("parentId")),

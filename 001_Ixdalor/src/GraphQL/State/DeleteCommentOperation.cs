@@ -28,7 +28,7 @@ namespace Ixdalor.GraphQL.State
             {
                 // Reports the interface type IDeleteCommentResult, not the concrete
                 // DeleteCommentResult that the typed Create returns.
-                return typeof(global::Ixdalor.GraphQL.State.IDeleteCommentResult);
+                return typeof(global::Ixdalor.GraphQL.IDeleteCommentResult);
             }
         }
 
@@ -57,9 +57,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("DeleteCommentResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteComment_Messages MapNonNullableIDeleteComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
+        private global::Ixdalor.GraphQL.IDeleteComment_Messages MapNonNullableIDeleteComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteComment_Messages entity = null;
+            global::Ixdalor.GraphQL.IDeleteComment_Messages entity = null;
             if (data.__typename.Equals("MessageMutations", global::System.StringComparison.Ordinal))
             {
                 // Delete is required: a delete that returns no message fails the whole result.
@@ -78,12 +78,12 @@ namespace Ixdalor.GraphQL.State
         /// Only Id (required) and ParentId (may be null) are read; every other message field the
         /// server sends is ignored, so a sparse reply is enough for a delete.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IDeleteComment_Messages_Delete MapNonNullableIDeleteComment_Messages_Delete(global::Ixdalor.GraphQL.State.MessageData data)
+        private global::Ixdalor.GraphQL.IDeleteComment_Messages_Delete MapNonNullableIDeleteComment_Messages_Delete(global::Ixdalor.GraphQL.State.MessageData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteComment_Messages_Delete entity = null;
+            global::Ixdalor.GraphQL.IDeleteComment_Messages_Delete entity = null;
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
             {
-                entity = new global::Ixdalor.GraphQL.State.DeleteComment_Messages_Delete_Message(
+                entity = new global::Ixdalor.GraphQL.DeleteComment_Messages_Delete_Message(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.ParentId);
             }

@@ -34,11 +34,11 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteLink_Links
+        private global::Ixdalor.GraphQL.IDeleteLink_Links
             MapNonNullableIDeleteLink_Links(
                 global::Ixdalor.GraphQL.State.LinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteLink_Links result = null;
+            global::Ixdalor.GraphQL.IDeleteLink_Links result = null;
 
             // The typename must be exactly "LinkMutations"; a null Delete payload throws
             // ArgumentNullException, so a delete that returns nothing counts as a failure.
@@ -56,11 +56,11 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteLink_Links_Delete
+        private global::Ixdalor.GraphQL.IDeleteLink_Links_Delete
             MapNonNullableIDeleteLink_Links_Delete(
                 global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteLink_Links_Delete result = null;
+            global::Ixdalor.GraphQL.IDeleteLink_Links_Delete result = null;
 
             // Only the Id of the deleted link is kept; it must be present.
             if (data.__typename.Equals("Link", global::System.StringComparison.Ordinal))

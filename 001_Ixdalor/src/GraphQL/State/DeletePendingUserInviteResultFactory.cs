@@ -23,10 +23,10 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType 
-            => typeof(global::Ixdalor.GraphQL.State.IDeletePendingUserInviteResult);
+            => typeof(global::Ixdalor.GraphQL.IDeletePendingUserInviteResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeletePendingUserInviteResult"/> from the
+        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.IDeletePendingUserInviteResult"/> from the
         /// <paramref name="dataInfo"/>.
         /// </summary>
         /// <param name="dataInfo">
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// The entity store snapshot that contains the entity data.
         /// </param>
         /// <returns>
-        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeletePendingUserInviteResult"/>.
+        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.IDeletePendingUserInviteResult"/>.
         /// </returns>
         public global::Ixdalor.GraphQL.State.DeletePendingUserInviteResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -50,10 +50,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("DeletePendingUserInviteResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IDeletePendingUserInvite_UserInvites? MapNonNullableIDeletePendingUserInvite_UserInvites(
+        private global::Ixdalor.GraphQL.IDeletePendingUserInvite_UserInvites? MapNonNullableIDeletePendingUserInvite_UserInvites(
             global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IDeletePendingUserInvite_UserInvites? result = null;
+            global::Ixdalor.GraphQL.IDeletePendingUserInvite_UserInvites? result = null;
         			if (data.__typename.Equals("UserInviteMutations", global::System.StringComparison.Ordinal))
         			{
         				#nullable disable warnings

@@ -12,7 +12,7 @@ namespace Ixdalor.GraphQL.State
     /// <inheritdoc />
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class DeleteStorageProviderBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IDeleteStorageProviderResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IDeleteStorageProviderResult>
     {
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace Ixdalor.GraphQL.State
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
         public DeleteStorageProviderBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IDeleteStorageProviderResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IDeleteStorageProviderResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
         {
@@ -33,7 +33,7 @@ namespace Ixdalor.GraphQL.State
             _uUIDParser = serializerResolver.GetLeafValueParser<string, System.Guid>("UUID") ?? throw new System.ArgumentException("No serializer for type `UUID` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IDeleteStorageProviderResult> ResultDataFactory
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IDeleteStorageProviderResult> ResultDataFactory
         {
             get;
         }

@@ -23,10 +23,10 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType 
-            => typeof(global::Ixdalor.GraphQL.State.IDeleteStorageProviderResult);
+            => typeof(global::Ixdalor.GraphQL.IDeleteStorageProviderResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeleteStorageProviderResult"/> from the
+        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.IDeleteStorageProviderResult"/> from the
         /// <paramref name="dataInfo"/>.
         /// </summary>
         /// <param name="dataInfo">
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// The entity store snapshot that contains the entity data.
         /// </param>
         /// <returns>
-        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeleteStorageProviderResult"/>.
+        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.IDeleteStorageProviderResult"/>.
         /// </returns>
         public global::Ixdalor.GraphQL.State.DeleteStorageProviderResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -50,10 +50,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("DeleteStorageProviderResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteStorageProvider_StorageProviders? MapNonNullableIDeleteStorageProvider_StorageProviders(
+        private global::Ixdalor.GraphQL.IDeleteStorageProvider_StorageProviders? MapNonNullableIDeleteStorageProvider_StorageProviders(
             global::Ixdalor.GraphQL.State.StorageProviderMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteStorageProvider_StorageProviders? result = null;
+            global::Ixdalor.GraphQL.IDeleteStorageProvider_StorageProviders? result = null;
         			if (data.__typename.Equals("StorageProviderMutations", global::System.StringComparison.Ordinal))
         			{
         				result = new global::Ixdalor.GraphQL.State.DeleteStorageProvider_StorageProviders_StorageProviderMutations(MapNonNullableIDeleteStorageProvider_StorageProviders_Delete(data.Delete ?? throw new global::System.ArgumentNullException())!);
@@ -65,10 +65,10 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteStorageProvider_StorageProviders_Delete? MapNonNullableIDeleteStorageProvider_StorageProviders_Delete(
+        private global::Ixdalor.GraphQL.IDeleteStorageProvider_StorageProviders_Delete? MapNonNullableIDeleteStorageProvider_StorageProviders_Delete(
             global::Ixdalor.GraphQL.State.StorageProviderData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteStorageProvider_StorageProviders_Delete? result = null;
+            global::Ixdalor.GraphQL.IDeleteStorageProvider_StorageProviders_Delete? result = null;
         			if (data.__typename.Equals("StorageProvider", global::System.StringComparison.Ordinal))
         			{
         				#nullable disable warnings

@@ -12,7 +12,7 @@ namespace Ixdalor.GraphQL.State
     /// <inheritdoc />
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class DeleteUploadLinkBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IDeleteUploadLinkResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IDeleteUploadLinkResult>
     {
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, System.DateTimeOffset> _dateTimeParser;
 
         public DeleteUploadLinkBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IDeleteUploadLinkResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IDeleteUploadLinkResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
         {
@@ -33,7 +33,7 @@ namespace Ixdalor.GraphQL.State
             _dateTimeParser = serializerResolver.GetLeafValueParser<string, System.DateTimeOffset>("DateTime") ?? throw new System.ArgumentException("No serializer for type `DateTime` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IDeleteUploadLinkResult> ResultDataFactory
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IDeleteUploadLinkResult> ResultDataFactory
         {
             get;
         }

@@ -23,10 +23,10 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType 
-            => typeof(global::Ixdalor.GraphQL.State.IDeleteUploadLinkResult);
+            => typeof(global::Ixdalor.GraphQL.IDeleteUploadLinkResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeleteUploadLinkResult"/> from the
+        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.IDeleteUploadLinkResult"/> from the
         /// <paramref name="dataInfo"/>.
         /// </summary>
         /// <param name="dataInfo">
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// The entity store snapshot that contains the entity data.
         /// </param>
         /// <returns>
-        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeleteUploadLinkResult"/>.
+        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.IDeleteUploadLinkResult"/>.
         /// </returns>
         public global::Ixdalor.GraphQL.State.DeleteUploadLinkResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -50,10 +50,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("DeleteUploadLinkResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteUploadLink_UploadLinks? MapNonNullableIDeleteUploadLink_UploadLinks(
+        private global::Ixdalor.GraphQL.IDeleteUploadLink_UploadLinks? MapNonNullableIDeleteUploadLink_UploadLinks(
             global::Ixdalor.GraphQL.State.UploadLinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteUploadLink_UploadLinks? result = null;
+            global::Ixdalor.GraphQL.IDeleteUploadLink_UploadLinks? result = null;
         			if (data.__typename.Equals("UploadLinkMutations", global::System.StringComparison.Ordinal))
         			{
         				result = new global::Ixdalor.GraphQL.State.DeleteUploadLink_UploadLinks_UploadLinkMutations(MapNonNullableIDeleteUploadLink_UploadLinks_Delete(data.Delete ?? throw new global::System.ArgumentNullException())!);
@@ -65,10 +65,10 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteUploadLink_UploadLinks_Delete? MapNonNullableIDeleteUploadLink_UploadLinks_Delete(
+        private global::Ixdalor.GraphQL.IDeleteUploadLink_UploadLinks_Delete? MapNonNullableIDeleteUploadLink_UploadLinks_Delete(
             global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteUploadLink_UploadLinks_Delete? result = null;
+            global::Ixdalor.GraphQL.IDeleteUploadLink_UploadLinks_Delete? result = null;
         			if (data.__typename.Equals("UploadLink", global::System.StringComparison.Ordinal))
         			{
         				#nullable disable warnings
@@ -76,7 +76,7 @@ namespace Ixdalor.GraphQL.State
         				#nullable enable
         				{
         					case global::System.Guid Value149BE86D2BA037EC2F3DAFDF4A1642F7:
-        						 result = new global::Ixdalor.GraphQL.State.DeleteUploadLink_UploadLinks_Delete_UploadLink(Value149BE86D2BA037EC2F3DAFDF4A1642F7,  data.SoftDeletedAt);
+        						 result = new global::Ixdalor.GraphQL.DeleteUploadLink_UploadLinks_Delete_UploadLink(Value149BE86D2BA037EC2F3DAFDF4A1642F7,  data.SoftDeletedAt);
         						break;
         
         					default:

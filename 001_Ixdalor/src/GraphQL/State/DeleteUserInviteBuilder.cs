@@ -12,7 +12,7 @@ namespace Ixdalor.GraphQL.State
     /// <inheritdoc />
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class DeleteUserInviteBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IDeleteUserInviteResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IDeleteUserInviteResult>
     {
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace Ixdalor.GraphQL.State
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
         public DeleteUserInviteBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IDeleteUserInviteResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IDeleteUserInviteResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
         {
@@ -30,7 +30,7 @@ namespace Ixdalor.GraphQL.State
             _uUIDParser = serializerResolver.GetLeafValueParser<string, System.Guid>("UUID") ?? throw new System.ArgumentException("No serializer for type `UUID` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IDeleteUserInviteResult> ResultDataFactory
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IDeleteUserInviteResult> ResultDataFactory
         {
             get;
         }

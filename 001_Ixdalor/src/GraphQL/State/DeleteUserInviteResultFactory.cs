@@ -23,10 +23,10 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType 
-            => typeof(global::Ixdalor.GraphQL.State.IDeleteUserInviteResult);
+            => typeof(global::Ixdalor.GraphQL.IDeleteUserInviteResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeleteUserInviteResult"/> from the
+        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.IDeleteUserInviteResult"/> from the
         /// <paramref name="dataInfo"/>.
         /// </summary>
         /// <param name="dataInfo">
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// The entity store snapshot that contains the entity data.
         /// </param>
         /// <returns>
-        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.State.IDeleteUserInviteResult"/>.
+        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.IDeleteUserInviteResult"/>.
         /// </returns>
         public global::Ixdalor.GraphQL.State.DeleteUserInviteResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -50,10 +50,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("DeleteUserInviteResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteUserInvite_UserInvites? MapNonNullableIDeleteUserInvite_UserInvites(
+        private global::Ixdalor.GraphQL.IDeleteUserInvite_UserInvites? MapNonNullableIDeleteUserInvite_UserInvites(
             global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteUserInvite_UserInvites? result = null;
+            global::Ixdalor.GraphQL.IDeleteUserInvite_UserInvites? result = null;
         			if (data.__typename.Equals("UserInviteMutations", global::System.StringComparison.Ordinal))
         			{
         				result = new global::Ixdalor.GraphQL.State.DeleteUserInvite_UserInvites_UserInviteMutations(MapNonNullableIDeleteUserInvite_UserInvites_DeleteUserInvite(data.DeleteUserInvite ?? throw new global::System.ArgumentNullException())!);
@@ -65,10 +65,10 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IDeleteUserInvite_UserInvites_DeleteUserInvite? MapNonNullableIDeleteUserInvite_UserInvites_DeleteUserInvite(
+        private global::Ixdalor.GraphQL.IDeleteUserInvite_UserInvites_DeleteUserInvite? MapNonNullableIDeleteUserInvite_UserInvites_DeleteUserInvite(
             global::Ixdalor.GraphQL.State.UserInviteData data)
         {
-            global::Ixdalor.GraphQL.State.IDeleteUserInvite_UserInvites_DeleteUserInvite? result = null;
+            global::Ixdalor.GraphQL.IDeleteUserInvite_UserInvites_DeleteUserInvite? result = null;
         			if (data.__typename.Equals("UserInvite", global::System.StringComparison.Ordinal))
         			{
         				#nullable disable warnings

@@ -11,7 +11,7 @@ namespace Ixdalor.GraphQL.State
             string? code = default,
             double? percentOff = default,
             global::Ixdalor.GraphQL.State.MoneyData? amountOff = default,
-            global::Ixdalor.GraphQL.State.DiscountDuration? duration = default,
+            global::Ixdalor.GraphQL.DiscountDuration? duration = default,
             int? durationInMonths = default,
             global::System.DateTimeOffset? startedAt = default,
             global::System.DateTimeOffset? endsAt = default)
@@ -34,7 +34,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::Ixdalor.GraphQL.State.MoneyData? AmountOff { get; }
 
-        public global::Ixdalor.GraphQL.State.DiscountDuration? Duration { get; }
+        public global::Ixdalor.GraphQL.DiscountDuration? Duration { get; }
 
         public int? DurationInMonths { get; }
 

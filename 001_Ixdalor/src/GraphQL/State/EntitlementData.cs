@@ -21,7 +21,7 @@ namespace Ixdalor.GraphQL.State
         /// </summary>
         public EntitlementData(
             global::System.String __typename,
-            global::Ixdalor.GraphQL.State.FeatureEntitlement? feature = null,
+            global::Ixdalor.GraphQL.FeatureEntitlement? feature = null,
             global::System.Guid? id = null,
             global::System.Int32? featureLimit = null)
         {
@@ -34,7 +34,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.String __typename { get; }
 
-        public global::Ixdalor.GraphQL.State.FeatureEntitlement? Feature { get; }
+        public global::Ixdalor.GraphQL.FeatureEntitlement? Feature { get; }
 
         public global::System.Guid? Id { get; }
 

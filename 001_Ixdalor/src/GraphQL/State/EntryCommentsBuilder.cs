@@ -17,11 +17,11 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class EntryCommentsBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IEntryCommentsResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IEntryCommentsResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.FileHashState> _fileHashStateParser;
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.CommentCurrency> _commentCurrencyParser;
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.AnnotationTool> _annotationToolParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.FileHashState> _fileHashStateParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.CommentCurrency> _commentCurrencyParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.AnnotationTool> _annotationToolParser;
         private readonly ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<int, int> _intParser;
@@ -35,18 +35,18 @@ namespace Ixdalor.GraphQL.State
         /// construction, not on the first response that uses that type.
         /// </summary>
         public EntryCommentsBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IEntryCommentsResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IEntryCommentsResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             // Only the factory gets an explicit null check. A null serializerResolver would throw
             // NullReferenceException on the first GetLeafValueParser call.
             ResultDataFactory = resultDataFactory ??
                 throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _fileHashStateParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.FileHashState>("FileHashState") ??
+            _fileHashStateParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.FileHashState>("FileHashState") ??
                 throw new ArgumentException("No serializer for type `FileHashState` found.");
-            _commentCurrencyParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.CommentCurrency>("CommentCurrency") ??
+            _commentCurrencyParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.CommentCurrency>("CommentCurrency") ??
                 throw new ArgumentException("No serializer for type `CommentCurrency` found.");
-            _annotationToolParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.AnnotationTool>("AnnotationTool") ??
+            _annotationToolParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.AnnotationTool>("AnnotationTool") ??
                 throw new ArgumentException("No serializer for type `AnnotationTool` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ??
                 throw new ArgumentException("No serializer for type `UUID` found.");
@@ -64,7 +64,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IEntryCommentsResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IEntryCommentsResult> ResultDataFactory { get; }
 
         /// <summary>
         /// This is the entry point for the "data" object. Any exception thrown below ends the build
@@ -118,7 +118,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.ValueKind == JsonValueKind.Null ? throw new global::System.ArgumentNullException() : _stringParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.State.FileHashState? Deserialize_FileHashState(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.FileHashState? Deserialize_FileHashState(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {
@@ -175,7 +175,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.CommentCurrency Deserialize_NonNullableCommentCurrency(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.CommentCurrency Deserialize_NonNullableCommentCurrency(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {
@@ -695,7 +695,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {

@@ -12,14 +12,14 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class EntryHashStateBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IEntryHashStateResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IEntryHashStateResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.FileHashState> _fileHashStateParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.FileHashState> _fileHashStateParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
 
         public EntryHashStateBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IEntryHashStateResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IEntryHashStateResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory
@@ -27,7 +27,7 @@ namespace Ixdalor.GraphQL.State
 
 
             _fileHashStateParser = serializerResolver
-                .GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.FileHashState>(
+                .GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.FileHashState>(
                     "FileHashState")
                 ?? throw new global::System.ArgumentException(
                     "No serializer for type `FileHashState` found.");
@@ -47,7 +47,7 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Ixdalor.GraphQL.State.IEntryHashStateResult> ResultDataFactory { get; }
+            global::Ixdalor.GraphQL.IEntryHashStateResult> ResultDataFactory { get; }
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(JsonElement obj)
@@ -115,7 +115,7 @@ namespace Ixdalor.GraphQL.State
         }
 
 
-        private global::Ixdalor.GraphQL.State.FileHashState? Deserialize_FileHashState(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.FileHashState? Deserialize_FileHashState(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {

@@ -12,13 +12,13 @@ namespace Ixdalor.GraphQL.State
     /// <inheritdoc />
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class ExpireLinkBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IExpireLinkResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IExpireLinkResult>
     {
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
         public ExpireLinkBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IExpireLinkResult> resultDataFactory
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IExpireLinkResult> resultDataFactory
             , global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
         {
@@ -29,7 +29,7 @@ namespace Ixdalor.GraphQL.State
             _uUIDParser = serializerResolver.GetLeafValueParser<string, System.Guid>("UUID") ?? throw new System.ArgumentException("No serializer for type `UUID` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IExpireLinkResult> ResultDataFactory
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IExpireLinkResult> ResultDataFactory
         {
             get;
         }

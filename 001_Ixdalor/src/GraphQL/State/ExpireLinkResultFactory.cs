@@ -23,10 +23,10 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType 
-            => typeof(global::Ixdalor.GraphQL.State.IExpireLinkResult);
+            => typeof(global::Ixdalor.GraphQL.IExpireLinkResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.State.IExpireLinkResult"/> from the
+        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.IExpireLinkResult"/> from the
         /// <paramref name="dataInfo"/>.
         /// </summary>
         /// <param name="dataInfo">
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// The entity store snapshot that contains the entity data.
         /// </param>
         /// <returns>
-        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.State.IExpireLinkResult"/>.
+        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.IExpireLinkResult"/>.
         /// </returns>
         public global::Ixdalor.GraphQL.State.ExpireLinkResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -50,10 +50,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("ExpireLinkResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IExpireLink_Links? MapNonNullableIExpireLink_Links(
+        private global::Ixdalor.GraphQL.IExpireLink_Links? MapNonNullableIExpireLink_Links(
             global::Ixdalor.GraphQL.State.LinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IExpireLink_Links? result = null;
+            global::Ixdalor.GraphQL.IExpireLink_Links? result = null;
         			if (data.__typename.Equals("LinkMutations", global::System.StringComparison.Ordinal))
         			{
         				result = new global::Ixdalor.GraphQL.State.ExpireLink_Links_LinkMutations(MapNonNullableIExpireLink_Links_Expire(data.Expire ?? throw new global::System.ArgumentNullException())!);
@@ -65,10 +65,10 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IExpireLink_Links_Expire? MapNonNullableIExpireLink_Links_Expire(
+        private global::Ixdalor.GraphQL.IExpireLink_Links_Expire? MapNonNullableIExpireLink_Links_Expire(
             global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.IExpireLink_Links_Expire? result = null;
+            global::Ixdalor.GraphQL.IExpireLink_Links_Expire? result = null;
         			if (data.__typename.Equals("Link", global::System.StringComparison.Ordinal))
         			{
         				#nullable disable warnings

@@ -23,10 +23,10 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType 
-            => typeof(global::Ixdalor.GraphQL.State.IExpireUploadLinkResult);
+            => typeof(global::Ixdalor.GraphQL.IExpireUploadLinkResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.State.IExpireUploadLinkResult"/> from the
+        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.IExpireUploadLinkResult"/> from the
         /// <paramref name="dataInfo"/>.
         /// </summary>
         /// <param name="dataInfo">
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// The entity store snapshot that contains the entity data.
         /// </param>
         /// <returns>
-        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.State.IExpireUploadLinkResult"/>.
+        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.IExpireUploadLinkResult"/>.
         /// </returns>
         public global::Ixdalor.GraphQL.State.ExpireUploadLinkResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -50,10 +50,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("ExpireUploadLinkResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IExpireUploadLink_UploadLinks? MapNonNullableIExpireUploadLink_UploadLinks(
+        private global::Ixdalor.GraphQL.IExpireUploadLink_UploadLinks? MapNonNullableIExpireUploadLink_UploadLinks(
             global::Ixdalor.GraphQL.State.UploadLinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IExpireUploadLink_UploadLinks? result = null;
+            global::Ixdalor.GraphQL.IExpireUploadLink_UploadLinks? result = null;
         			if (data.__typename.Equals("UploadLinkMutations", global::System.StringComparison.Ordinal))
         			{
         				result = new global::Ixdalor.GraphQL.State.ExpireUploadLink_UploadLinks_UploadLinkMutations(MapNonNullableIExpireUploadLink_UploadLinks_Expire(data.Expire ?? throw new global::System.ArgumentNullException())!);
@@ -65,10 +65,10 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IExpireUploadLink_UploadLinks_Expire? MapNonNullableIExpireUploadLink_UploadLinks_Expire(
+        private global::Ixdalor.GraphQL.IExpireUploadLink_UploadLinks_Expire? MapNonNullableIExpireUploadLink_UploadLinks_Expire(
             global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.IExpireUploadLink_UploadLinks_Expire? result = null;
+            global::Ixdalor.GraphQL.IExpireUploadLink_UploadLinks_Expire? result = null;
         			if (data.__typename.Equals("UploadLink", global::System.StringComparison.Ordinal))
         			{
         				#nullable disable warnings
@@ -76,7 +76,7 @@ namespace Ixdalor.GraphQL.State
         				#nullable enable
         				{
         					case global::System.Guid Value149BE86D2BA037EC2F3DAFDF4A1642F7:
-        						 result = new global::Ixdalor.GraphQL.State.ExpireUploadLink_UploadLinks_Expire_UploadLink(Value149BE86D2BA037EC2F3DAFDF4A1642F7,  data.ExpiresAt);
+        						 result = new global::Ixdalor.GraphQL.ExpireUploadLink_UploadLinks_Expire_UploadLink(Value149BE86D2BA037EC2F3DAFDF4A1642F7,  data.ExpiresAt);
         						break;
         
         					default:

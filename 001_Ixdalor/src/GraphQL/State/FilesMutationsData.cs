@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
         public FilesMutationsData(
             global::System.String __typename,
             global::Ixdalor.GraphQL.State.FolderEntryData rename = null,
-            global::Ixdalor.GraphQL.State.FileHashState? requestFileHash = null)
+            global::Ixdalor.GraphQL.FileHashState? requestFileHash = null)
         {
             // Throws on a null type name.
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
@@ -35,6 +35,6 @@ namespace Ixdalor.GraphQL.State
 
         public global::Ixdalor.GraphQL.State.FolderEntryData Rename { get; }
 
-        public global::Ixdalor.GraphQL.State.FileHashState? RequestFileHash { get; }
+        public global::Ixdalor.GraphQL.FileHashState? RequestFileHash { get; }
     }
 }

@@ -25,8 +25,8 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.FolderPermissionsData permissions = null,
             global::Ixdalor.GraphQL.State.FolderEntryConnectionData children = null,
             global::System.String displayName = null,
-            global::Ixdalor.GraphQL.State.EntryType? entryType = null,
-            global::Ixdalor.GraphQL.State.BundleAssetType? bundleAssetType = null,
+            global::Ixdalor.GraphQL.EntryType? entryType = null,
+            global::Ixdalor.GraphQL.BundleAssetType? bundleAssetType = null,
             global::System.String fullPath = null,
             global::System.String sri = null,
             global::System.String thumbnailUrl = null,
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryData> breadcrumbs = null,
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.UserInviteData> userInvites = null,
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.PendingUserInviteData> pendingUserInvites = null,
-            global::Ixdalor.GraphQL.State.FileHashState? hashState = null,
+            global::Ixdalor.GraphQL.FileHashState? hashState = null,
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryCommentData> comments = null)
         {
             // Throws when the type name is missing, before any other field is set.
@@ -72,9 +72,9 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.String DisplayName { get; }
 
-        public global::Ixdalor.GraphQL.State.EntryType? EntryType { get; }
+        public global::Ixdalor.GraphQL.EntryType? EntryType { get; }
 
-        public global::Ixdalor.GraphQL.State.BundleAssetType? BundleAssetType { get; }
+        public global::Ixdalor.GraphQL.BundleAssetType? BundleAssetType { get; }
 
         public global::System.String FullPath { get; }
 
@@ -101,7 +101,7 @@ namespace Ixdalor.GraphQL.State
         /// Hash state is an enum on the entry; requesting a hash through FilesMutationsData returns
         /// the same enum.
         /// </summary>
-        public global::Ixdalor.GraphQL.State.FileHashState? HashState { get; }
+        public global::Ixdalor.GraphQL.FileHashState? HashState { get; }
 
         public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryCommentData> Comments { get; }
     }

@@ -9,7 +9,7 @@ namespace Ixdalor.GraphQL.State
         public FolderEntryResultData(
             string __typename,
             string? id = default,
-            global::Ixdalor.GraphQL.State.FolderEntryStatus? status = default,
+            global::Ixdalor.GraphQL.FolderEntryStatus? status = default,
             string? displayName = default,
             string? path = default,
             global::Ixdalor.GraphQL.State.FolderEntryData? entry = default)
@@ -26,7 +26,7 @@ namespace Ixdalor.GraphQL.State
 
         public string? Id { get; }
 
-        public global::Ixdalor.GraphQL.State.FolderEntryStatus? Status { get; }
+        public global::Ixdalor.GraphQL.FolderEntryStatus? Status { get; }
 
         public string? DisplayName { get; }
 

@@ -23,10 +23,10 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         Type global::StrawberryShake.IOperationResultDataFactory.ResultType 
-            => typeof(global::Ixdalor.GraphQL.State.IFolderPermissionsResult);
+            => typeof(global::Ixdalor.GraphQL.IFolderPermissionsResult);
 
         /// <summary>
-        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.State.IFolderPermissionsResult"/> from the
+        /// Creates a new instance of <see cref="global::Ixdalor.GraphQL.IFolderPermissionsResult"/> from the
         /// <paramref name="dataInfo"/>.
         /// </summary>
         /// <param name="dataInfo">
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
         /// The entity store snapshot that contains the entity data.
         /// </param>
         /// <returns>
-        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.State.IFolderPermissionsResult"/>.
+        /// Returns a new instance of <see cref="global::Ixdalor.GraphQL.IFolderPermissionsResult"/>.
         /// </returns>
         public global::Ixdalor.GraphQL.State.FolderPermissionsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -50,10 +50,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("FolderPermissionsResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IFolderPermissions_Entry? MapNonNullableIFolderPermissions_Entry(
+        private global::Ixdalor.GraphQL.IFolderPermissions_Entry? MapNonNullableIFolderPermissions_Entry(
             global::Ixdalor.GraphQL.State.FolderEntryData data)
         {
-            global::Ixdalor.GraphQL.State.IFolderPermissions_Entry? result = null;
+            global::Ixdalor.GraphQL.IFolderPermissions_Entry? result = null;
         			if (data.__typename.Equals("FolderEntry", global::System.StringComparison.Ordinal))
         			{
         				result = new global::Ixdalor.GraphQL.State.FolderPermissions_Entry_FolderEntry(data.Id ?? throw new global::System.ArgumentNullException(), MapNonNullableIFolderPermissions_Entry_Permissions(data.Permissions ?? throw new global::System.ArgumentNullException())!);
@@ -65,13 +65,13 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
 
-        private global::Ixdalor.GraphQL.State.IFolderPermissions_Entry_Permissions? MapNonNullableIFolderPermissions_Entry_Permissions(
+        private global::Ixdalor.GraphQL.IFolderPermissions_Entry_Permissions? MapNonNullableIFolderPermissions_Entry_Permissions(
             global::Ixdalor.GraphQL.State.FolderPermissionsData data)
         {
-            global::Ixdalor.GraphQL.State.IFolderPermissions_Entry_Permissions? result = null;
+            global::Ixdalor.GraphQL.IFolderPermissions_Entry_Permissions? result = null;
         			if (data.__typename.Equals("FolderPermissions", global::System.StringComparison.Ordinal))
         			{
-        				result = new global::Ixdalor.GraphQL.State.FolderPermissions_Entry_Permissions_FolderPermissions(data.CanDownload ?? throw new global::System.ArgumentNullException(), data.CanEdit ?? throw new global::System.ArgumentNullException(), data.CanManageInvites ?? throw new global::System.ArgumentNullException());
+        				result = new global::Ixdalor.GraphQL.FolderPermissions_Entry_Permissions_FolderPermissions(data.CanDownload ?? throw new global::System.ArgumentNullException(), data.CanEdit ?? throw new global::System.ArgumentNullException(), data.CanManageInvites ?? throw new global::System.ArgumentNullException());
         			}
         			else
         			{

@@ -61,10 +61,10 @@ namespace Ixdalor.GraphQL.State
                 MapNonNullableIOthersJobIds_Me(typedInfo.Me));
         }
 
-        private global::Ixdalor.GraphQL.State.IOthersJobIds_Me MapNonNullableIOthersJobIds_Me(
+        private global::Ixdalor.GraphQL.IOthersJobIds_Me MapNonNullableIOthersJobIds_Me(
             global::Ixdalor.GraphQL.State.UserData? data)
         {
-            global::Ixdalor.GraphQL.State.IOthersJobIds_Me? retVal = null;
+            global::Ixdalor.GraphQL.IOthersJobIds_Me? retVal = null;
 
             // The type name match is ordinal and case-sensitive: "user" or a name with extra
             // whitespace does not match and falls through to NotSupportedException.
@@ -83,14 +83,14 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs MapNonNullableIOthersJobIds_Me_OthersJobs(
+        private global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs MapNonNullableIOthersJobIds_Me_OthersJobs(
             global::Ixdalor.GraphQL.State.JobConnectionData? data)
         {
-            global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs? retVal = null;
+            global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs? retVal = null;
 
             if (data!.__typename.Equals("JobConnection", global::System.StringComparison.Ordinal))
             {
-                retVal = new global::Ixdalor.GraphQL.State.OthersJobIds_Me_OthersJobs_JobConnection(
+                retVal = new global::Ixdalor.GraphQL.OthersJobIds_Me_OthersJobs_JobConnection(
                     MapNonNullableIOthersJobIds_Me_OthersJobs_EdgesNonNullableArray(data!.Edges ?? throw new ArgumentNullException()),
                     MapNonNullableIOthersJobIds_Me_OthersJobs_PageInfo(data!.PageInfo ?? throw new ArgumentNullException()));
             }
@@ -106,7 +106,7 @@ namespace Ixdalor.GraphQL.State
         /// Order is preserved. An empty list gives an empty result, and one bad item fails the
         /// whole list rather than being skipped.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs_Edges> MapNonNullableIOthersJobIds_Me_OthersJobs_EdgesNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs_Edges> MapNonNullableIOthersJobIds_Me_OthersJobs_EdgesNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobData> list)
         {
             // The declared parameter type does not stop a null from arriving at run time, so this
@@ -116,7 +116,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs_Edges>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs_Edges>();
             foreach (global::Ixdalor.GraphQL.State.JobData item in list)
             {
                 retVal.Add(MapNonNullableIOthersJobIds_Me_OthersJobs_Edges(item));
@@ -125,16 +125,16 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs_Edges MapNonNullableIOthersJobIds_Me_OthersJobs_Edges(
+        private global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs_Edges MapNonNullableIOthersJobIds_Me_OthersJobs_Edges(
             global::Ixdalor.GraphQL.State.JobData data)
         {
-            global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs_Edges? retVal = null;
+            global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs_Edges? retVal = null;
 
             if (data!.__typename.Equals("Job", global::System.StringComparison.Ordinal))
             {
                 // Id, Status and InsertedAt are all required. A job missing any of them throws
                 // instead of appearing half-filled in the job list.
-                retVal = new global::Ixdalor.GraphQL.State.OthersJobIds_Me_OthersJobs_Edges_Job(
+                retVal = new global::Ixdalor.GraphQL.OthersJobIds_Me_OthersJobs_Edges_Job(
                     data!.Id ?? throw new ArgumentNullException(),
                     data!.Status ?? throw new ArgumentNullException(),
                     data!.InsertedAt ?? throw new ArgumentNullException());
@@ -147,10 +147,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs_PageInfo MapNonNullableIOthersJobIds_Me_OthersJobs_PageInfo(
+        private global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs_PageInfo MapNonNullableIOthersJobIds_Me_OthersJobs_PageInfo(
             global::Ixdalor.GraphQL.State.PageInfoData data)
         {
-            global::Ixdalor.GraphQL.State.IOthersJobIds_Me_OthersJobs_PageInfo? retVal = null;
+            global::Ixdalor.GraphQL.IOthersJobIds_Me_OthersJobs_PageInfo? retVal = null;
 
             if (data!.__typename.Equals("PageInfo", global::System.StringComparison.Ordinal))
             {
@@ -223,10 +223,10 @@ namespace Ixdalor.GraphQL.State
                 MapNonNullableIRenameEntry_Files(typedInfo.Files));
         }
 
-        private global::Ixdalor.GraphQL.State.IRenameEntry_Files MapNonNullableIRenameEntry_Files(
+        private global::Ixdalor.GraphQL.IRenameEntry_Files MapNonNullableIRenameEntry_Files(
             global::Ixdalor.GraphQL.State.FilesMutationsData? data)
         {
-            global::Ixdalor.GraphQL.State.IRenameEntry_Files? retVal = null;
+            global::Ixdalor.GraphQL.IRenameEntry_Files? retVal = null;
 
             if (data!.__typename.Equals("FilesMutations", global::System.StringComparison.Ordinal))
             {
@@ -241,10 +241,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IRenameEntry_Files_Rename MapNonNullableIRenameEntry_Files_Rename(
+        private global::Ixdalor.GraphQL.IRenameEntry_Files_Rename MapNonNullableIRenameEntry_Files_Rename(
             global::Ixdalor.GraphQL.State.FolderEntryData? data)
         {
-            global::Ixdalor.GraphQL.State.IRenameEntry_Files_Rename? retVal = null;
+            global::Ixdalor.GraphQL.IRenameEntry_Files_Rename? retVal = null;
 
             if (data!.__typename.Equals("FolderEntry", global::System.StringComparison.Ordinal))
             {
@@ -318,10 +318,10 @@ namespace Ixdalor.GraphQL.State
                 MapNonNullableIResolveEntry_Entry(typedInfo.Entry));
         }
 
-        private global::Ixdalor.GraphQL.State.IResolveEntry_Agent MapNonNullableIResolveEntry_Agent(
+        private global::Ixdalor.GraphQL.IResolveEntry_Agent MapNonNullableIResolveEntry_Agent(
             global::Ixdalor.GraphQL.State.StorageProviderData? data)
         {
-            global::Ixdalor.GraphQL.State.IResolveEntry_Agent? retVal = null;
+            global::Ixdalor.GraphQL.IResolveEntry_Agent? retVal = null;
 
             if (data!.__typename.Equals("StorageProvider", global::System.StringComparison.Ordinal))
             {
@@ -337,16 +337,16 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IResolveEntry_Entry MapNonNullableIResolveEntry_Entry(
+        private global::Ixdalor.GraphQL.IResolveEntry_Entry MapNonNullableIResolveEntry_Entry(
             global::Ixdalor.GraphQL.State.FolderEntryData? data)
         {
-            global::Ixdalor.GraphQL.State.IResolveEntry_Entry? retVal = null;
+            global::Ixdalor.GraphQL.IResolveEntry_Entry? retVal = null;
 
             if (data!.__typename.Equals("FolderEntry", global::System.StringComparison.Ordinal))
             {
                 // BundleAssetType, ThumbnailUrl and DateModified may be null. Every other field is
                 // required, and Breadcrumbs must be a list, though the list may be empty.
-                retVal = new global::Ixdalor.GraphQL.State.ResolveEntry_Entry_FolderEntry(
+                retVal = new global::Ixdalor.GraphQL.ResolveEntry_Entry_FolderEntry(
                     data!.DisplayName ?? throw new ArgumentNullException(),
                     data!.EntryType ?? throw new ArgumentNullException(),
                     data!.BundleAssetType,
@@ -369,7 +369,7 @@ namespace Ixdalor.GraphQL.State
         /// Breadcrumbs keep the server's order. An empty list maps to an empty list, and one
         /// malformed crumb fails the whole entry.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IResolveEntry_Entry_Breadcrumbs> MapNonNullableIResolveEntry_Entry_BreadcrumbsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IResolveEntry_Entry_Breadcrumbs> MapNonNullableIResolveEntry_Entry_BreadcrumbsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryData> list)
         {
             if (list is null)
@@ -377,7 +377,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IResolveEntry_Entry_Breadcrumbs>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IResolveEntry_Entry_Breadcrumbs>();
             foreach (global::Ixdalor.GraphQL.State.FolderEntryData item in list)
             {
                 retVal.Add(MapNonNullableIResolveEntry_Entry_Breadcrumbs(item));
@@ -386,16 +386,16 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IResolveEntry_Entry_Breadcrumbs MapNonNullableIResolveEntry_Entry_Breadcrumbs(
+        private global::Ixdalor.GraphQL.IResolveEntry_Entry_Breadcrumbs MapNonNullableIResolveEntry_Entry_Breadcrumbs(
             global::Ixdalor.GraphQL.State.FolderEntryData data)
         {
-            global::Ixdalor.GraphQL.State.IResolveEntry_Entry_Breadcrumbs? retVal = null;
+            global::Ixdalor.GraphQL.IResolveEntry_Entry_Breadcrumbs? retVal = null;
 
             if (data!.__typename.Equals("FolderEntry", global::System.StringComparison.Ordinal))
             {
                 // Crumbs carry a subset of the entry fields, with no size, thumbnail or date.
                 // BundleAssetType may be null here as well.
-                retVal = new global::Ixdalor.GraphQL.State.ResolveEntry_Entry_Breadcrumbs_FolderEntry(
+                retVal = new global::Ixdalor.GraphQL.ResolveEntry_Entry_Breadcrumbs_FolderEntry(
                     data!.DisplayName ?? throw new ArgumentNullException(),
                     data!.EntryType ?? throw new ArgumentNullException(),
                     data!.BundleAssetType,
@@ -468,10 +468,10 @@ namespace Ixdalor.GraphQL.State
                 MapNonNullableIRetryJob_Jobs(typedInfo.Jobs));
         }
 
-        private global::Ixdalor.GraphQL.State.IRetryJob_Jobs MapNonNullableIRetryJob_Jobs(
+        private global::Ixdalor.GraphQL.IRetryJob_Jobs MapNonNullableIRetryJob_Jobs(
             global::Ixdalor.GraphQL.State.JobMutationsData? data)
         {
-            global::Ixdalor.GraphQL.State.IRetryJob_Jobs? retVal = null;
+            global::Ixdalor.GraphQL.IRetryJob_Jobs? retVal = null;
 
             if (data!.__typename.Equals("JobMutations", global::System.StringComparison.Ordinal))
             {
@@ -486,10 +486,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IRetryJob_Jobs_Retry MapNonNullableIRetryJob_Jobs_Retry(
+        private global::Ixdalor.GraphQL.IRetryJob_Jobs_Retry MapNonNullableIRetryJob_Jobs_Retry(
             global::Ixdalor.GraphQL.State.JobData? data)
         {
-            global::Ixdalor.GraphQL.State.IRetryJob_Jobs_Retry? retVal = null;
+            global::Ixdalor.GraphQL.IRetryJob_Jobs_Retry? retVal = null;
 
             if (data!.__typename.Equals("Job", global::System.StringComparison.Ordinal))
             {
@@ -561,16 +561,16 @@ namespace Ixdalor.GraphQL.State
                 MapNonNullableISendLinkNotification_Links(typedInfo.Links));
         }
 
-        private global::Ixdalor.GraphQL.State.ISendLinkNotification_Links MapNonNullableISendLinkNotification_Links(
+        private global::Ixdalor.GraphQL.ISendLinkNotification_Links MapNonNullableISendLinkNotification_Links(
             global::Ixdalor.GraphQL.State.LinkMutationsData? data)
         {
-            global::Ixdalor.GraphQL.State.ISendLinkNotification_Links? retVal = null;
+            global::Ixdalor.GraphQL.ISendLinkNotification_Links? retVal = null;
 
             if (data!.__typename.Equals("LinkMutations", global::System.StringComparison.Ordinal))
             {
                 // SendNotification must be non-null. A null reply throws here, which is a
                 // different outcome from a normal false value.
-                retVal = new global::Ixdalor.GraphQL.State.SendLinkNotification_Links_LinkMutations(
+                retVal = new global::Ixdalor.GraphQL.SendLinkNotification_Links_LinkMutations(
                     data!.SendNotification ?? throw new ArgumentNullException());
             }
             else
@@ -635,10 +635,10 @@ namespace Ixdalor.GraphQL.State
                 MapNonNullableISendUploadNotification_UploadLinks(typedInfo.UploadLinks));
         }
 
-        private global::Ixdalor.GraphQL.State.ISendUploadNotification_UploadLinks MapNonNullableISendUploadNotification_UploadLinks(
+        private global::Ixdalor.GraphQL.ISendUploadNotification_UploadLinks MapNonNullableISendUploadNotification_UploadLinks(
             global::Ixdalor.GraphQL.State.UploadLinkMutationsData? data)
         {
-            global::Ixdalor.GraphQL.State.ISendUploadNotification_UploadLinks? retVal = null;
+            global::Ixdalor.GraphQL.ISendUploadNotification_UploadLinks? retVal = null;
 
             if (data!.__typename.Equals("UploadLinkMutations", global::System.StringComparison.Ordinal))
             {
@@ -709,10 +709,10 @@ namespace Ixdalor.GraphQL.State
                 MapNonNullableISubscriptionContext_Me(typedInfo.Me));
         }
 
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me MapNonNullableISubscriptionContext_Me(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me MapNonNullableISubscriptionContext_Me(
             global::Ixdalor.GraphQL.State.UserData? data)
         {
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me? retVal = null;
 
             if (data!.__typename.Equals("User", global::System.StringComparison.Ordinal))
             {
@@ -735,7 +735,7 @@ namespace Ixdalor.GraphQL.State
         /// Entitlements keep the server's order; a malformed entry fails the whole subscription
         /// context.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_Entitlements> MapNonNullableISubscriptionContext_Me_EntitlementsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ISubscriptionContext_Me_Entitlements> MapNonNullableISubscriptionContext_Me_EntitlementsNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.EntitlementData> list)
         {
             if (list is null)
@@ -743,7 +743,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_Entitlements>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ISubscriptionContext_Me_Entitlements>();
             foreach (global::Ixdalor.GraphQL.State.EntitlementData item in list)
             {
                 retVal.Add(MapNonNullableISubscriptionContext_Me_Entitlements(item));
@@ -752,10 +752,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_Entitlements MapNonNullableISubscriptionContext_Me_Entitlements(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me_Entitlements MapNonNullableISubscriptionContext_Me_Entitlements(
             global::Ixdalor.GraphQL.State.EntitlementData data)
         {
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_Entitlements? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me_Entitlements? retVal = null;
 
             if (data!.__typename.Equals("Entitlement", global::System.StringComparison.Ordinal))
             {
@@ -776,7 +776,7 @@ namespace Ixdalor.GraphQL.State
         /// Workspace users keep the server's order; a malformed entry fails the whole subscription
         /// context.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers> MapNonNullableISubscriptionContext_Me_WorkspaceUsersNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers> MapNonNullableISubscriptionContext_Me_WorkspaceUsersNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.WorkspaceUserData> list)
         {
             if (list is null)
@@ -784,7 +784,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers>();
             foreach (global::Ixdalor.GraphQL.State.WorkspaceUserData item in list)
             {
                 retVal.Add(MapNonNullableISubscriptionContext_Me_WorkspaceUsers(item));
@@ -793,10 +793,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers MapNonNullableISubscriptionContext_Me_WorkspaceUsers(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers MapNonNullableISubscriptionContext_Me_WorkspaceUsers(
             global::Ixdalor.GraphQL.State.WorkspaceUserData data)
         {
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers? retVal = null;
 
             if (data!.__typename.Equals("WorkspaceUser", global::System.StringComparison.Ordinal))
             {
@@ -820,10 +820,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Workspace MapNonNullableISubscriptionContext_Me_WorkspaceUsers_Workspace(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Workspace MapNonNullableISubscriptionContext_Me_WorkspaceUsers_Workspace(
             global::Ixdalor.GraphQL.State.WorkspaceData? data)
         {
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Workspace? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Workspace? retVal = null;
 
             if (data!.__typename.Equals("Workspace", global::System.StringComparison.Ordinal))
             {
@@ -842,7 +842,7 @@ namespace Ixdalor.GraphQL.State
         /// A missing subscription returns null. A subscription that is present still needs Id and
         /// Status.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Subscription? MapISubscriptionContext_Me_WorkspaceUsers_Subscription(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Subscription? MapISubscriptionContext_Me_WorkspaceUsers_Subscription(
             global::Ixdalor.GraphQL.State.SubscriptionData? data)
         {
             // The null check comes before the type name test, so a null subscription never reaches
@@ -852,7 +852,7 @@ namespace Ixdalor.GraphQL.State
                 return default;
             }
 
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Subscription? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Subscription? retVal = null;
 
             if (data!.__typename.Equals("Subscription", global::System.StringComparison.Ordinal))
             {
@@ -873,7 +873,7 @@ namespace Ixdalor.GraphQL.State
         /// A missing price returns null. A price that is present must carry a Product with
         /// Metadata, and that Metadata must have a ProductType.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Price? MapISubscriptionContext_Me_WorkspaceUsers_Price(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Price? MapISubscriptionContext_Me_WorkspaceUsers_Price(
             global::Ixdalor.GraphQL.State.PriceData? data)
         {
             // The null check comes before the type name test, so a null price never reaches the
@@ -883,7 +883,7 @@ namespace Ixdalor.GraphQL.State
                 return default;
             }
 
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Price? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Price? retVal = null;
 
             if (data!.__typename.Equals("Price", global::System.StringComparison.Ordinal))
             {
@@ -898,10 +898,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Price_Product MapNonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Price_Product MapNonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product(
             global::Ixdalor.GraphQL.State.ProductData? data)
         {
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Price_Product? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Price_Product? retVal = null;
 
             if (data!.__typename.Equals("Product", global::System.StringComparison.Ordinal))
             {
@@ -918,10 +918,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata MapNonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata(
+        private global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata MapNonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata(
             global::Ixdalor.GraphQL.State.ProductMetadataData? data)
         {
-            global::Ixdalor.GraphQL.State.ISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata? retVal = null;
+            global::Ixdalor.GraphQL.ISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata? retVal = null;
 
             if (data!.__typename.Equals("ProductMetadata", global::System.StringComparison.Ordinal))
             {

@@ -17,12 +17,12 @@ namespace Ixdalor.GraphQL.State
         /// The list is stored by reference, not copied, so later changes to it are visible through
         /// Network.
         /// </summary>
-        public NetworkSearchResultInfo(IReadOnlyList<global::Ixdalor.GraphQL.NetworkMemberData> network)
+        public NetworkSearchResultInfo(IReadOnlyList<global::Ixdalor.GraphQL.State.NetworkMemberData> network)
         {
             Network = network;
         }
 
-        public IReadOnlyList<global::Ixdalor.GraphQL.NetworkMemberData> Network { get; }
+        public IReadOnlyList<global::Ixdalor.GraphQL.State.NetworkMemberData> Network { get; }
 
         /// <summary>
         /// The operation result will not hold any entity ids.
@@ -53,12 +53,12 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Messages is stored as given, and nulls are only rejected later by the factory.
         /// </summary>
-        public MarkCommentsSeenResultInfo(global::Ixdalor.GraphQL.MessageMutationsData messages)
+        public MarkCommentsSeenResultInfo(global::Ixdalor.GraphQL.State.MessageMutationsData messages)
         {
             Messages = messages;
         }
 
-        public global::Ixdalor.GraphQL.MessageMutationsData Messages { get; }
+        public global::Ixdalor.GraphQL.State.MessageMutationsData Messages { get; }
 
         /// <summary>
         /// The operation result will not hold any entity ids.
@@ -88,12 +88,12 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Files is stored as given and is validated only when the factory maps it.
         /// </summary>
-        public RequestFileHashResultInfo(global::Ixdalor.GraphQL.FilesMutationsData files)
+        public RequestFileHashResultInfo(global::Ixdalor.GraphQL.State.FilesMutationsData files)
         {
             Files = files;
         }
 
-        public global::Ixdalor.GraphQL.FilesMutationsData Files { get; }
+        public global::Ixdalor.GraphQL.State.FilesMutationsData Files { get; }
 
         /// <summary>
         /// The operation result will not hold any entity ids.
@@ -123,12 +123,12 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Entry is stored as given, and its Id is checked later by the factory.
         /// </summary>
-        public EntryHashStateResultInfo(global::Ixdalor.GraphQL.FolderEntryData entry)
+        public EntryHashStateResultInfo(global::Ixdalor.GraphQL.State.FolderEntryData entry)
         {
             Entry = entry;
         }
 
-        public global::Ixdalor.GraphQL.FolderEntryData Entry { get; }
+        public global::Ixdalor.GraphQL.State.FolderEntryData Entry { get; }
 
         /// <summary>
         /// The operation result will not hold any entity ids.

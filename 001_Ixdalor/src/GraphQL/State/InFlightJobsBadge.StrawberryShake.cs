@@ -20,7 +20,7 @@ namespace Ixdalor.GraphQL.State
         /// interface can use this factory.
         /// </summary>
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IInFlightJobsBadgeResult);
+            => typeof(global::Ixdalor.GraphQL.IInFlightJobsBadgeResult);
 
         public global::Ixdalor.GraphQL.State.InFlightJobsBadgeResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -35,9 +35,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("InFlightJobsBadgeResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me MapNonNullableIInFlightJobsBadge_Me(UserData data)
+        private global::Ixdalor.GraphQL.IInFlightJobsBadge_Me MapNonNullableIInFlightJobsBadge_Me(UserData data)
         {
-            global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me? exRetVal = null;
+            global::Ixdalor.GraphQL.IInFlightJobsBadge_Me? exRetVal = null;
             // The __typename match is ordinal and case-sensitive, so "user" is rejected with
             // NotSupportedException rather than mapped.
             if (data.__typename.Equals("User", global::System.StringComparison.Ordinal))
@@ -54,9 +54,9 @@ namespace Ixdalor.GraphQL.State
             return exRetVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me_Jobs MapNonNullableIInFlightJobsBadge_Me_Jobs(JobConnectionData data)
+        private global::Ixdalor.GraphQL.IInFlightJobsBadge_Me_Jobs MapNonNullableIInFlightJobsBadge_Me_Jobs(JobConnectionData data)
         {
-            global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me_Jobs? exRetVal = null;
+            global::Ixdalor.GraphQL.IInFlightJobsBadge_Me_Jobs? exRetVal = null;
             if (data.__typename.Equals("JobConnection", global::System.StringComparison.Ordinal))
             {
                 exRetVal = new InFlightJobsBadge_Me_Jobs_JobConnection(MapNonNullableIInFlightJobsBadge_Me_Jobs_EdgesNonNullableArray(data.Edges ?? throw new global::System.ArgumentNullException()));
@@ -73,14 +73,14 @@ namespace Ixdalor.GraphQL.State
         /// Keeps the order of the server's edges and maps them one to one; an empty list gives an
         /// empty result, not null.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me_Jobs_Edges> MapNonNullableIInFlightJobsBadge_Me_Jobs_EdgesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IInFlightJobsBadge_Me_Jobs_Edges> MapNonNullableIInFlightJobsBadge_Me_Jobs_EdgesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobData> list)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me_Jobs_Edges> resultList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me_Jobs_Edges>();
+            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IInFlightJobsBadge_Me_Jobs_Edges> resultList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IInFlightJobsBadge_Me_Jobs_Edges>();
 
             foreach (JobData item in list)
             {
@@ -90,9 +90,9 @@ namespace Ixdalor.GraphQL.State
             return resultList;
         }
 
-        private global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me_Jobs_Edges MapNonNullableIInFlightJobsBadge_Me_Jobs_Edges(JobData data)
+        private global::Ixdalor.GraphQL.IInFlightJobsBadge_Me_Jobs_Edges MapNonNullableIInFlightJobsBadge_Me_Jobs_Edges(JobData data)
         {
-            global::Ixdalor.GraphQL.State.IInFlightJobsBadge_Me_Jobs_Edges? exRetVal = null;
+            global::Ixdalor.GraphQL.IInFlightJobsBadge_Me_Jobs_Edges? exRetVal = null;
             // Both id and status are required, so one incomplete edge fails the whole result
             // rather than being skipped.
             if (data.__typename.Equals("Job", global::System.StringComparison.Ordinal))

@@ -25,7 +25,7 @@ namespace Ixdalor.GraphQL.State
         public InitializingJobFailedData(
             global::System.String __typename,
             global::System.String error = null,
-            global::Ixdalor.GraphQL.State.JobFailureReason? reason = null,
+            global::Ixdalor.GraphQL.JobFailureReason? reason = null,
             global::System.String message = null,
             global::Ixdalor.GraphQL.State.TransferLimitExceededData transferLimit = null)
         {
@@ -41,7 +41,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.String Error { get; }
 
-        public global::Ixdalor.GraphQL.State.JobFailureReason? Reason { get; }
+        public global::Ixdalor.GraphQL.JobFailureReason? Reason { get; }
 
         public global::System.String Message { get; }
 

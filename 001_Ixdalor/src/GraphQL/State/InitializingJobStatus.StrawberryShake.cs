@@ -15,7 +15,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IInitializingJobStatusResult);
+            => typeof(global::Ixdalor.GraphQL.IInitializingJobStatusResult);
 
         public global::Ixdalor.GraphQL.State.InitializingJobStatusResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,9 +29,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("InitializingJobStatusResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob MapNonNullableIInitializingJobStatus_InitializingJob(InitializingJobData data)
+        private global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob MapNonNullableIInitializingJobStatus_InitializingJob(InitializingJobData data)
         {
-            global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob? exRetVal = null;
+            global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob? exRetVal = null;
             if (data.__typename.Equals("InitializingJob", global::System.StringComparison.Ordinal))
             {
                 exRetVal = new InitializingJobStatus_InitializingJob_InitializingJob(
@@ -50,9 +50,9 @@ namespace Ixdalor.GraphQL.State
         /// State is chosen by the runtime data class, not by __typename; the branches are tried in
         /// order and a type matching none throws NotSupportedException.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob_State MapNonNullableIInitializingJobStatus_InitializingJob_State(global::Ixdalor.GraphQL.State.IInitializingJobStateData data)
+        private global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob_State MapNonNullableIInitializingJobStatus_InitializingJob_State(global::Ixdalor.GraphQL.State.IInitializingJobStateData data)
         {
-            global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob_State? exRetVal = null;
+            global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob_State? exRetVal = null;
             // A pending state carries only whether entries are still being calculated; that flag
             // must be present.
             if (data is global::Ixdalor.GraphQL.State.InitializingJobPendingData initializingJobPendingData)
@@ -92,14 +92,14 @@ namespace Ixdalor.GraphQL.State
         /// for example 512 of 2048 bytes done is carried as given, with no check that completed
         /// stays at or below total.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob_State_Progress? MapIInitializingJobStatus_InitializingJob_State_Progress(JobProgressData? data)
+        private global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob_State_Progress? MapIInitializingJobStatus_InitializingJob_State_Progress(JobProgressData? data)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob_State_Progress? exRetVal = null;
+            global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob_State_Progress? exRetVal = null;
             if (data.__typename.Equals("JobProgress", global::System.StringComparison.Ordinal))
             {
                 exRetVal = new InitializingJobStatus_InitializingJob_State_Progress_JobProgress(
@@ -119,14 +119,14 @@ namespace Ixdalor.GraphQL.State
         /// Job size and quota are both required, so the UI can compare them, for example a 12 GB
         /// job against a 10 GB quota.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob_State_TransferLimit? MapIInitializingJobStatus_InitializingJob_State_TransferLimit(TransferLimitExceededData? data)
+        private global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob_State_TransferLimit? MapIInitializingJobStatus_InitializingJob_State_TransferLimit(TransferLimitExceededData? data)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Ixdalor.GraphQL.State.IInitializingJobStatus_InitializingJob_State_TransferLimit? exRetVal = null;
+            global::Ixdalor.GraphQL.IInitializingJobStatus_InitializingJob_State_TransferLimit? exRetVal = null;
             if (data.__typename.Equals("TransferLimitExceeded", global::System.StringComparison.Ordinal))
             {
                 exRetVal = new InitializingJobStatus_InitializingJob_State_TransferLimit_TransferLimitExceeded(

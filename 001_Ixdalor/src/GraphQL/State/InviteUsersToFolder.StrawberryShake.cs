@@ -16,7 +16,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IInviteUsersToFolderResult);
+            => typeof(global::Ixdalor.GraphQL.IInviteUsersToFolderResult);
 
         public global::Ixdalor.GraphQL.State.InviteUsersToFolderResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -31,9 +31,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("InviteUsersToFolderResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites MapNonNullableIInviteUsersToFolder_UserInvites(UserInviteMutationsData data)
+        private global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites MapNonNullableIInviteUsersToFolder_UserInvites(UserInviteMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites? exRetVal = null;
+            global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites? exRetVal = null;
             // The __typename match is ordinal and case-sensitive; any other name throws
             // NotSupportedException.
             if (data.__typename.Equals("UserInviteMutations", global::System.StringComparison.Ordinal))
@@ -50,9 +50,9 @@ namespace Ixdalor.GraphQL.State
             return exRetVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers MapNonNullableIInviteUsersToFolder_UserInvites_BulkInviteUsers(BulkUserInviteResponseData data)
+        private global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers MapNonNullableIInviteUsersToFolder_UserInvites_BulkInviteUsers(BulkUserInviteResponseData data)
         {
-            global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers? exRetVal = null;
+            global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers? exRetVal = null;
             if (data.__typename.Equals("BulkUserInviteResponse", global::System.StringComparison.Ordinal))
             {
                 // Both lists are required, though either may be empty when every address fell into
@@ -109,9 +109,9 @@ namespace Ixdalor.GraphQL.State
             return exRetVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User MapNonNullableIInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User(PublicUserData data)
+        private global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User MapNonNullableIInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User(PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User? exRetVal = null;
+            global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User? exRetVal = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 // Only the profile picture may be null; email and display name must be present.

@@ -41,7 +41,7 @@ resultInfo.Workspaces));
             {
         // The returned list is required; a null list throws, while an empty list maps to an empty
         // result.
-        model = new global::Ixdalor.GraphQL.State.InviteWorkspaceUsers_Workspaces_WorkspaceMutations(
+        model = new global::Ixdalor.GraphQL.InviteWorkspaceUsers_Workspaces_WorkspaceMutations(
                     MapNonNullableIInviteWorkspaceUsers_Workspaces_InviteWorkspaceUsersNonNullableArray(
                         data.InviteWorkspaceUsers ?? throw new global::System.ArgumentNullException()));
             }
@@ -84,7 +84,7 @@ resultInfo.Workspaces));
         // The invited users carry only an id and a role. Other user fields are not read here.
         model = new global::Ixdalor.GraphQL.State.InviteWorkspaceUsers_Workspaces_InviteWorkspaceUsers_WorkspaceUser(
                     (global::System.Guid)(data.Id ?? throw new global::System.ArgumentNullException()),
-                    (global::Ixdalor.GraphQL.State.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()));
+                    (global::Ixdalor.GraphQL.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()));
             }
             else
             {

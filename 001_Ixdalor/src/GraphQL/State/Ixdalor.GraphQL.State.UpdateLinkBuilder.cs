@@ -40,12 +40,12 @@ namespace Ixdalor.GraphQL.State
 
         protected override IOperationResultDataInfo BuildData(JsonElement obj)
         {
-            global::Ixdalor.GraphQL.LinkMutationsData links0 = Deserialize_NonNullableIUpdateLink_Links(
+            global::Ixdalor.GraphQL.State.LinkMutationsData links0 = Deserialize_NonNullableIUpdateLink_Links(
                 obj.GetPropertyOrNull("links"));
             return new UpdateLinkResultInfo(links0);
         }
 
-        private global::Ixdalor.GraphQL.LinkMutationsData Deserialize_NonNullableIUpdateLink_Links(
+        private global::Ixdalor.GraphQL.State.LinkMutationsData Deserialize_NonNullableIUpdateLink_Links(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -64,15 +64,15 @@ namespace Ixdalor.GraphQL.State
             if (typename?.Equals("LinkMutations", global::System.StringComparison.Ordinal) == true)
             {
                 string? __typename0 = typename;
-                global::Ixdalor.GraphQL.LinkData? update0 = Deserialize_NonNullableIUpdateLink_Links_Update(
+                global::Ixdalor.GraphQL.State.LinkData? update0 = Deserialize_NonNullableIUpdateLink_Links_Update(
                     obj.GetPropertyOrNull("update"));
-                return new global::Ixdalor.GraphQL.LinkMutationsData(__typename0, default, default, default, default, update0);
+                return new global::Ixdalor.GraphQL.State.LinkMutationsData(__typename0, default, default, default, default, update0);
             }
 
             throw new NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.LinkData? Deserialize_NonNullableIUpdateLink_Links_Update(
+        private global::Ixdalor.GraphQL.State.LinkData? Deserialize_NonNullableIUpdateLink_Links_Update(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -98,7 +98,7 @@ namespace Ixdalor.GraphQL.State
                 bool? allowUploads0 = Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("allowUploads"));
                 bool? requireFolderName0 = Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("requireFolderName"));
                 bool? keepFolderStructure0 = Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("keepFolderStructure"));
-                return new global::Ixdalor.GraphQL.LinkData(__typename0, id0, name0, default, default, default, default, allowComments0, allowDownloads0, allowUploads0, requireFolderName0, keepFolderStructure0, default, default, default, default, default, default, default, default, default);
+                return new global::Ixdalor.GraphQL.State.LinkData(__typename0, id0, name0, default, default, default, default, allowComments0, allowDownloads0, allowUploads0, requireFolderName0, keepFolderStructure0, default, default, default, default, default, default, default, default, default);
             }
 
             throw new NotSupportedException();

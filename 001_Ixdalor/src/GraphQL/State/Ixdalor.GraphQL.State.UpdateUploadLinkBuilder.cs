@@ -40,12 +40,12 @@ namespace Ixdalor.GraphQL.State
 
         protected override IOperationResultDataInfo BuildData(JsonElement obj)
         {
-            global::Ixdalor.GraphQL.UploadLinkMutationsData uploadLinks0 = Deserialize_NonNullableIUpdateUploadLink_UploadLinks(
+            global::Ixdalor.GraphQL.State.UploadLinkMutationsData uploadLinks0 = Deserialize_NonNullableIUpdateUploadLink_UploadLinks(
                 obj.GetPropertyOrNull("uploadLinks"));
             return new UpdateUploadLinkResultInfo(uploadLinks0);
         }
 
-        private global::Ixdalor.GraphQL.UploadLinkMutationsData Deserialize_NonNullableIUpdateUploadLink_UploadLinks(
+        private global::Ixdalor.GraphQL.State.UploadLinkMutationsData Deserialize_NonNullableIUpdateUploadLink_UploadLinks(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -64,15 +64,15 @@ namespace Ixdalor.GraphQL.State
             if (typename?.Equals("UploadLinkMutations", global::System.StringComparison.Ordinal) == true)
             {
                 string? __typename0 = typename;
-                global::Ixdalor.GraphQL.UploadLinkData? update0 = Deserialize_NonNullableIUpdateUploadLink_UploadLinks_Update(
+                global::Ixdalor.GraphQL.State.UploadLinkData? update0 = Deserialize_NonNullableIUpdateUploadLink_UploadLinks_Update(
                     obj.GetPropertyOrNull("update"));
-                return new global::Ixdalor.GraphQL.UploadLinkMutationsData(__typename0, default, default, default, default, default, default, update0);
+                return new global::Ixdalor.GraphQL.State.UploadLinkMutationsData(__typename0, default, default, default, default, default, default, update0);
             }
 
             throw new NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.UploadLinkData Deserialize_NonNullableIUpdateUploadLink_UploadLinks_Update(
+        private global::Ixdalor.GraphQL.State.UploadLinkData Deserialize_NonNullableIUpdateUploadLink_UploadLinks_Update(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -95,7 +95,7 @@ namespace Ixdalor.GraphQL.State
                 string? name0 = Deserialize_NonNullableString(obj.GetPropertyOrNull("name"));
                 global::System.DateTimeOffset? expiresAt0 = Deserialize_DateTimeOffset(obj.GetPropertyOrNull("expiresAt"));
                 bool? passwordRequired0 = Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("passwordRequired"));
-                return new global::Ixdalor.GraphQL.UploadLinkData(__typename0, id0, expiresAt0, passwordRequired0, name0, default, default, default, default, default, default);
+                return new global::Ixdalor.GraphQL.State.UploadLinkData(__typename0, id0, expiresAt0, passwordRequired0, name0, default, default, default, default, default, default);
             }
 
             throw new NotSupportedException();

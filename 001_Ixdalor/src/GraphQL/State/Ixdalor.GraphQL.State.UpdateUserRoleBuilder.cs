@@ -32,12 +32,12 @@ namespace Ixdalor.GraphQL.State
 
         protected override IOperationResultDataInfo BuildData(JsonElement obj)
         {
-            global::Ixdalor.GraphQL.UserInviteMutationsData userInvites0 = Deserialize_NonNullableIUpdateUserRole_UserInvites(
+            global::Ixdalor.GraphQL.State.UserInviteMutationsData userInvites0 = Deserialize_NonNullableIUpdateUserRole_UserInvites(
                 obj.GetPropertyOrNull("userInvites"));
             return new UpdateUserRoleResultInfo(userInvites0);
         }
 
-        private global::Ixdalor.GraphQL.UserInviteMutationsData Deserialize_NonNullableIUpdateUserRole_UserInvites(
+        private global::Ixdalor.GraphQL.State.UserInviteMutationsData Deserialize_NonNullableIUpdateUserRole_UserInvites(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -56,15 +56,15 @@ namespace Ixdalor.GraphQL.State
             if (typename?.Equals("UserInviteMutations", global::System.StringComparison.Ordinal) == true)
             {
                 string? __typename0 = typename;
-                global::Ixdalor.GraphQL.UserInviteData? update0 = Deserialize_NonNullableIUpdateUserRole_UserInvites_Update(
+                global::Ixdalor.GraphQL.State.UserInviteData? update0 = Deserialize_NonNullableIUpdateUserRole_UserInvites_Update(
                     obj.GetPropertyOrNull("update"));
-                return new global::Ixdalor.GraphQL.UserInviteMutationsData(__typename0, default, default, default, default, default, update0);
+                return new global::Ixdalor.GraphQL.State.UserInviteMutationsData(__typename0, default, default, default, default, default, update0);
             }
 
             throw new NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.UserInviteData Deserialize_NonNullableIUpdateUserRole_UserInvites_Update(
+        private global::Ixdalor.GraphQL.State.UserInviteData Deserialize_NonNullableIUpdateUserRole_UserInvites_Update(
             global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -85,7 +85,7 @@ namespace Ixdalor.GraphQL.State
                 string? __typename0 = typename;
                 global::System.Guid? id0 = Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id"));
                 global::Ixdalor.GraphQL.UserRole? userRole0 = Deserialize_NonNullableUserRole(obj.GetPropertyOrNull("userRole"));
-                return new global::Ixdalor.GraphQL.UserInviteData(__typename0, id0, userRole0, default, default);
+                return new global::Ixdalor.GraphQL.State.UserInviteData(__typename0, id0, userRole0, default, default);
             }
 
             throw new NotSupportedException();

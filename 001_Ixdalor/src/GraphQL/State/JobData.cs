@@ -26,11 +26,11 @@ namespace Ixdalor.GraphQL.State
         public JobData(
             global::System.String __typename,
             global::System.Guid? id = null,
-            global::Ixdalor.GraphQL.State.JobStatus? status = null,
+            global::Ixdalor.GraphQL.JobStatus? status = null,
             global::System.Int64? totalSizeBytes = null,
             global::Ixdalor.GraphQL.State.JobProgressData progress = null,
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData> entries = null,
-            global::Ixdalor.GraphQL.State.JobType? jobType = null,
+            global::Ixdalor.GraphQL.JobType? jobType = null,
             global::System.Boolean? awaitingVerification = null,
             global::System.String insertedAt = null,
             global::System.String finishedAt = null,
@@ -67,7 +67,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.Guid? Id { get; }
 
-        public global::Ixdalor.GraphQL.State.JobStatus? Status { get; }
+        public global::Ixdalor.GraphQL.JobStatus? Status { get; }
 
         public global::System.Int64? TotalSizeBytes { get; }
 
@@ -75,7 +75,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData> Entries { get; }
 
-        public global::Ixdalor.GraphQL.State.JobType? JobType { get; }
+        public global::Ixdalor.GraphQL.JobType? JobType { get; }
 
         public global::System.Boolean? AwaitingVerification { get; }
 

@@ -16,7 +16,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IJobEntriesResult);
+            => typeof(global::Ixdalor.GraphQL.IJobEntriesResult);
 
         public global::Ixdalor.GraphQL.State.JobEntriesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -30,9 +30,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("JobEntriesResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IJobEntries_Job MapNonNullableIJobEntries_Job(JobData data)
+        private global::Ixdalor.GraphQL.IJobEntries_Job MapNonNullableIJobEntries_Job(JobData data)
         {
-            global::Ixdalor.GraphQL.State.IJobEntries_Job? exRetVal = null;
+            global::Ixdalor.GraphQL.IJobEntries_Job? exRetVal = null;
             if (data.__typename.Equals("Job", global::System.StringComparison.Ordinal))
             {
                 exRetVal = new JobEntries_Job_Job(
@@ -50,14 +50,14 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Entries keep the server's order; a single malformed entry fails the whole list.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries> MapNonNullableIJobEntries_Job_EntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<JobEntryData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IJobEntries_Job_Entries> MapNonNullableIJobEntries_Job_EntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<JobEntryData> list)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries> resultList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries>();
+            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IJobEntries_Job_Entries> resultList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IJobEntries_Job_Entries>();
 
             foreach (JobEntryData item in list)
             {
@@ -67,9 +67,9 @@ namespace Ixdalor.GraphQL.State
             return resultList;
         }
 
-        private global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries MapNonNullableIJobEntries_Job_Entries(JobEntryData data)
+        private global::Ixdalor.GraphQL.IJobEntries_Job_Entries MapNonNullableIJobEntries_Job_Entries(JobEntryData data)
         {
-            global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries? exRetVal = null;
+            global::Ixdalor.GraphQL.IJobEntries_Job_Entries? exRetVal = null;
             if (data.__typename.Equals("JobEntry", global::System.StringComparison.Ordinal))
             {
                 // The source SRI, destination SRI and hash may be null and are passed on
@@ -90,9 +90,9 @@ namespace Ixdalor.GraphQL.State
             return exRetVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries_FolderEntry MapNonNullableIJobEntries_Job_Entries_FolderEntry(FolderEntryResultData data)
+        private global::Ixdalor.GraphQL.IJobEntries_Job_Entries_FolderEntry MapNonNullableIJobEntries_Job_Entries_FolderEntry(FolderEntryResultData data)
         {
-            global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries_FolderEntry? exRetVal = null;
+            global::Ixdalor.GraphQL.IJobEntries_Job_Entries_FolderEntry? exRetVal = null;
             if (data.__typename.Equals("FolderEntryResult", global::System.StringComparison.Ordinal))
             {
                 // The display name is required even when the inner entry is missing.
@@ -112,14 +112,14 @@ namespace Ixdalor.GraphQL.State
         /// A missing inner entry maps to null, so a caller needing the size must check for it; a
         /// present one must carry both size and type.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries_FolderEntry_Entry? MapIJobEntries_Job_Entries_FolderEntry_Entry(FolderEntryData? data)
+        private global::Ixdalor.GraphQL.IJobEntries_Job_Entries_FolderEntry_Entry? MapIJobEntries_Job_Entries_FolderEntry_Entry(FolderEntryData? data)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Ixdalor.GraphQL.State.IJobEntries_Job_Entries_FolderEntry_Entry? exRetVal = null;
+            global::Ixdalor.GraphQL.IJobEntries_Job_Entries_FolderEntry_Entry? exRetVal = null;
             if (data.__typename.Equals("FolderEntry", global::System.StringComparison.Ordinal))
             {
                 exRetVal = new JobEntries_Job_Entries_FolderEntry_Entry_FolderEntry(

@@ -17,8 +17,8 @@ namespace Ixdalor.GraphQL.State
     public class JobEntriesBuilder
         : OperationResultBuilder<IJobEntriesResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus> _jobStatusParser;
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.EntryType> _entryTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.JobStatus> _jobStatusParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.EntryType> _entryTypeParser;
         private readonly ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<long, long> _longParser;
@@ -32,8 +32,8 @@ namespace Ixdalor.GraphQL.State
             ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus>("JobStatus") ?? throw new global::System.ArgumentException("No serializer for type `JobStatus` found.");
-            _entryTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.EntryType>("EntryType") ?? throw new global::System.ArgumentException("No serializer for type `EntryType` found.");
+            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.JobStatus>("JobStatus") ?? throw new global::System.ArgumentException("No serializer for type `JobStatus` found.");
+            _entryTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.EntryType>("EntryType") ?? throw new global::System.ArgumentException("No serializer for type `EntryType` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _longParser = serializerResolver.GetLeafValueParser<long, long>("Long") ?? throw new global::System.ArgumentException("No serializer for type `Long` found.");
@@ -200,7 +200,7 @@ namespace Ixdalor.GraphQL.State
             return _stringParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.State.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
+        private global::Ixdalor.GraphQL.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
         {
             if (obj is null)
             {
@@ -329,7 +329,7 @@ namespace Ixdalor.GraphQL.State
             return _longParser.Parse(obj.Value.GetInt64());
         }
 
-        private global::Ixdalor.GraphQL.State.EntryType Deserialize_NonNullableEntryType(JsonElement? obj)
+        private global::Ixdalor.GraphQL.EntryType Deserialize_NonNullableEntryType(JsonElement? obj)
         {
             if (obj is null)
             {

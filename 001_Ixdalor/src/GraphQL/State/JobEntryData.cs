@@ -25,7 +25,7 @@ namespace Ixdalor.GraphQL.State
             global::System.Guid? id = null,
             global::System.String sourceSri = null,
             global::System.String destinationSri = null,
-            global::Ixdalor.GraphQL.State.JobStatus? status = null,
+            global::Ixdalor.GraphQL.JobStatus? status = null,
             global::System.String hash = null,
             global::Ixdalor.GraphQL.State.FolderEntryResultData folderEntry = null,
             global::System.String insertedAt = null)
@@ -53,7 +53,7 @@ namespace Ixdalor.GraphQL.State
         /// This uses the same status enum as the job, so a job can show one status while some of
         /// its entries show another.
         /// </summary>
-        public global::Ixdalor.GraphQL.State.JobStatus? Status { get; }
+        public global::Ixdalor.GraphQL.JobStatus? Status { get; }
 
         public global::System.String Hash { get; }
 

@@ -15,7 +15,7 @@ namespace Ixdalor.GraphQL.State
     public class JobStatusBuilder
         : OperationResultBuilder<IJobStatusResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus> _jobStatusParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.JobStatus> _jobStatusParser;
         private readonly ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly ILeafValueParser<long, long> _longParser;
         private readonly ILeafValueParser<int, int> _intParser;
@@ -29,7 +29,7 @@ namespace Ixdalor.GraphQL.State
             ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus>("JobStatus") ?? throw new global::System.ArgumentException("No serializer for type `JobStatus` found.");
+            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.JobStatus>("JobStatus") ?? throw new global::System.ArgumentException("No serializer for type `JobStatus` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
             _longParser = serializerResolver.GetLeafValueParser<long, long>("Long") ?? throw new global::System.ArgumentException("No serializer for type `Long` found.");
             _intParser = serializerResolver.GetLeafValueParser<int, int>("Int") ?? throw new global::System.ArgumentException("No serializer for type `Int` found.");
@@ -101,7 +101,7 @@ namespace Ixdalor.GraphQL.State
             return _uUIDParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.State.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
+        private global::Ixdalor.GraphQL.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
         {
             if (obj is null)
             {

@@ -15,7 +15,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IJobStatusResult);
+            => typeof(global::Ixdalor.GraphQL.IJobStatusResult);
 
         public global::Ixdalor.GraphQL.State.JobStatus_1Result Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,9 +29,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("JobStatus_1ResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IJobStatus_Job MapNonNullableIJobStatus_Job(JobData data)
+        private global::Ixdalor.GraphQL.IJobStatus_Job MapNonNullableIJobStatus_Job(JobData data)
         {
-            global::Ixdalor.GraphQL.State.IJobStatus_Job? exRetVal = null;
+            global::Ixdalor.GraphQL.IJobStatus_Job? exRetVal = null;
             if (data.__typename.Equals("Job", global::System.StringComparison.Ordinal))
             {
                 // Id, status and total size are required; progress may be null, for example before
@@ -54,14 +54,14 @@ namespace Ixdalor.GraphQL.State
         /// Progress mapping matches the initializing job query, so the two stay consistent: both
         /// byte counts are required and the remaining time is optional.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IJobStatus_Job_Progress? MapIJobStatus_Job_Progress(JobProgressData? data)
+        private global::Ixdalor.GraphQL.IJobStatus_Job_Progress? MapIJobStatus_Job_Progress(JobProgressData? data)
         {
             if (data is null)
             {
                 return default;
             }
 
-            global::Ixdalor.GraphQL.State.IJobStatus_Job_Progress? exRetVal = null;
+            global::Ixdalor.GraphQL.IJobStatus_Job_Progress? exRetVal = null;
             if (data.__typename.Equals("JobProgress", global::System.StringComparison.Ordinal))
             {
                 exRetVal = new JobStatus_Job_Progress_JobProgress(

@@ -9,7 +9,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.ILeaveForAgentResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.ILeaveForAgentResult);
 
         public global::Ixdalor.GraphQL.State.LeaveForAgentResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -30,14 +30,14 @@ namespace Ixdalor.GraphQL.State
             );
         }
 
-        private global::Ixdalor.GraphQL.State.ILeaveForAgent_UserInvites MapNonNullableILeaveForAgent_UserInvites(global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
+        private global::Ixdalor.GraphQL.ILeaveForAgent_UserInvites MapNonNullableILeaveForAgent_UserInvites(global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ILeaveForAgent_UserInvites entity = default!;
+            global::Ixdalor.GraphQL.ILeaveForAgent_UserInvites entity = default!;
 
             switch (data.__typename)
             {
                 case "UserInviteMutations":
-                    entity = new global::Ixdalor.GraphQL.State.LeaveForAgent_UserInvites_UserInviteMutations
+                    entity = new global::Ixdalor.GraphQL.LeaveForAgent_UserInvites_UserInviteMutations
                     (
                         leaveForAgent: MapNonNullableILeaveForAgent_UserInvites_LeaveForAgentNonNullableArray(data.LeaveForAgent ?? throw new System.ArgumentNullException())
                     );
@@ -50,14 +50,14 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ILeaveForAgent_UserInvites_LeaveForAgent> MapNonNullableILeaveForAgent_UserInvites_LeaveForAgentNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.UserInviteData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ILeaveForAgent_UserInvites_LeaveForAgent> MapNonNullableILeaveForAgent_UserInvites_LeaveForAgentNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.UserInviteData> list)
         {
             if (list is null)
             {
                 throw new System.ArgumentNullException();
             }
 
-            var l = new System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ILeaveForAgent_UserInvites_LeaveForAgent>();
+            var l = new System.Collections.Generic.List<global::Ixdalor.GraphQL.ILeaveForAgent_UserInvites_LeaveForAgent>();
             foreach (var item in list)
             {
                 l.Add(MapNonNullableILeaveForAgent_UserInvites_LeaveForAgent(item));
@@ -66,9 +66,9 @@ namespace Ixdalor.GraphQL.State
             return l;
         }
 
-        private global::Ixdalor.GraphQL.State.ILeaveForAgent_UserInvites_LeaveForAgent MapNonNullableILeaveForAgent_UserInvites_LeaveForAgent(global::Ixdalor.GraphQL.State.UserInviteData data)
+        private global::Ixdalor.GraphQL.ILeaveForAgent_UserInvites_LeaveForAgent MapNonNullableILeaveForAgent_UserInvites_LeaveForAgent(global::Ixdalor.GraphQL.State.UserInviteData data)
         {
-            global::Ixdalor.GraphQL.State.ILeaveForAgent_UserInvites_LeaveForAgent entity = default!;
+            global::Ixdalor.GraphQL.ILeaveForAgent_UserInvites_LeaveForAgent entity = default!;
 
             switch (data.__typename)
             {

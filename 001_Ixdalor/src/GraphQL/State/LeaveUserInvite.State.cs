@@ -7,14 +7,14 @@ namespace Ixdalor.GraphQL.State
     /// reading only the fields that operation selects.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
-    public class LeaveUserInviteBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.ILeaveUserInviteResult>
+    public class LeaveUserInviteBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.ILeaveUserInviteResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
 
         public LeaveUserInviteBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ILeaveUserInviteResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ILeaveUserInviteResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
@@ -24,7 +24,7 @@ namespace Ixdalor.GraphQL.State
             _stringParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.String>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ILeaveUserInviteResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ILeaveUserInviteResult> ResultDataFactory { get; }
 
         /// <summary>
         /// The reply must hold a non-null "userInvites" object, or building the data throws.

@@ -9,7 +9,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.ILeaveUserInviteResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.ILeaveUserInviteResult);
 
         public global::Ixdalor.GraphQL.State.LeaveUserInviteResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -30,9 +30,9 @@ namespace Ixdalor.GraphQL.State
             );
         }
 
-        private global::Ixdalor.GraphQL.State.ILeaveUserInvite_UserInvites MapNonNullableILeaveUserInvite_UserInvites(global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
+        private global::Ixdalor.GraphQL.ILeaveUserInvite_UserInvites MapNonNullableILeaveUserInvite_UserInvites(global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ILeaveUserInvite_UserInvites entity = default!;
+            global::Ixdalor.GraphQL.ILeaveUserInvite_UserInvites entity = default!;
 
             switch (data.__typename)
             {
@@ -50,9 +50,9 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::Ixdalor.GraphQL.State.ILeaveUserInvite_UserInvites_LeaveUserInvite MapNonNullableILeaveUserInvite_UserInvites_LeaveUserInvite(global::Ixdalor.GraphQL.State.UserInviteData data)
+        private global::Ixdalor.GraphQL.ILeaveUserInvite_UserInvites_LeaveUserInvite MapNonNullableILeaveUserInvite_UserInvites_LeaveUserInvite(global::Ixdalor.GraphQL.State.UserInviteData data)
         {
-            global::Ixdalor.GraphQL.State.ILeaveUserInvite_UserInvites_LeaveUserInvite entity = default!;
+            global::Ixdalor.GraphQL.ILeaveUserInvite_UserInvites_LeaveUserInvite entity = default!;
 
             switch (data.__typename)
             {

@@ -7,14 +7,14 @@ namespace Ixdalor.GraphQL.State
     /// reply.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
-    public class LinkActivityDotBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.ILinkActivityDotResult>
+    public class LinkActivityDotBuilder : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.ILinkActivityDotResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<int, int> _intParser;
 
         public LinkActivityDotBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ILinkActivityDotResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ILinkActivityDotResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
@@ -24,7 +24,7 @@ namespace Ixdalor.GraphQL.State
             _intParser = serializerResolver.GetLeafValueParser<global::System.Int32, global::System.Int32>("Int") ?? throw new global::System.ArgumentException("No serializer for type `Int` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ILinkActivityDotResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ILinkActivityDotResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {

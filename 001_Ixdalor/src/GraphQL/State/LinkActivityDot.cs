@@ -9,7 +9,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.ILinkActivityDotResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.ILinkActivityDotResult);
 
         public global::Ixdalor.GraphQL.State.LinkActivityDotResult Create(global::StrawberryShake.IOperationResultDataInfo dataInfo, global::StrawberryShake.IEntityStoreSnapshot? snapshot = null)
         {
@@ -30,9 +30,9 @@ namespace Ixdalor.GraphQL.State
             );
         }
 
-        private global::Ixdalor.GraphQL.State.ILinkActivityDot_Me MapNonNullableILinkActivityDot_Me(global::Ixdalor.GraphQL.State.UserData data)
+        private global::Ixdalor.GraphQL.ILinkActivityDot_Me MapNonNullableILinkActivityDot_Me(global::Ixdalor.GraphQL.State.UserData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkActivityDot_Me entity = default!;
+            global::Ixdalor.GraphQL.ILinkActivityDot_Me entity = default!;
 
             switch (data.__typename)
             {
@@ -89,9 +89,9 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Creator MapNonNullableILinkActivityDot_Me_Links_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Creator MapNonNullableILinkActivityDot_Me_Links_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Creator entity = default!;
+            global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Creator entity = default!;
 
             switch (data.__typename)
             {
@@ -109,14 +109,14 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Activity MapNonNullableILinkActivityDot_Me_Links_Activity(global::Ixdalor.GraphQL.State.LinkActivityData data)
+        private global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Activity MapNonNullableILinkActivityDot_Me_Links_Activity(global::Ixdalor.GraphQL.State.LinkActivityData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Activity entity = default!;
+            global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Activity entity = default!;
 
             switch (data.__typename)
             {
                 case "LinkActivity":
-                    entity = new global::Ixdalor.GraphQL.State.LinkActivityDot_Me_Links_Activity_LinkActivity
+                    entity = new global::Ixdalor.GraphQL.LinkActivityDot_Me_Links_Activity_LinkActivity
                     (
                         opens: data.Opens ?? throw new System.ArgumentNullException(),
                         comments: data.Comments ?? throw new System.ArgumentNullException(),

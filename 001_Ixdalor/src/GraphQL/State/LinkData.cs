@@ -24,7 +24,7 @@ namespace Ixdalor.GraphQL.State
             global::System.String __typename,
             global::System.Guid? id = null,
             global::System.String name = null,
-            global::Ixdalor.GraphQL.State.LinkType? linkType = null,
+            global::Ixdalor.GraphQL.LinkType? linkType = null,
             global::System.String url = null,
             global::Ixdalor.GraphQL.State.PublicUserData creator = null,
             global::Ixdalor.GraphQL.State.LinkActivityData activity = null,
@@ -76,7 +76,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.String Name { get; }
 
-        public global::Ixdalor.GraphQL.State.LinkType? LinkType { get; }
+        public global::Ixdalor.GraphQL.LinkType? LinkType { get; }
 
         public global::System.String Url { get; }
 

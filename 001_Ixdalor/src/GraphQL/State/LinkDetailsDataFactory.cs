@@ -54,7 +54,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.ILinkDetailsResult);
+            => typeof(global::Ixdalor.GraphQL.ILinkDetailsResult);
 
         /// <summary>
         /// The snapshot is never read; all values come from the info object itself.
@@ -78,17 +78,17 @@ namespace Ixdalor.GraphQL.State
         /// Maps a link by its GraphQL type name; only "Link" is accepted and any other name throws
         /// NotSupportedException.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkDetails_Link MapNonNullableILinkDetails_Link
+        private global::Ixdalor.GraphQL.ILinkDetails_Link MapNonNullableILinkDetails_Link
             (global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkDetails_Link returnValue;
+            global::Ixdalor.GraphQL.ILinkDetails_Link returnValue;
 
             // The type name match is ordinal and case sensitive, so "link" is rejected as well.
             if (data.__typename.Equals("Link", StringComparison.Ordinal))
             {
                 // Every field here is required: one missing value throws ArgumentNullException and
                 // no partial result is built.
-                returnValue = new global::Ixdalor.GraphQL.State.LinkDetails_Link_Link(
+                returnValue = new global::Ixdalor.GraphQL.LinkDetails_Link_Link(
                     (data.Id ?? throw new global::System.ArgumentNullException()),
                     (data.Name ?? throw new global::System.ArgumentNullException()),
                     (data.AllowComments ?? throw new global::System.ArgumentNullException()),
@@ -110,14 +110,14 @@ namespace Ixdalor.GraphQL.State
         /// Maps the activity counts of a link; counts and byte totals must all be present, along
         /// with the visitor list.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity MapNonNullableILinkDetails_Link_Activity
+        private global::Ixdalor.GraphQL.ILinkDetails_Link_Activity MapNonNullableILinkDetails_Link_Activity
             (global::Ixdalor.GraphQL.State.LinkActivityData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity returnValue;
+            global::Ixdalor.GraphQL.ILinkDetails_Link_Activity returnValue;
 
             if (data.__typename.Equals("LinkActivity", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.LinkDetails_Link_Activity_LinkActivity(
+                returnValue = new global::Ixdalor.GraphQL.LinkDetails_Link_Activity_LinkActivity(
                     (data.Opens ?? throw new global::System.ArgumentNullException()),
                     (data.Comments ?? throw new global::System.ArgumentNullException()),
                     (data.Downloads ?? throw new global::System.ArgumentNullException()),
@@ -138,7 +138,7 @@ namespace Ixdalor.GraphQL.State
         /// Builds a new list in the server's order; an empty list gives an empty result, but a
         /// single bad visitor fails the whole link.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity_Visitors> MapNonNullableILinkDetails_Link_Activity_VisitorsNonNullableArray
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ILinkDetails_Link_Activity_Visitors> MapNonNullableILinkDetails_Link_Activity_VisitorsNonNullableArray
             (global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LinkVisitorData> list)
         {
             if (list is null)
@@ -147,7 +147,7 @@ namespace Ixdalor.GraphQL.State
             }
 
 
-            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity_Visitors>();
+            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ILinkDetails_Link_Activity_Visitors>();
 
             foreach (global::Ixdalor.GraphQL.State.LinkVisitorData item in list)
             {
@@ -161,14 +161,14 @@ namespace Ixdalor.GraphQL.State
         /// Maps one visitor. The last active time and the user are required here, as well as all
         /// the counters.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity_Visitors MapNonNullableILinkDetails_Link_Activity_Visitors
+        private global::Ixdalor.GraphQL.ILinkDetails_Link_Activity_Visitors MapNonNullableILinkDetails_Link_Activity_Visitors
             (global::Ixdalor.GraphQL.State.LinkVisitorData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity_Visitors returnValue;
+            global::Ixdalor.GraphQL.ILinkDetails_Link_Activity_Visitors returnValue;
 
             if (data.__typename.Equals("LinkVisitor", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.LinkDetails_Link_Activity_Visitors_LinkVisitor(
+                returnValue = new global::Ixdalor.GraphQL.LinkDetails_Link_Activity_Visitors_LinkVisitor(
                     (data.Opens ?? throw new global::System.ArgumentNullException()),
                     (data.Comments ?? throw new global::System.ArgumentNullException()),
                     (data.Downloads ?? throw new global::System.ArgumentNullException()),
@@ -190,14 +190,14 @@ namespace Ixdalor.GraphQL.State
         /// Maps the visitor's public profile. Id and display name are required; email and profile
         /// picture may be null and are passed through unchanged.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity_Visitors_User MapNonNullableILinkDetails_Link_Activity_Visitors_User
+        private global::Ixdalor.GraphQL.ILinkDetails_Link_Activity_Visitors_User MapNonNullableILinkDetails_Link_Activity_Visitors_User
             (global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkDetails_Link_Activity_Visitors_User returnValue;
+            global::Ixdalor.GraphQL.ILinkDetails_Link_Activity_Visitors_User returnValue;
 
             if (data.__typename.Equals("PublicUser", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.LinkDetails_Link_Activity_Visitors_User_PublicUser(
+                returnValue = new global::Ixdalor.GraphQL.LinkDetails_Link_Activity_Visitors_User_PublicUser(
                     (data.Id ?? throw new global::System.ArgumentNullException()),
                     (data.DisplayName ?? throw new global::System.ArgumentNullException()),
                     data.Email,

@@ -12,10 +12,10 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class LinkEntryKindBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.ILinkEntryKindResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.ILinkEntryKindResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
-            global::System.String, global::Ixdalor.GraphQL.State.EntryType
+            global::System.String, global::Ixdalor.GraphQL.EntryType
         > _entryTypeParser;
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
@@ -28,7 +28,7 @@ namespace Ixdalor.GraphQL.State
 
         public LinkEntryKindBuilder(
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Ixdalor.GraphQL.State.ILinkEntryKindResult
+                global::Ixdalor.GraphQL.ILinkEntryKindResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
@@ -40,7 +40,7 @@ namespace Ixdalor.GraphQL.State
             // one fails construction instead of failing on the first answer.
             _entryTypeParser =
                 serializerResolver.GetLeafValueParser<
-                    global::System.String, global::Ixdalor.GraphQL.State.EntryType>(
+                    global::System.String, global::Ixdalor.GraphQL.EntryType>(
                     "EntryType")
                         ?? throw new global::System.ArgumentException(
                             "No serializer for type `EntryType` found.");
@@ -60,7 +60,7 @@ namespace Ixdalor.GraphQL.State
 
         protected override
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Ixdalor.GraphQL.State.ILinkEntryKindResult
+                global::Ixdalor.GraphQL.ILinkEntryKindResult
             > ResultDataFactory
         { get; }
 
@@ -107,7 +107,7 @@ namespace Ixdalor.GraphQL.State
                     __name,
                     id,
                     default,
-                    default(global::Ixdalor.GraphQL.State.LinkType?),
+                    default(global::Ixdalor.GraphQL.LinkType?),
                     default,
                     default,
                     default,
@@ -213,7 +213,7 @@ namespace Ixdalor.GraphQL.State
                 return new global::Ixdalor.GraphQL.State.FolderEntryResultData(
                     __name,
                     default,
-                    default(global::Ixdalor.GraphQL.State.FolderEntryStatus?),
+                    default(global::Ixdalor.GraphQL.FolderEntryStatus?),
                     default,
                     default,
                     entry);
@@ -252,7 +252,7 @@ namespace Ixdalor.GraphQL.State
                     default,
                     default,
                     Deserialize_NonNullableEntryType(obj.GetPropertyOrNull("entryType")),
-                    default(global::Ixdalor.GraphQL.State.BundleAssetType?),
+                    default(global::Ixdalor.GraphQL.BundleAssetType?),
                     default,
                     default,
                     default,
@@ -262,7 +262,7 @@ namespace Ixdalor.GraphQL.State
                     default,
                     default,
                     default,
-                    default(global::Ixdalor.GraphQL.State.FileHashState?),
+                    default(global::Ixdalor.GraphQL.FileHashState?),
                     default);
             }
             throw new global::System.NotSupportedException();
@@ -283,7 +283,7 @@ namespace Ixdalor.GraphQL.State
             return _stringParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.State.EntryType
+        private global::Ixdalor.GraphQL.EntryType
         Deserialize_NonNullableEntryType(
             global::System.Text.Json.JsonElement? obj)
         {

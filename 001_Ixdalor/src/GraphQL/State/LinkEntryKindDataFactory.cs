@@ -46,7 +46,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.ILinkEntryKindResult);
+            => typeof(global::Ixdalor.GraphQL.ILinkEntryKindResult);
 
         public global::Ixdalor.GraphQL.State.LinkEntryKindResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -66,14 +66,14 @@ namespace Ixdalor.GraphQL.State
         /// Id, entries and destination are all required; a missing one throws before any mapping
         /// result is returned.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkEntryKind_Link MapNonNullableILinkEntryKind_Link
+        private global::Ixdalor.GraphQL.ILinkEntryKind_Link MapNonNullableILinkEntryKind_Link
             (global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkEntryKind_Link returnValue;
+            global::Ixdalor.GraphQL.ILinkEntryKind_Link returnValue;
 
             if (data.__typename.Equals("Link", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.LinkEntryKind_Link_Link(
+                returnValue = new global::Ixdalor.GraphQL.LinkEntryKind_Link_Link(
                     (data.Id ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableILinkEntryKind_Link_EntriesNonNullableArray(data.Entries ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableILinkEntryKind_Link_Destination(data.Destination ?? throw new global::System.ArgumentNullException()));
@@ -90,7 +90,7 @@ namespace Ixdalor.GraphQL.State
         /// Keeps the server's order. An empty entry list is valid, and any entry with a wrong type
         /// name fails the whole result.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Entries> MapNonNullableILinkEntryKind_Link_EntriesNonNullableArray
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ILinkEntryKind_Link_Entries> MapNonNullableILinkEntryKind_Link_EntriesNonNullableArray
             (global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LinkEntryData> list)
         {
             if (list is null)
@@ -99,7 +99,7 @@ namespace Ixdalor.GraphQL.State
             }
 
 
-            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Entries>();
+            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ILinkEntryKind_Link_Entries>();
 
             foreach (global::Ixdalor.GraphQL.State.LinkEntryData item in list)
             {
@@ -109,10 +109,10 @@ namespace Ixdalor.GraphQL.State
             return items;
         }
 
-        private global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Entries MapNonNullableILinkEntryKind_Link_Entries
+        private global::Ixdalor.GraphQL.ILinkEntryKind_Link_Entries MapNonNullableILinkEntryKind_Link_Entries
             (global::Ixdalor.GraphQL.State.LinkEntryData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Entries returnValue;
+            global::Ixdalor.GraphQL.ILinkEntryKind_Link_Entries returnValue;
 
             if (data.__typename.Equals("LinkEntry", StringComparison.Ordinal))
             {
@@ -130,10 +130,10 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// The destination result must be present, but the folder entry inside it may be absent.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Destination MapNonNullableILinkEntryKind_Link_Destination
+        private global::Ixdalor.GraphQL.ILinkEntryKind_Link_Destination MapNonNullableILinkEntryKind_Link_Destination
             (global::Ixdalor.GraphQL.State.FolderEntryResultData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Destination returnValue;
+            global::Ixdalor.GraphQL.ILinkEntryKind_Link_Destination returnValue;
 
             if (data.__typename.Equals("FolderEntryResult", StringComparison.Ordinal))
             {
@@ -152,7 +152,7 @@ namespace Ixdalor.GraphQL.State
         /// A null folder entry maps to null rather than throwing, unlike the required objects
         /// elsewhere in this file.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Destination_Entry? MapILinkEntryKind_Link_Destination_Entry
+        private global::Ixdalor.GraphQL.ILinkEntryKind_Link_Destination_Entry? MapILinkEntryKind_Link_Destination_Entry
             (global::Ixdalor.GraphQL.State.FolderEntryData? data)
         {
             if (data is null)
@@ -160,7 +160,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ILinkEntryKind_Link_Destination_Entry returnValue;
+            global::Ixdalor.GraphQL.ILinkEntryKind_Link_Destination_Entry returnValue;
 
             // Once an entry is present, its id and entry type are both required.
             if (data.__typename.Equals("FolderEntry", StringComparison.Ordinal))

@@ -55,7 +55,7 @@ namespace Ixdalor.GraphQL.State
         /// </summary>
         protected override IOperationResultDataInfo BuildData(JsonElement obj)
         {
-            return new global::Ixdalor.GraphQL.LinksResultInfo(
+            return new global::Ixdalor.GraphQL.State.LinksResultInfo(
                 Deserialize_NonNullableILinks_Me(
                     obj.GetPropertyOrNull("me")));
         }
@@ -64,7 +64,7 @@ namespace Ixdalor.GraphQL.State
         /// Only a User object is accepted. Any other __typename ends in NotSupportedException
         /// rather than a partially filled result.
         /// </summary>
-        private global::Ixdalor.GraphQL.UserData Deserialize_NonNullableILinks_Me(
+        private global::Ixdalor.GraphQL.State.UserData Deserialize_NonNullableILinks_Me(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -88,7 +88,7 @@ namespace Ixdalor.GraphQL.State
                         {
                             // Only id, links and entitlements come from the reply. The null
                             // arguments fill UserData fields that this query leaves unselected.
-                            return new global::Ixdalor.GraphQL.UserData(__typename,
+                            return new global::Ixdalor.GraphQL.State.UserData(__typename,
                             Deserialize_NonNullableGuid(
                     obj.GetPropertyOrNull("id")),
                             null,
@@ -131,7 +131,7 @@ namespace Ixdalor.GraphQL.State
         /// A present but empty array gives an empty list. A missing or null array throws, because
         /// the schema marks the list non-null.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.EntitlementData> Deserialize_NonNullableILinks_Me_EntitlementsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.EntitlementData> Deserialize_NonNullableILinks_Me_EntitlementsNonNullableArray(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -144,7 +144,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var list_NonNullableILinks_Me_Entitlements = new List<global::Ixdalor.GraphQL.EntitlementData>();
+            var list_NonNullableILinks_Me_Entitlements = new List<global::Ixdalor.GraphQL.State.EntitlementData>();
 
             // EnumerateArray throws InvalidOperationException if the value is an object or scalar
             // instead of an array. List order follows the server's order.
@@ -159,7 +159,7 @@ namespace Ixdalor.GraphQL.State
             return list_NonNullableILinks_Me_Entitlements;
         }
 
-        private global::Ixdalor.GraphQL.EntitlementData Deserialize_NonNullableILinks_Me_Entitlements(
+        private global::Ixdalor.GraphQL.State.EntitlementData Deserialize_NonNullableILinks_Me_Entitlements(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -179,7 +179,7 @@ namespace Ixdalor.GraphQL.State
                         // constructor slots stay null.
                         if (__typename?.Equals("Entitlement", StringComparison.Ordinal) == true)
                         {
-                            return new global::Ixdalor.GraphQL.EntitlementData(__typename,
+                            return new global::Ixdalor.GraphQL.State.EntitlementData(__typename,
                             Deserialize_NonNullableFeatureEntitlement(
                     obj.GetPropertyOrNull("feature")),
                             null,
@@ -208,7 +208,7 @@ namespace Ixdalor.GraphQL.State
                     obj.Value.GetString());
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.LinkData> Deserialize_NonNullableILinks_Me_LinksNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LinkData> Deserialize_NonNullableILinks_Me_LinksNonNullableArray(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -221,7 +221,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var list_NonNullableILinks_Me_Links = new List<global::Ixdalor.GraphQL.LinkData>();
+            var list_NonNullableILinks_Me_Links = new List<global::Ixdalor.GraphQL.State.LinkData>();
 
             // An empty links array gives an empty list. Links keep the server's order.
             foreach(var element_NonNullableILinks_Me_Links in obj.Value.EnumerateArray())
@@ -233,7 +233,7 @@ namespace Ixdalor.GraphQL.State
             return list_NonNullableILinks_Me_Links;
         }
 
-        private global::Ixdalor.GraphQL.LinkData Deserialize_NonNullableILinks_Me_Links(
+        private global::Ixdalor.GraphQL.State.LinkData Deserialize_NonNullableILinks_Me_Links(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -254,7 +254,7 @@ namespace Ixdalor.GraphQL.State
                             // Arguments are positional and must follow the LinkData constructor
                             // order. The null slots stand for fields this query does not select,
                             // so moving a field shifts every later value into the wrong parameter.
-                            return new global::Ixdalor.GraphQL.LinkData(__typename,
+                            return new global::Ixdalor.GraphQL.State.LinkData(__typename,
                             Deserialize_NonNullableGuid(
                     obj.GetPropertyOrNull("id")),
                             Deserialize_NonNullableString(
@@ -298,7 +298,7 @@ namespace Ixdalor.GraphQL.State
             throw new NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.PublicUserData Deserialize_NonNullableILinkActivityDot_Me_Links_Creator(
+        private global::Ixdalor.GraphQL.State.PublicUserData Deserialize_NonNullableILinkActivityDot_Me_Links_Creator(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -318,7 +318,7 @@ namespace Ixdalor.GraphQL.State
                         // is needed.
                         if (__typename?.Equals("PublicUser", StringComparison.Ordinal) == true)
                         {
-                            return new global::Ixdalor.GraphQL.PublicUserData(__typename,
+                            return new global::Ixdalor.GraphQL.State.PublicUserData(__typename,
                             Deserialize_NonNullableGuid(
                     obj.GetPropertyOrNull("id")),
                             null,
@@ -334,7 +334,7 @@ namespace Ixdalor.GraphQL.State
         /// Reads only the four counters. Bytes, visitors and latest stay null here even though the
         /// same type carries them, so callers must not expect those fields on Link.activity.
         /// </summary>
-        private global::Ixdalor.GraphQL.LinkActivityData Deserialize_NonNullableILinkActivityDot_Me_Links_Activity(
+        private global::Ixdalor.GraphQL.State.LinkActivityData Deserialize_NonNullableILinkActivityDot_Me_Links_Activity(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -352,7 +352,7 @@ namespace Ixdalor.GraphQL.State
 
                         if (__typename?.Equals("LinkActivity", StringComparison.Ordinal) == true)
                         {
-                            return new global::Ixdalor.GraphQL.LinkActivityData(__typename,
+                            return new global::Ixdalor.GraphQL.State.LinkActivityData(__typename,
                             Deserialize_NonNullableInt32(
                     obj.GetPropertyOrNull("opens")),
                             Deserialize_NonNullableInt32(
@@ -485,7 +485,7 @@ namespace Ixdalor.GraphQL.State
         /// values, the visitor list and the nullable latest event. A missing or null latest gives
         /// null rather than throwing.
         /// </summary>
-        private global::Ixdalor.GraphQL.LinkActivityData Deserialize_NonNullableILinks_Me_Links_ActivityDetail(
+        private global::Ixdalor.GraphQL.State.LinkActivityData Deserialize_NonNullableILinks_Me_Links_ActivityDetail(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -503,7 +503,7 @@ namespace Ixdalor.GraphQL.State
 
                         if (__typename?.Equals("LinkActivity", StringComparison.Ordinal) == true)
                         {
-                            return new global::Ixdalor.GraphQL.LinkActivityData(__typename,
+                            return new global::Ixdalor.GraphQL.State.LinkActivityData(__typename,
                             Deserialize_NonNullableInt32(
                     obj.GetPropertyOrNull("opens")),
                             Deserialize_NonNullableInt32(
@@ -548,7 +548,7 @@ namespace Ixdalor.GraphQL.State
         /// Nullable object: an absent or null latest returns null. A present object whose
         /// __typename is not LinkEvent still throws NotSupportedException.
         /// </summary>
-        private global::Ixdalor.GraphQL.LinkEventData? Deserialize_ILinks_Me_Links_ActivityDetail_Latest(
+        private global::Ixdalor.GraphQL.State.LinkEventData? Deserialize_ILinks_Me_Links_ActivityDetail_Latest(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -565,7 +565,7 @@ namespace Ixdalor.GraphQL.State
 
                         if (__typename?.Equals("LinkEvent", StringComparison.Ordinal) == true)
                         {
-                            return new global::Ixdalor.GraphQL.LinkEventData(__typename,
+                            return new global::Ixdalor.GraphQL.State.LinkEventData(__typename,
                             Deserialize_NonNullableDateTimeOffset(
                     obj.GetPropertyOrNull("happenedAt")));
                         }
@@ -573,7 +573,7 @@ namespace Ixdalor.GraphQL.State
             throw new NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.LinkVisitorData> Deserialize_NonNullableILinks_Me_Links_ActivityDetail_VisitorsNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LinkVisitorData> Deserialize_NonNullableILinks_Me_Links_ActivityDetail_VisitorsNonNullableArray(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -586,7 +586,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            var list_NonNullableILinks_Me_Links_ActivityDetail_Visitors = new List<global::Ixdalor.GraphQL.LinkVisitorData>();
+            var list_NonNullableILinks_Me_Links_ActivityDetail_Visitors = new List<global::Ixdalor.GraphQL.State.LinkVisitorData>();
 
             foreach(var element_NonNullableILinks_Me_Links_ActivityDetail_Visitors in obj.Value.EnumerateArray())
             {
@@ -597,7 +597,7 @@ namespace Ixdalor.GraphQL.State
             return list_NonNullableILinks_Me_Links_ActivityDetail_Visitors;
         }
 
-        private global::Ixdalor.GraphQL.LinkVisitorData Deserialize_NonNullableILinks_Me_Links_ActivityDetail_Visitors(
+        private global::Ixdalor.GraphQL.State.LinkVisitorData Deserialize_NonNullableILinks_Me_Links_ActivityDetail_Visitors(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -617,7 +617,7 @@ namespace Ixdalor.GraphQL.State
                         {
                             // Only lastActiveAt is read for each visitor. All other
                             // LinkVisitorData fields are left null in this query.
-                            return new global::Ixdalor.GraphQL.LinkVisitorData(__typename,
+                            return new global::Ixdalor.GraphQL.State.LinkVisitorData(__typename,
                             null,
                             null,
                             null,
@@ -632,7 +632,7 @@ namespace Ixdalor.GraphQL.State
             throw new NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.StorageProviderData Deserialize_NonNullableILinks_Me_Links_Agent(
+        private global::Ixdalor.GraphQL.State.StorageProviderData Deserialize_NonNullableILinks_Me_Links_Agent(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -652,7 +652,7 @@ namespace Ixdalor.GraphQL.State
                         // agent throws, since every link is expected to have one.
                         if (__typename?.Equals("StorageProvider", StringComparison.Ordinal) == true)
                         {
-                            return new global::Ixdalor.GraphQL.StorageProviderData(__typename,
+                            return new global::Ixdalor.GraphQL.State.StorageProviderData(__typename,
                             Deserialize_NonNullableGuid(
                     obj.GetPropertyOrNull("id")),
                             Deserialize_NonNullableString(
@@ -671,7 +671,7 @@ namespace Ixdalor.GraphQL.State
             throw new NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.FolderEntryResultData Deserialize_NonNullableILinks_Me_Links_Destination(
+        private global::Ixdalor.GraphQL.State.FolderEntryResultData Deserialize_NonNullableILinks_Me_Links_Destination(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -691,7 +691,7 @@ namespace Ixdalor.GraphQL.State
                         // FolderEntryResult fields are left null.
                         if (__typename?.Equals("FolderEntryResult", StringComparison.Ordinal) == true)
                         {
-                            return new global::Ixdalor.GraphQL.FolderEntryResultData(__typename,
+                            return new global::Ixdalor.GraphQL.State.FolderEntryResultData(__typename,
                             null,
                             null,
                             Deserialize_NonNullableString(
@@ -703,7 +703,7 @@ namespace Ixdalor.GraphQL.State
             throw new NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.PublicUserData Deserialize_NonNullableILinks_Me_Links_CreatorProfile(
+        private global::Ixdalor.GraphQL.State.PublicUserData Deserialize_NonNullableILinks_Me_Links_CreatorProfile(
             JsonElement? obj)
         {
             if (!obj.HasValue)
@@ -723,7 +723,7 @@ namespace Ixdalor.GraphQL.State
                         {
                             // primaryEmail is required here, while profilePictureUrl may be absent
                             // or null and then reads as null.
-                            return new global::Ixdalor.GraphQL.PublicUserData(__typename,
+                            return new global::Ixdalor.GraphQL.State.PublicUserData(__typename,
                             Deserialize_NonNullableGuid(
                     obj.GetPropertyOrNull("id")),
                             null,

@@ -46,7 +46,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.ILinksResult);
+            => typeof(global::Ixdalor.GraphQL.ILinksResult);
 
         public global::Ixdalor.GraphQL.State.LinksResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -64,14 +64,14 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Id, entitlements and links are required; an empty list is accepted for either list.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me MapNonNullableILinks_Me
+        private global::Ixdalor.GraphQL.ILinks_Me MapNonNullableILinks_Me
             (global::Ixdalor.GraphQL.State.UserData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me returnValue;
 
             if (data.__typename.Equals("User", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.Links_Me_User(
+                returnValue = new global::Ixdalor.GraphQL.Links_Me_User(
                     (data.Id ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableILinks_Me_EntitlementsNonNullableArray(data.Entitlements ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableILinks_Me_LinksNonNullableArray(data.Links ?? throw new global::System.ArgumentNullException()));
@@ -88,7 +88,7 @@ namespace Ixdalor.GraphQL.State
         /// Maps every entitlement in order; each one must carry a feature value or the whole result
         /// fails.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ILinks_Me_Entitlements> MapNonNullableILinks_Me_EntitlementsNonNullableArray
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ILinks_Me_Entitlements> MapNonNullableILinks_Me_EntitlementsNonNullableArray
             (global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.EntitlementData> list)
         {
             if (list is null)
@@ -97,7 +97,7 @@ namespace Ixdalor.GraphQL.State
             }
 
 
-            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ILinks_Me_Entitlements>();
+            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ILinks_Me_Entitlements>();
 
             foreach (global::Ixdalor.GraphQL.State.EntitlementData item in list)
             {
@@ -107,10 +107,10 @@ namespace Ixdalor.GraphQL.State
             return items;
         }
 
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Entitlements MapNonNullableILinks_Me_Entitlements
+        private global::Ixdalor.GraphQL.ILinks_Me_Entitlements MapNonNullableILinks_Me_Entitlements
             (global::Ixdalor.GraphQL.State.EntitlementData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me_Entitlements returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Entitlements returnValue;
 
             if (data.__typename.Equals("Entitlement", StringComparison.Ordinal))
             {
@@ -125,7 +125,7 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ILinks_Me_Links> MapNonNullableILinks_Me_LinksNonNullableArray
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ILinks_Me_Links> MapNonNullableILinks_Me_LinksNonNullableArray
             (global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LinkData> list)
         {
             if (list is null)
@@ -134,7 +134,7 @@ namespace Ixdalor.GraphQL.State
             }
 
 
-            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ILinks_Me_Links>();
+            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ILinks_Me_Links>();
 
             foreach (global::Ixdalor.GraphQL.State.LinkData item in list)
             {
@@ -148,16 +148,16 @@ namespace Ixdalor.GraphQL.State
         /// Maps one link. Only the expiry time may be null; every other scalar and every nested
         /// object is required.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Links MapNonNullableILinks_Me_Links
+        private global::Ixdalor.GraphQL.ILinks_Me_Links MapNonNullableILinks_Me_Links
             (global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me_Links returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Links returnValue;
 
             if (data.__typename.Equals("Link", StringComparison.Ordinal))
             {
                 // Each nested mapper runs when its argument is evaluated, so a bad nested type
                 // name throws NotSupportedException before the later fields are checked.
-                returnValue = new global::Ixdalor.GraphQL.State.Links_Me_Links_Link(
+                returnValue = new global::Ixdalor.GraphQL.Links_Me_Links_Link(
                     (data.Id ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableILinkActivityDot_Me_Links_Creator(data.Creator ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableILinkActivityDot_Me_Links_Activity(data.Activity ?? throw new global::System.ArgumentNullException()),
@@ -189,10 +189,10 @@ namespace Ixdalor.GraphQL.State
         /// Only the creator's id is taken here; the full profile is mapped separately under
         /// CreatorProfile.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Creator MapNonNullableILinkActivityDot_Me_Links_Creator
+        private global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Creator MapNonNullableILinkActivityDot_Me_Links_Creator
             (global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Creator returnValue;
+            global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Creator returnValue;
 
             if (data.__typename.Equals("PublicUser", StringComparison.Ordinal))
             {
@@ -211,14 +211,14 @@ namespace Ixdalor.GraphQL.State
         /// A short activity summary with four counters; the byte totals are read only in the
         /// detailed mapping below.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Activity MapNonNullableILinkActivityDot_Me_Links_Activity
+        private global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Activity MapNonNullableILinkActivityDot_Me_Links_Activity
             (global::Ixdalor.GraphQL.State.LinkActivityData data)
         {
-            global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links_Activity returnValue;
+            global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Activity returnValue;
 
             if (data.__typename.Equals("LinkActivity", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.LinkActivityDot_Me_Links_Activity_LinkActivity(
+                returnValue = new global::Ixdalor.GraphQL.LinkActivityDot_Me_Links_Activity_LinkActivity(
                     (data.Opens ?? throw new global::System.ArgumentNullException()),
                     (data.Comments ?? throw new global::System.ArgumentNullException()),
                     (data.Downloads ?? throw new global::System.ArgumentNullException()),
@@ -235,14 +235,14 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// The same activity data mapped in full: byte totals, the latest event and the visitors.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail MapNonNullableILinks_Me_Links_ActivityDetail
+        private global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail MapNonNullableILinks_Me_Links_ActivityDetail
             (global::Ixdalor.GraphQL.State.LinkActivityData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail returnValue;
 
             if (data.__typename.Equals("LinkActivity", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.Links_Me_Links_ActivityDetail_LinkActivity(
+                returnValue = new global::Ixdalor.GraphQL.Links_Me_Links_ActivityDetail_LinkActivity(
                     (data.Opens ?? throw new global::System.ArgumentNullException()),
                     (data.Comments ?? throw new global::System.ArgumentNullException()),
                     (data.Downloads ?? throw new global::System.ArgumentNullException()),
@@ -263,7 +263,7 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// A link with no events gives a null latest event instead of an error.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail_Latest? MapILinks_Me_Links_ActivityDetail_Latest
+        private global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail_Latest? MapILinks_Me_Links_ActivityDetail_Latest
             (global::Ixdalor.GraphQL.State.LinkEventData? data)
         {
             if (data is null)
@@ -271,7 +271,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail_Latest returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail_Latest returnValue;
 
             // When an event is present, its time is required.
             if (data.__typename.Equals("LinkEvent", StringComparison.Ordinal))
@@ -287,7 +287,7 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail_Visitors> MapNonNullableILinks_Me_Links_ActivityDetail_VisitorsNonNullableArray
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail_Visitors> MapNonNullableILinks_Me_Links_ActivityDetail_VisitorsNonNullableArray
             (global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LinkVisitorData> list)
         {
             if (list is null)
@@ -296,7 +296,7 @@ namespace Ixdalor.GraphQL.State
             }
 
 
-            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail_Visitors>();
+            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail_Visitors>();
 
             foreach (global::Ixdalor.GraphQL.State.LinkVisitorData item in list)
             {
@@ -310,10 +310,10 @@ namespace Ixdalor.GraphQL.State
         /// For this query each visitor carries only its last active time; a missing one fails the
         /// whole list.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail_Visitors MapNonNullableILinks_Me_Links_ActivityDetail_Visitors
+        private global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail_Visitors MapNonNullableILinks_Me_Links_ActivityDetail_Visitors
             (global::Ixdalor.GraphQL.State.LinkVisitorData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me_Links_ActivityDetail_Visitors returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Links_ActivityDetail_Visitors returnValue;
 
             if (data.__typename.Equals("LinkVisitor", StringComparison.Ordinal))
             {
@@ -332,10 +332,10 @@ namespace Ixdalor.GraphQL.State
         /// Maps the storage provider serving the link; the online flag is required, so an unknown
         /// state is an error, not false.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Links_Agent MapNonNullableILinks_Me_Links_Agent
+        private global::Ixdalor.GraphQL.ILinks_Me_Links_Agent MapNonNullableILinks_Me_Links_Agent
             (global::Ixdalor.GraphQL.State.StorageProviderData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me_Links_Agent returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Links_Agent returnValue;
 
             if (data.__typename.Equals("StorageProvider", StringComparison.Ordinal))
             {
@@ -356,10 +356,10 @@ namespace Ixdalor.GraphQL.State
         /// Only the destination's display name is read here; its folder entry is not used by this
         /// query.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Links_Destination MapNonNullableILinks_Me_Links_Destination
+        private global::Ixdalor.GraphQL.ILinks_Me_Links_Destination MapNonNullableILinks_Me_Links_Destination
             (global::Ixdalor.GraphQL.State.FolderEntryResultData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me_Links_Destination returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Links_Destination returnValue;
 
             if (data.__typename.Equals("FolderEntryResult", StringComparison.Ordinal))
             {
@@ -378,10 +378,10 @@ namespace Ixdalor.GraphQL.State
         /// The creator's primary email is required here, whereas email on a visitor's profile may
         /// be null.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ILinks_Me_Links_CreatorProfile MapNonNullableILinks_Me_Links_CreatorProfile
+        private global::Ixdalor.GraphQL.ILinks_Me_Links_CreatorProfile MapNonNullableILinks_Me_Links_CreatorProfile
             (global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ILinks_Me_Links_CreatorProfile returnValue;
+            global::Ixdalor.GraphQL.ILinks_Me_Links_CreatorProfile returnValue;
 
             if (data.__typename.Equals("PublicUser", StringComparison.Ordinal))
             {

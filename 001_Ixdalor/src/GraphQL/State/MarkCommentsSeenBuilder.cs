@@ -12,14 +12,14 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class MarkCommentsSeenBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IMarkCommentsSeenResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IMarkCommentsSeenResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Boolean, global::System.Boolean> _booleanParser;
 
         public MarkCommentsSeenBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IMarkCommentsSeenResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IMarkCommentsSeenResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory
@@ -47,7 +47,7 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Ixdalor.GraphQL.State.IMarkCommentsSeenResult> ResultDataFactory { get; }
+            global::Ixdalor.GraphQL.IMarkCommentsSeenResult> ResultDataFactory { get; }
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(JsonElement obj)

@@ -11,7 +11,7 @@ namespace Ixdalor.GraphQL.State
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             global::System.String,
-            global::Ixdalor.GraphQL.State.JobStatus
+            global::Ixdalor.GraphQL.JobStatus
         > _jobStatusParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<
             global::System.String,
@@ -36,7 +36,7 @@ namespace Ixdalor.GraphQL.State
 
         public MyJobIdsBuilder(
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Ixdalor.GraphQL.State.IMyJobIdsResult
+                global::Ixdalor.GraphQL.IMyJobIdsResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -46,7 +46,7 @@ namespace Ixdalor.GraphQL.State
             _jobStatusParser =
                 serializerResolver.GetLeafValueParser<
                     global::System.String,
-                    global::Ixdalor.GraphQL.State.JobStatus
+                    global::Ixdalor.GraphQL.JobStatus
                 >("JobStatus")
                 ?? throw new global::System.ArgumentException(
                     "No serializer for type `JobStatus` found."
@@ -92,7 +92,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Ixdalor.GraphQL.State.IMyJobIdsResult
+            global::Ixdalor.GraphQL.IMyJobIdsResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(
@@ -227,7 +227,7 @@ namespace Ixdalor.GraphQL.State
             {
                 global::System.String __typenametml2qo = __typename;
                 global::System.Guid id = Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id"));
-                global::Ixdalor.GraphQL.State.JobStatus status = Deserialize_NonNullableJobStatus(
+                global::Ixdalor.GraphQL.JobStatus status = Deserialize_NonNullableJobStatus(
                     obj.GetPropertyOrNull("status")
                 );
                 global::System.String insertedAt = Deserialize_NonNullableString(
@@ -274,7 +274,7 @@ namespace Ixdalor.GraphQL.State
             return _uUIDParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.State.JobStatus Deserialize_NonNullableJobStatus(
+        private global::Ixdalor.GraphQL.JobStatus Deserialize_NonNullableJobStatus(
             global::System.Text.Json.JsonElement? obj
         )
         {

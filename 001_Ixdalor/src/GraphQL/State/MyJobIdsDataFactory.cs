@@ -46,7 +46,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IMyJobIdsResult);
+            => typeof(global::Ixdalor.GraphQL.IMyJobIdsResult);
 
         public global::Ixdalor.GraphQL.State.MyJobIdsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -65,10 +65,10 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Only the jobs connection is read from the user; it must be present.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IMyJobIds_Me MapNonNullableIMyJobIds_Me
+        private global::Ixdalor.GraphQL.IMyJobIds_Me MapNonNullableIMyJobIds_Me
             (global::Ixdalor.GraphQL.State.UserData data)
         {
-            global::Ixdalor.GraphQL.State.IMyJobIds_Me returnValue;
+            global::Ixdalor.GraphQL.IMyJobIds_Me returnValue;
 
             if (data.__typename.Equals("User", StringComparison.Ordinal))
             {
@@ -87,14 +87,14 @@ namespace Ixdalor.GraphQL.State
         /// Edges and page info are both required, so even an empty page must still carry its page
         /// info.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs MapNonNullableIMyJobIds_Me_Jobs
+        private global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs MapNonNullableIMyJobIds_Me_Jobs
             (global::Ixdalor.GraphQL.State.JobConnectionData data)
         {
-            global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs returnValue;
+            global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs returnValue;
 
             if (data.__typename.Equals("JobConnection", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.MyJobIds_Me_Jobs_JobConnection(
+                returnValue = new global::Ixdalor.GraphQL.MyJobIds_Me_Jobs_JobConnection(
                     MapNonNullableIMyJobIds_Me_Jobs_EdgesNonNullableArray(data.Edges ?? throw new global::System.ArgumentNullException()),
                     MapNonNullableIMyJobIds_Me_Jobs_PageInfo(data.PageInfo ?? throw new global::System.ArgumentNullException()));
             }
@@ -109,7 +109,7 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Keeps the server's order of jobs; an empty edge list yields an empty list, not an error.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs_Edges> MapNonNullableIMyJobIds_Me_Jobs_EdgesNonNullableArray
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs_Edges> MapNonNullableIMyJobIds_Me_Jobs_EdgesNonNullableArray
             (global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobData> list)
         {
             if (list is null)
@@ -118,7 +118,7 @@ namespace Ixdalor.GraphQL.State
             }
 
 
-            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs_Edges>();
+            var items = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs_Edges>();
 
             foreach (global::Ixdalor.GraphQL.State.JobData item in list)
             {
@@ -132,14 +132,14 @@ namespace Ixdalor.GraphQL.State
         /// Each job needs its id, status and insertion time; one missing value fails the whole
         /// page.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs_Edges MapNonNullableIMyJobIds_Me_Jobs_Edges
+        private global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs_Edges MapNonNullableIMyJobIds_Me_Jobs_Edges
             (global::Ixdalor.GraphQL.State.JobData data)
         {
-            global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs_Edges returnValue;
+            global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs_Edges returnValue;
 
             if (data.__typename.Equals("Job", StringComparison.Ordinal))
             {
-                returnValue = new global::Ixdalor.GraphQL.State.MyJobIds_Me_Jobs_Edges_Job(
+                returnValue = new global::Ixdalor.GraphQL.MyJobIds_Me_Jobs_Edges_Job(
                     (data.Id ?? throw new global::System.ArgumentNullException()),
                     (data.Status ?? throw new global::System.ArgumentNullException()),
                     (data.InsertedAt ?? throw new global::System.ArgumentNullException()));
@@ -156,10 +156,10 @@ namespace Ixdalor.GraphQL.State
         /// The end cursor may be null, but the has-next-page flag is required, so it cannot default
         /// to false.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs_PageInfo MapNonNullableIMyJobIds_Me_Jobs_PageInfo
+        private global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs_PageInfo MapNonNullableIMyJobIds_Me_Jobs_PageInfo
             (global::Ixdalor.GraphQL.State.PageInfoData data)
         {
-            global::Ixdalor.GraphQL.State.IMyJobIds_Me_Jobs_PageInfo returnValue;
+            global::Ixdalor.GraphQL.IMyJobIds_Me_Jobs_PageInfo returnValue;
 
             if (data.__typename.Equals("PageInfo", StringComparison.Ordinal))
             {

@@ -13,14 +13,14 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class NetworkSearchBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.INetworkSearchResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.INetworkSearchResult>
     {
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Boolean, global::System.Boolean> _booleanParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.Guid> _uUIDParser;
 
         public NetworkSearchBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.INetworkSearchResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.INetworkSearchResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory
@@ -48,7 +48,7 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Ixdalor.GraphQL.State.INetworkSearchResult> ResultDataFactory { get; }
+            global::Ixdalor.GraphQL.INetworkSearchResult> ResultDataFactory { get; }
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(JsonElement obj)

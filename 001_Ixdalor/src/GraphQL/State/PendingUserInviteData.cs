@@ -24,7 +24,7 @@ namespace Ixdalor.GraphQL.State
             global::System.String __typename,
             global::System.Guid? id = null,
             global::System.String email = null,
-            global::Ixdalor.GraphQL.State.UserRole? userRole = null,
+            global::Ixdalor.GraphQL.UserRole? userRole = null,
             global::System.String path = null)
         {
             // Throws on a null type name.
@@ -41,7 +41,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.String Email { get; }
 
-        public global::Ixdalor.GraphQL.State.UserRole? UserRole { get; }
+        public global::Ixdalor.GraphQL.UserRole? UserRole { get; }
 
         public global::System.String Path { get; }
     }

@@ -8,7 +8,7 @@ namespace Ixdalor.GraphQL.State
     {
         public PriceRecurringData(
             string __typename,
-            global::Ixdalor.GraphQL.State.RecurringInterval? interval = default,
+            global::Ixdalor.GraphQL.RecurringInterval? interval = default,
             int? intervalCount = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
@@ -18,7 +18,7 @@ namespace Ixdalor.GraphQL.State
 
         public string __typename { get; }
 
-        public global::Ixdalor.GraphQL.State.RecurringInterval? Interval { get; }
+        public global::Ixdalor.GraphQL.RecurringInterval? Interval { get; }
 
         public int? IntervalCount { get; }
     }

@@ -8,7 +8,7 @@ namespace Ixdalor.GraphQL.State
     {
         public ProductMetadataData(
             string __typename,
-            global::Ixdalor.GraphQL.State.ProductType? productType = default)
+            global::Ixdalor.GraphQL.ProductType? productType = default)
         {
             this.__typename = __typename ?? throw new System.ArgumentNullException(nameof(__typename));
             ProductType = productType;
@@ -16,6 +16,6 @@ namespace Ixdalor.GraphQL.State
 
         public string __typename { get; }
 
-        public global::Ixdalor.GraphQL.State.ProductType? ProductType { get; }
+        public global::Ixdalor.GraphQL.ProductType? ProductType { get; }
     }
 }

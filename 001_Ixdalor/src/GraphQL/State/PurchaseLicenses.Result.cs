@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IPurchaseLicensesResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IPurchaseLicensesResult);
 
         public global::Ixdalor.GraphQL.State.PurchaseLicensesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,10 +29,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("PurchaseLicensesResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IPurchaseLicenses_Licenses MapNonNullableIPurchaseLicenses_Licenses(
+        private global::Ixdalor.GraphQL.IPurchaseLicenses_Licenses MapNonNullableIPurchaseLicenses_Licenses(
             global::Ixdalor.GraphQL.State.LicenseMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IPurchaseLicenses_Licenses? __retVal = null;
+            global::Ixdalor.GraphQL.IPurchaseLicenses_Licenses? __retVal = null;
 
             if (data.__typename.Equals("LicenseMutations", StringComparison.Ordinal))
             {
@@ -48,14 +48,14 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IPurchaseLicenses_Licenses_Purchase MapNonNullableIPurchaseLicenses_Licenses_Purchase(
+        private global::Ixdalor.GraphQL.IPurchaseLicenses_Licenses_Purchase MapNonNullableIPurchaseLicenses_Licenses_Purchase(
             global::Ixdalor.GraphQL.State.LicensePoolData data)
         {
-            global::Ixdalor.GraphQL.State.IPurchaseLicenses_Licenses_Purchase? __retVal = null;
+            global::Ixdalor.GraphQL.IPurchaseLicenses_Licenses_Purchase? __retVal = null;
 
             if (data.__typename.Equals("LicensePool", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.PurchaseLicenses_Licenses_Purchase_LicensePool(
+                __retVal = new global::Ixdalor.GraphQL.PurchaseLicenses_Licenses_Purchase_LicensePool(
                     data.Quantity ?? throw new ArgumentNullException(),
                     data.Assigned ?? throw new ArgumentNullException(),
                     data.Invited ?? throw new ArgumentNullException(),

@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IReleaseLicensesResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IReleaseLicensesResult);
 
         public global::Ixdalor.GraphQL.State.ReleaseLicensesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,10 +29,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("ReleaseLicensesResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IReleaseLicenses_Licenses MapNonNullableIReleaseLicenses_Licenses(
+        private global::Ixdalor.GraphQL.IReleaseLicenses_Licenses MapNonNullableIReleaseLicenses_Licenses(
             global::Ixdalor.GraphQL.State.LicenseMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IReleaseLicenses_Licenses? __retVal = null;
+            global::Ixdalor.GraphQL.IReleaseLicenses_Licenses? __retVal = null;
 
             if (data.__typename.Equals("LicenseMutations", StringComparison.Ordinal))
             {
@@ -48,14 +48,14 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IReleaseLicenses_Licenses_Release MapNonNullableIReleaseLicenses_Licenses_Release(
+        private global::Ixdalor.GraphQL.IReleaseLicenses_Licenses_Release MapNonNullableIReleaseLicenses_Licenses_Release(
             global::Ixdalor.GraphQL.State.LicensePoolData data)
         {
-            global::Ixdalor.GraphQL.State.IReleaseLicenses_Licenses_Release? __retVal = null;
+            global::Ixdalor.GraphQL.IReleaseLicenses_Licenses_Release? __retVal = null;
 
             if (data.__typename.Equals("LicensePool", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.ReleaseLicenses_Licenses_Release_LicensePool(
+                __retVal = new global::Ixdalor.GraphQL.ReleaseLicenses_Licenses_Release_LicensePool(
                     data.Quantity ?? throw new ArgumentNullException(),
                     data.Assigned ?? throw new ArgumentNullException(),
                     data.Invited ?? throw new ArgumentNullException(),

@@ -20,7 +20,7 @@ namespace Ixdalor.GraphQL.State
 
         public RenameEntryBuilder(
             global::StrawberryShake.IOperationResultDataFactory<
-                global::Ixdalor.GraphQL.State.IRenameEntryResult
+                global::Ixdalor.GraphQL.IRenameEntryResult
             > resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver
         )
@@ -45,7 +45,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Ixdalor.GraphQL.State.IRenameEntryResult
+            global::Ixdalor.GraphQL.IRenameEntryResult
         > ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(

@@ -34,11 +34,11 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.IRenameWorkspace_Workspaces
+        private global::Ixdalor.GraphQL.IRenameWorkspace_Workspaces
             MapNonNullableIRenameWorkspace_Workspaces(
                 global::Ixdalor.GraphQL.State.WorkspaceMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IRenameWorkspace_Workspaces result = null;
+            global::Ixdalor.GraphQL.IRenameWorkspace_Workspaces result = null;
 
             // The typename must be exactly "WorkspaceMutations"; a null Update payload throws
             // ArgumentNullException.

@@ -12,13 +12,13 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class RequestFileHashBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IRequestFileHashResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IRequestFileHashResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.FileHashState> _fileHashStateParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::Ixdalor.GraphQL.FileHashState> _fileHashStateParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.String, global::System.String> _agentTargetGraphqlWrapperParser;
 
         public RequestFileHashBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IRequestFileHashResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IRequestFileHashResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory
@@ -26,7 +26,7 @@ namespace Ixdalor.GraphQL.State
 
 
             _fileHashStateParser = serializerResolver
-                .GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.FileHashState>(
+                .GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.FileHashState>(
                     "FileHashState")
                 ?? throw new global::System.ArgumentException(
                     "No serializer for type `FileHashState` found.");
@@ -40,7 +40,7 @@ namespace Ixdalor.GraphQL.State
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataFactory<
-            global::Ixdalor.GraphQL.State.IRequestFileHashResult> ResultDataFactory { get; }
+            global::Ixdalor.GraphQL.IRequestFileHashResult> ResultDataFactory { get; }
 
         /// <inheritdoc />
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(JsonElement obj)
@@ -77,7 +77,7 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.FileHashState Deserialize_NonNullableFileHashState(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.FileHashState Deserialize_NonNullableFileHashState(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {

@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IResumeSubscriptionResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IResumeSubscriptionResult);
 
         public global::Ixdalor.GraphQL.State.ResumeSubscriptionResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,10 +29,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("ResumeSubscriptionResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IResumeSubscription_Billing MapNonNullableIResumeSubscription_Billing(
+        private global::Ixdalor.GraphQL.IResumeSubscription_Billing MapNonNullableIResumeSubscription_Billing(
             global::Ixdalor.GraphQL.State.BillingMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IResumeSubscription_Billing? __retVal = null;
+            global::Ixdalor.GraphQL.IResumeSubscription_Billing? __retVal = null;
 
             if (data.__typename.Equals("BillingMutations", StringComparison.Ordinal))
             {
@@ -48,14 +48,14 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IResumeSubscription_Billing_ResumeSubscription MapNonNullableIResumeSubscription_Billing_ResumeSubscription(
+        private global::Ixdalor.GraphQL.IResumeSubscription_Billing_ResumeSubscription MapNonNullableIResumeSubscription_Billing_ResumeSubscription(
             global::Ixdalor.GraphQL.State.SubscriptionData data)
         {
-            global::Ixdalor.GraphQL.State.IResumeSubscription_Billing_ResumeSubscription? __retVal = null;
+            global::Ixdalor.GraphQL.IResumeSubscription_Billing_ResumeSubscription? __retVal = null;
 
             if (data.__typename.Equals("Subscription", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.ResumeSubscription_Billing_ResumeSubscription_Subscription(
+                __retVal = new global::Ixdalor.GraphQL.ResumeSubscription_Billing_ResumeSubscription_Subscription(
                     data.Id ?? throw new ArgumentNullException(),
                     data.Status ?? throw new ArgumentNullException(),
                     data.CancelAt,

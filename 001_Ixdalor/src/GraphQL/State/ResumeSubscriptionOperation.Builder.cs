@@ -24,7 +24,7 @@ namespace Ixdalor.GraphQL.State
         /// Each parser is resolved once, by GraphQL scalar name, in the constructor, so a missing
         /// serializer fails when the builder is created rather than when the first reply arrives.
         /// </summary>
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.SubscriptionStatusType> _subscriptionStatusTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.SubscriptionStatusType> _subscriptionStatusTypeParser;
         private readonly ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<int, int> _intParser;
@@ -37,7 +37,7 @@ namespace Ixdalor.GraphQL.State
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
             // The scalar name passed here has to match the name the serializer is registered
             // under; a mismatch returns null and the constructor throws ArgumentException.
-            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.SubscriptionStatusType>("SubscriptionStatusType") ?? throw new global::System.ArgumentException("No serializer for type `SubscriptionStatusType` found.");
+            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.SubscriptionStatusType>("SubscriptionStatusType") ?? throw new global::System.ArgumentException("No serializer for type `SubscriptionStatusType` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ?? throw new global::System.ArgumentException("No serializer for type `UUID` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new global::System.ArgumentException("No serializer for type `String` found.");
             _intParser = serializerResolver.GetLeafValueParser<int, int>("Int") ?? throw new global::System.ArgumentException("No serializer for type `Int` found.");
@@ -117,7 +117,7 @@ namespace Ixdalor.GraphQL.State
             return _stringParser.Parse(((global::System.Text.Json.JsonElement)obj!).GetString());
         }
 
-        private global::Ixdalor.GraphQL.State.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null) throw new global::System.ArgumentNullException();
             if (((global::System.Text.Json.JsonElement)obj!).ValueKind == global::System.Text.Json.JsonValueKind.Null) { throw new global::System.ArgumentNullException(); }

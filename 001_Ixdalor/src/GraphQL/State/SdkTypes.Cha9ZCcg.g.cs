@@ -8,7 +8,7 @@ namespace Ixdalor.GraphQL.State
         public InvoiceData(
             string __typename,
             string? id = default,
-            global::Ixdalor.GraphQL.State.InvoiceStatus? status = default,
+            global::Ixdalor.GraphQL.InvoiceStatus? status = default,
             int? total = default,
             int? amountDue = default,
             int? amountPaid = default,
@@ -33,7 +33,7 @@ namespace Ixdalor.GraphQL.State
 
         public string? Id { get; }
 
-        public global::Ixdalor.GraphQL.State.InvoiceStatus? Status { get; }
+        public global::Ixdalor.GraphQL.InvoiceStatus? Status { get; }
 
         public int? Total { get; }
 
@@ -89,7 +89,7 @@ namespace Ixdalor.GraphQL.State
             string __typename,
             global::System.Guid? id = default,
             string? email = default,
-            global::Ixdalor.GraphQL.State.WorkspaceUserRole? role = default,
+            global::Ixdalor.GraphQL.WorkspaceUserRole? role = default,
             string? priceId = default,
             global::System.DateTimeOffset? createdAt = default)
         {
@@ -107,7 +107,7 @@ namespace Ixdalor.GraphQL.State
 
         public string? Email { get; }
 
-        public global::Ixdalor.GraphQL.State.WorkspaceUserRole? Role { get; }
+        public global::Ixdalor.GraphQL.WorkspaceUserRole? Role { get; }
 
         public string? PriceId { get; }
 
@@ -443,7 +443,7 @@ namespace Ixdalor.GraphQL.State
     {
         public AnnotationShapeData(
             string __typename,
-            global::Ixdalor.GraphQL.State.AnnotationTool? tool = default,
+            global::Ixdalor.GraphQL.AnnotationTool? tool = default,
             string? color = default,
             double? strokeWidth = default,
             global::Ixdalor.GraphQL.State.IAnnotationGeometryData? geometry = default)
@@ -457,7 +457,7 @@ namespace Ixdalor.GraphQL.State
 
         public string __typename { get; }
 
-        public global::Ixdalor.GraphQL.State.AnnotationTool? Tool { get; }
+        public global::Ixdalor.GraphQL.AnnotationTool? Tool { get; }
 
         public string? Color { get; }
 
@@ -555,7 +555,7 @@ namespace Ixdalor.GraphQL.State
     {
         public FolderEntryCommentData(
             string __typename,
-            global::Ixdalor.GraphQL.State.CommentCurrency? currency = default,
+            global::Ixdalor.GraphQL.CommentCurrency? currency = default,
             global::Ixdalor.GraphQL.State.MessageData? message = default)
         {
             this.__typename = __typename ?? throw new global::System.ArgumentNullException(nameof(__typename));
@@ -565,7 +565,7 @@ namespace Ixdalor.GraphQL.State
 
         public string __typename { get; }
 
-        public global::Ixdalor.GraphQL.State.CommentCurrency? Currency { get; }
+        public global::Ixdalor.GraphQL.CommentCurrency? Currency { get; }
 
         public global::Ixdalor.GraphQL.State.MessageData? Message { get; }
     }

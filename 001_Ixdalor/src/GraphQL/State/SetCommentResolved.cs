@@ -26,10 +26,10 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("SetCommentResolvedResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.ISetCommentResolved_Messages MapNonNullableISetCommentResolved_Messages(
+        private global::Ixdalor.GraphQL.ISetCommentResolved_Messages MapNonNullableISetCommentResolved_Messages(
             global::Ixdalor.GraphQL.State.MessageMutationsData? data)
         {
-            global::Ixdalor.GraphQL.State.ISetCommentResolved_Messages _result = default !;
+            global::Ixdalor.GraphQL.ISetCommentResolved_Messages _result = default !;
             if (data.__typename.Equals("MessageMutations", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.State.SetCommentResolved_Messages_MessageMutations(MapNonNullableISetCommentResolved_Messages_SetResolved(data.SetResolved ?? throw new global::System.ArgumentNullException()));
@@ -48,7 +48,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ISetCommentResolved_Messages_SetResolved _result = default !;
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
             {
-                _result = new global::Ixdalor.GraphQL.State.SetCommentResolved_Messages_SetResolved_Message(
+                _result = new global::Ixdalor.GraphQL.SetCommentResolved_Messages_SetResolved_Message(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.ParentId,
                     data.ChannelId,
@@ -131,7 +131,7 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(
             global::Ixdalor.GraphQL.State.ChannelData? data)
         {
             if (data == null)
@@ -139,7 +139,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel _result = default !;
             if (data.__typename.Equals("Channel", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Channel_Channel(
@@ -217,7 +217,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText _result = default !;
             if (data is global::Ixdalor.GraphQL.State.TextBlockData _TextBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_TextBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_TextBlock(
                     _TextBlockData.Content ?? throw new global::System.ArgumentNullException(),
                     _TextBlockData.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(
@@ -227,7 +227,7 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData _AttachmentBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
                     _AttachmentBlockData.Id ?? throw new global::System.ArgumentNullException(),
                     _AttachmentBlockData.Filename ?? throw new global::System.ArgumentNullException(),
                     _AttachmentBlockData.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -237,7 +237,7 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.ListItemBlockData _ListItemBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
                     _ListItemBlockData.Ordered ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(
                         _ListItemBlockData.Items
@@ -246,7 +246,7 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.MentionBlockData _MentionBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_MentionBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_MentionBlock(
                     _MentionBlockData.UserId ?? throw new global::System.ArgumentNullException(),
                     MapICreateComment_Messages_CreateComment_RichText_User(
                         _MentionBlockData.User
@@ -255,7 +255,7 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData _SriReferenceBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
                     _SriReferenceBlockData.Sri ?? throw new global::System.ArgumentNullException(),
                     _SriReferenceBlockData.DisplayName ?? throw new global::System.ArgumentNullException(),
                     _SriReferenceBlockData.FileSize ?? throw new global::System.ArgumentNullException()
@@ -280,7 +280,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations _result = default !;
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
                     data.Bold ?? throw new global::System.ArgumentNullException(),
                     data.Italic ?? throw new global::System.ArgumentNullException(),
                     data.Strikethrough ?? throw new global::System.ArgumentNullException(),
@@ -319,7 +319,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items _result = default !;
             if (data is global::Ixdalor.GraphQL.State.TextBlockData _TextBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
                     _TextBlockData.Content ?? throw new global::System.ArgumentNullException(),
                     _TextBlockData.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(
@@ -329,7 +329,7 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData _AttachmentBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
                     _AttachmentBlockData.Id ?? throw new global::System.ArgumentNullException(),
                     _AttachmentBlockData.Filename ?? throw new global::System.ArgumentNullException(),
                     _AttachmentBlockData.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -343,7 +343,7 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.MentionBlockData _MentionBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
                     _MentionBlockData.UserId ?? throw new global::System.ArgumentNullException(),
                     MapICreateComment_Messages_CreateComment_RichText_User(
                         _MentionBlockData.User
@@ -352,7 +352,7 @@ namespace Ixdalor.GraphQL.State
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData _SriReferenceBlockData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
                     _SriReferenceBlockData.Sri ?? throw new global::System.ArgumentNullException(),
                     _SriReferenceBlockData.DisplayName ?? throw new global::System.ArgumentNullException(),
                     _SriReferenceBlockData.FileSize ?? throw new global::System.ArgumentNullException()
@@ -402,7 +402,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations _result = default !;
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
                     data.Version ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(
                         data.Shapes ?? throw new global::System.ArgumentNullException()
@@ -440,7 +440,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes _result = default !;
             if (data.__typename.Equals("AnnotationShape", global::System.StringComparison.Ordinal))
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
                     data.Tool ?? throw new global::System.ArgumentNullException(),
                     data.Color ?? throw new global::System.ArgumentNullException(),
                     data.StrokeWidth ?? throw new global::System.ArgumentNullException(),
@@ -463,7 +463,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry _result = default !;
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData _PathGeometryData) 
             {
-                _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
+                _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(
                         _PathGeometryData.Points
                     )
@@ -571,7 +571,7 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData>? list)
         {
             if (list == null)
@@ -579,7 +579,7 @@ namespace Ixdalor.GraphQL.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var LOCALVAR_List_1_list_0 = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy>();
+            var LOCALVAR_List_1_list_0 = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy>();
             foreach (global::Ixdalor.GraphQL.State.MessageSeenReceiptData _item in list)
             {
                 LOCALVAR_List_1_list_0.Add(MapNonNullableICreateComment_Messages_CreateComment_SeenBy(
@@ -588,10 +588,10 @@ namespace Ixdalor.GraphQL.State
             return LOCALVAR_List_1_list_0;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(
             global::Ixdalor.GraphQL.State.MessageSeenReceiptData? data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy _result = default !;
             if (data.__typename.Equals("MessageSeenReceipt", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_SeenBy_MessageSeenReceipt(
@@ -609,10 +609,10 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(
             global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User _result = default !;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_SeenBy_User_PublicUser(

@@ -16,7 +16,7 @@ namespace Ixdalor.GraphQL.State
         : global::StrawberryShake.OperationResultBuilder<
             ISetCommentResolvedResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.AnnotationTool> _annotationToolParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.AnnotationTool> _annotationToolParser;
 
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
@@ -33,11 +33,11 @@ namespace Ixdalor.GraphQL.State
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<double, double> _floatParser;
 
         public SetCommentResolvedBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ISetCommentResolvedResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ISetCommentResolvedResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new System.ArgumentNullException(nameof(resultDataFactory));
-            _annotationToolParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.AnnotationTool>("AnnotationTool") ?? throw new System.ArgumentException("No serializer for type `AnnotationTool` found.");
+            _annotationToolParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.AnnotationTool>("AnnotationTool") ?? throw new System.ArgumentException("No serializer for type `AnnotationTool` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ?? throw new System.ArgumentException("No serializer for type `UUID` found.");
             _booleanParser = serializerResolver.GetLeafValueParser<bool, bool>("Boolean") ?? throw new System.ArgumentException("No serializer for type `Boolean` found.");
             _stringParser = serializerResolver.GetLeafValueParser<string, string>("String") ?? throw new System.ArgumentException("No serializer for type `String` found.");
@@ -47,7 +47,7 @@ namespace Ixdalor.GraphQL.State
             _floatParser = serializerResolver.GetLeafValueParser<double, double>("Float") ?? throw new System.ArgumentException("No serializer for type `Float` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.ISetCommentResolvedResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.ISetCommentResolvedResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -496,7 +496,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.AnnotationTool Deserialize_NonNullableAnnotationTool(
+        private global::Ixdalor.GraphQL.AnnotationTool Deserialize_NonNullableAnnotationTool(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)

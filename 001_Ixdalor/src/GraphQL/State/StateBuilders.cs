@@ -16,7 +16,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IUpdateCommentResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IUpdateCommentResult);
         /// <inheritdoc />
         public global::Ixdalor.GraphQL.State.UpdateCommentResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -25,9 +25,9 @@ namespace Ixdalor.GraphQL.State
                 ? new global::Ixdalor.GraphQL.State.UpdateCommentResult(MapNonNullableIUpdateComment_Messages(localInfo.Messages))
                 : throw new global::System.ArgumentException("UpdateCommentResultInfo expected.");
 
-        private global::Ixdalor.GraphQL.State.IUpdateComment_Messages MapNonNullableIUpdateComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
+        private global::Ixdalor.GraphQL.IUpdateComment_Messages MapNonNullableIUpdateComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateComment_Messages? returnValue = null;
+            global::Ixdalor.GraphQL.IUpdateComment_Messages? returnValue = null;
             
             if (data.__typename.Equals("MessageMutations", global::System.StringComparison.Ordinal))
             {
@@ -49,7 +49,7 @@ namespace Ixdalor.GraphQL.State
             
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
             {
-                returnValue = new Ixdalor.GraphQL.State.UpdateComment_Messages_Update_Message(
+                returnValue = new Ixdalor.GraphQL.UpdateComment_Messages_Update_Message(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.ParentId,
                     data.ChannelId,
@@ -123,14 +123,14 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData? data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? returnValue = null;
             
             if (data.__typename.Equals("Channel", global::System.StringComparison.Ordinal))
             {
@@ -204,7 +204,7 @@ namespace Ixdalor.GraphQL.State
             
             if (data is global::Ixdalor.GraphQL.State.TextBlockData localTextBlockData)
             {
-                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_TextBlock(
+                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_TextBlock(
                     localTextBlockData.Content ?? throw new global::System.ArgumentNullException(),
                     localTextBlockData.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(
@@ -214,7 +214,7 @@ namespace Ixdalor.GraphQL.State
             {
                 if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData localAttachmentBlockData)
                 {
-                    returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
+                    returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
                         localAttachmentBlockData.Id ?? throw new global::System.ArgumentNullException(),
                         localAttachmentBlockData.Filename ?? throw new global::System.ArgumentNullException(),
                         localAttachmentBlockData.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -225,7 +225,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     if (data is global::Ixdalor.GraphQL.State.ListItemBlockData localListItemBlockData)
                     {
-                        returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
+                        returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
                             localListItemBlockData.Ordered ?? throw new global::System.ArgumentNullException(),
                             MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(
                                 localListItemBlockData.Items!)!);
@@ -234,7 +234,7 @@ namespace Ixdalor.GraphQL.State
                     {
                         if (data is global::Ixdalor.GraphQL.State.MentionBlockData localMentionBlockData)
                         {
-                            returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_MentionBlock(
+                            returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_MentionBlock(
                                 localMentionBlockData.UserId ?? throw new global::System.ArgumentNullException(),
                                 MapICreateComment_Messages_CreateComment_RichText_User(
                                     localMentionBlockData.User)!);
@@ -243,7 +243,7 @@ namespace Ixdalor.GraphQL.State
                         {
                             if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData localSriReferenceBlockData)
                             {
-                                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
+                                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
                                     localSriReferenceBlockData.Sri ?? throw new global::System.ArgumentNullException(),
                                     localSriReferenceBlockData.DisplayName ?? throw new global::System.ArgumentNullException(),
                                     localSriReferenceBlockData.FileSize ?? throw new global::System.ArgumentNullException());
@@ -271,7 +271,7 @@ namespace Ixdalor.GraphQL.State
             
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
-                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
+                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
                     data.Bold ?? throw new global::System.ArgumentNullException(),
                     data.Italic ?? throw new global::System.ArgumentNullException(),
                     data.Strikethrough ?? throw new global::System.ArgumentNullException(),
@@ -308,7 +308,7 @@ namespace Ixdalor.GraphQL.State
             
             if (data is global::Ixdalor.GraphQL.State.TextBlockData localTextBlockData)
             {
-                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
+                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
                     localTextBlockData.Content ?? throw new global::System.ArgumentNullException(),
                     localTextBlockData.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(
@@ -318,7 +318,7 @@ namespace Ixdalor.GraphQL.State
             {
                 if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData localAttachmentBlockData)
                 {
-                    returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
+                    returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
                         localAttachmentBlockData.Id ?? throw new global::System.ArgumentNullException(),
                         localAttachmentBlockData.Filename ?? throw new global::System.ArgumentNullException(),
                         localAttachmentBlockData.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -335,7 +335,7 @@ namespace Ixdalor.GraphQL.State
                     {
                         if (data is global::Ixdalor.GraphQL.State.MentionBlockData localMentionBlockData)
                         {
-                            returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
+                            returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
                                 localMentionBlockData.UserId ?? throw new global::System.ArgumentNullException(),
                                 MapICreateComment_Messages_CreateComment_RichText_User(
                                     localMentionBlockData.User)!);
@@ -344,7 +344,7 @@ namespace Ixdalor.GraphQL.State
                         {
                             if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData localSriReferenceBlockData)
                             {
-                                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
+                                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
                                     localSriReferenceBlockData.Sri ?? throw new global::System.ArgumentNullException(),
                                     localSriReferenceBlockData.DisplayName ?? throw new global::System.ArgumentNullException(),
                                     localSriReferenceBlockData.FileSize ?? throw new global::System.ArgumentNullException());
@@ -396,7 +396,7 @@ namespace Ixdalor.GraphQL.State
             
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
-                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
+                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
                     data.Version ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(
                         data.Shapes ?? throw new global::System.ArgumentNullException())!);
@@ -431,7 +431,7 @@ namespace Ixdalor.GraphQL.State
             
             if (data.__typename.Equals("AnnotationShape", global::System.StringComparison.Ordinal))
             {
-                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
+                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
                     data.Tool ?? throw new global::System.ArgumentNullException(),
                     data.Color ?? throw new global::System.ArgumentNullException(),
                     data.StrokeWidth ?? throw new global::System.ArgumentNullException(),
@@ -452,7 +452,7 @@ namespace Ixdalor.GraphQL.State
             
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData localPathGeometryData)
             {
-                returnValue = new Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
+                returnValue = new Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(
                         localPathGeometryData.Points!)!);
             }
@@ -556,14 +556,14 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy>? MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData>? list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy>? MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData>? list)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy> new_list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy>();
+            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> new_list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy>();
             foreach (global::Ixdalor.GraphQL.State.MessageSeenReceiptData elm in list)
             {
                  new_list.Add(MapNonNullableICreateComment_Messages_CreateComment_SeenBy(elm));
@@ -572,9 +572,9 @@ namespace Ixdalor.GraphQL.State
             
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy? returnValue = null;
             
             if (data.__typename.Equals("MessageSeenReceipt", global::System.StringComparison.Ordinal))
             {
@@ -591,9 +591,9 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User? returnValue = null;
             
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
@@ -631,12 +631,12 @@ namespace Ixdalor.GraphQL.State
     }
     [GeneratedCode("StrawberryShake", "11.0.0")]
     public class AcceptPoliciesBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IAcceptPoliciesResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IAcceptPoliciesResult>
     {
         private readonly ILeafValueParser<System.String, System.Guid> _uUIDParser;
         private readonly ILeafValueParser<System.String, System.String> _naiveDateTimeParser;
 
-        public AcceptPoliciesBuilder(global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAcceptPoliciesResult> resultDataFactory,
+        public AcceptPoliciesBuilder(global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAcceptPoliciesResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ?? throw new global::System.ArgumentNullException(nameof(resultDataFactory));
@@ -644,7 +644,7 @@ namespace Ixdalor.GraphQL.State
             _naiveDateTimeParser = serializerResolver.GetLeafValueParser<System.String, System.String>("NaiveDateTime") ?? throw new global::System.ArgumentException("No serializer for type `NaiveDateTime` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IAcceptPoliciesResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IAcceptPoliciesResult> ResultDataFactory { get; }
         
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(JsonElement obj)
         {

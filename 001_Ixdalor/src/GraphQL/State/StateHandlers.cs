@@ -19,7 +19,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IAckUnsubscribedResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IAckUnsubscribedResult);
 
         public global::Ixdalor.GraphQL.State.AckUnsubscribedResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -35,9 +35,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("AckUnsubscribedResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IAckUnsubscribed_WorkspaceUsers MapNonNullableIAckUnsubscribed_WorkspaceUsers(global::Ixdalor.GraphQL.State.WorkspaceUserMutationsData data)
+        private global::Ixdalor.GraphQL.IAckUnsubscribed_WorkspaceUsers MapNonNullableIAckUnsubscribed_WorkspaceUsers(global::Ixdalor.GraphQL.State.WorkspaceUserMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IAckUnsubscribed_WorkspaceUsers? value = null;
+            global::Ixdalor.GraphQL.IAckUnsubscribed_WorkspaceUsers? value = null;
             if (data.__typename.Equals("WorkspaceUserMutations", global::System.StringComparison.Ordinal))
             {
                 value = new global::Ixdalor.GraphQL.State.AckUnsubscribed_WorkspaceUsers_WorkspaceUserMutations(
@@ -52,9 +52,9 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::Ixdalor.GraphQL.State.IAckUnsubscribed_WorkspaceUsers_AckUnsubscribed MapNonNullableIAckUnsubscribed_WorkspaceUsers_AckUnsubscribed(global::Ixdalor.GraphQL.State.WorkspaceUserData data)
+        private global::Ixdalor.GraphQL.IAckUnsubscribed_WorkspaceUsers_AckUnsubscribed MapNonNullableIAckUnsubscribed_WorkspaceUsers_AckUnsubscribed(global::Ixdalor.GraphQL.State.WorkspaceUserData data)
         {
-            global::Ixdalor.GraphQL.State.IAckUnsubscribed_WorkspaceUsers_AckUnsubscribed? value = null;
+            global::Ixdalor.GraphQL.IAckUnsubscribed_WorkspaceUsers_AckUnsubscribed? value = null;
             if (data.__typename.Equals("WorkspaceUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid id = data.Id ?? throw new global::System.ArgumentNullException();
@@ -115,7 +115,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IAgentNavResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IAgentNavResult);
 
         public global::Ixdalor.GraphQL.State.AgentNavResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -131,9 +131,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("AgentNavResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IAgentNav_Agent MapNonNullableIAgentNav_Agent(global::Ixdalor.GraphQL.State.StorageProviderData data)
+        private global::Ixdalor.GraphQL.IAgentNav_Agent MapNonNullableIAgentNav_Agent(global::Ixdalor.GraphQL.State.StorageProviderData data)
         {
-            global::Ixdalor.GraphQL.State.IAgentNav_Agent? value = null;
+            global::Ixdalor.GraphQL.IAgentNav_Agent? value = null;
             if (data.__typename.Equals("StorageProvider", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid id = data.Id ?? throw new global::System.ArgumentNullException();
@@ -154,13 +154,13 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IAgentNav_Agent_FolderEntries> MapNonNullableIAgentNav_Agent_FolderEntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryResultData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IAgentNav_Agent_FolderEntries> MapNonNullableIAgentNav_Agent_FolderEntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryResultData> list)
         {
             if (list == null) {
                 throw new global::System.ArgumentNullException();
             }
 
-            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IAgentNav_Agent_FolderEntries> retVal = new();
+            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IAgentNav_Agent_FolderEntries> retVal = new();
             foreach (global::Ixdalor.GraphQL.State.FolderEntryResultData child in list)
             {
                 retVal.Add(MapNonNullableIAgentNav_Agent_FolderEntries(child));
@@ -169,13 +169,13 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IAgentNav_Agent_FolderEntries MapNonNullableIAgentNav_Agent_FolderEntries(global::Ixdalor.GraphQL.State.FolderEntryResultData data)
+        private global::Ixdalor.GraphQL.IAgentNav_Agent_FolderEntries MapNonNullableIAgentNav_Agent_FolderEntries(global::Ixdalor.GraphQL.State.FolderEntryResultData data)
         {
-            global::Ixdalor.GraphQL.State.IAgentNav_Agent_FolderEntries? value = null;
+            global::Ixdalor.GraphQL.IAgentNav_Agent_FolderEntries? value = null;
             if (data.__typename.Equals("FolderEntryResult", global::System.StringComparison.Ordinal))
             {
                 string id = data.Id ?? throw new global::System.ArgumentNullException();
-                global::Ixdalor.GraphQL.State.FolderEntryStatus status = data.Status ?? throw new global::System.ArgumentNullException();
+                global::Ixdalor.GraphQL.FolderEntryStatus status = data.Status ?? throw new global::System.ArgumentNullException();
                 value = new global::Ixdalor.GraphQL.State.AgentNav_Agent_FolderEntries_FolderEntryResult(
                     id,
                     status,
@@ -238,7 +238,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IAgentsResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IAgentsResult);
 
         public global::Ixdalor.GraphQL.State.AgentsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -254,9 +254,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("AgentsResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IAgents_Me MapNonNullableIAgents_Me(global::Ixdalor.GraphQL.State.UserData data)
+        private global::Ixdalor.GraphQL.IAgents_Me MapNonNullableIAgents_Me(global::Ixdalor.GraphQL.State.UserData data)
         {
-            global::Ixdalor.GraphQL.State.IAgents_Me? value = null;
+            global::Ixdalor.GraphQL.IAgents_Me? value = null;
             if (data.__typename.Equals("User", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid id = data.Id ?? throw new global::System.ArgumentNullException();
@@ -273,13 +273,13 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IAgents_Me_Agents> MapNonNullableIAgents_Me_AgentsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.StorageProviderData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IAgents_Me_Agents> MapNonNullableIAgents_Me_AgentsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.StorageProviderData> list)
         {
             if (list == null) {
                 throw new global::System.ArgumentNullException();
             }
 
-            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IAgents_Me_Agents> retVal = new();
+            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IAgents_Me_Agents> retVal = new();
             foreach (global::Ixdalor.GraphQL.State.StorageProviderData child in list)
             {
                 retVal.Add(MapNonNullableIAgents_Me_Agents(child));
@@ -288,9 +288,9 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IAgents_Me_Agents MapNonNullableIAgents_Me_Agents(global::Ixdalor.GraphQL.State.StorageProviderData data)
+        private global::Ixdalor.GraphQL.IAgents_Me_Agents MapNonNullableIAgents_Me_Agents(global::Ixdalor.GraphQL.State.StorageProviderData data)
         {
-            global::Ixdalor.GraphQL.State.IAgents_Me_Agents? value = null;
+            global::Ixdalor.GraphQL.IAgents_Me_Agents? value = null;
             if (data.__typename.Equals("StorageProvider", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid id = data.Id ?? throw new global::System.ArgumentNullException();
@@ -299,7 +299,7 @@ namespace Ixdalor.GraphQL.State
                 bool online = data.Online ?? throw new global::System.ArgumentNullException();
                 string? nodeId = data.NodeId;
                 global::System.DateTimeOffset? lastSeenAt = data.LastSeenAt;
-                global::Ixdalor.GraphQL.State.AgentType agentType = data.AgentType ?? throw new global::System.ArgumentNullException();
+                global::Ixdalor.GraphQL.AgentType agentType = data.AgentType ?? throw new global::System.ArgumentNullException();
                 value = new global::Ixdalor.GraphQL.State.Agents_Me_Agents_StorageProvider(
                     id,
                     displayName,
@@ -365,7 +365,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.ICreateCardSetupSessionResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.ICreateCardSetupSessionResult);
 
         public global::Ixdalor.GraphQL.State.CreateCardSetupSessionResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -381,9 +381,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("CreateCardSetupSessionResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateCardSetupSession_Billing MapNonNullableICreateCardSetupSession_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
+        private global::Ixdalor.GraphQL.ICreateCardSetupSession_Billing MapNonNullableICreateCardSetupSession_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateCardSetupSession_Billing? value = null;
+            global::Ixdalor.GraphQL.ICreateCardSetupSession_Billing? value = null;
             if (data.__typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
             {
                 value = new global::Ixdalor.GraphQL.State.CreateCardSetupSession_Billing_BillingMutations(
@@ -398,15 +398,15 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateCardSetupSession_Billing_CreateCardSetupSession MapNonNullableICreateCardSetupSession_Billing_CreateCardSetupSession(global::Ixdalor.GraphQL.State.CardSetupSessionData data)
+        private global::Ixdalor.GraphQL.ICreateCardSetupSession_Billing_CreateCardSetupSession MapNonNullableICreateCardSetupSession_Billing_CreateCardSetupSession(global::Ixdalor.GraphQL.State.CardSetupSessionData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateCardSetupSession_Billing_CreateCardSetupSession? value = null;
+            global::Ixdalor.GraphQL.ICreateCardSetupSession_Billing_CreateCardSetupSession? value = null;
             if (data.__typename.Equals("CardSetupSession", global::System.StringComparison.Ordinal))
             {
                 string url = data.Url ?? throw new global::System.ArgumentNullException();
                 string sessionId = data.SessionId ?? throw new global::System.ArgumentNullException();
                 global::System.DateTimeOffset expiresAt = data.ExpiresAt ?? throw new global::System.ArgumentNullException();
-                value = new global::Ixdalor.GraphQL.State.CreateCardSetupSession_Billing_CreateCardSetupSession_CardSetupSession(
+                value = new global::Ixdalor.GraphQL.CreateCardSetupSession_Billing_CreateCardSetupSession_CardSetupSession(
                     url,
                     sessionId,
                     expiresAt
@@ -467,7 +467,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.ICompleteCardSetupResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.ICompleteCardSetupResult);
 
         public global::Ixdalor.GraphQL.State.CompleteCardSetupResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -483,9 +483,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("CompleteCardSetupResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.ICompleteCardSetup_Billing MapNonNullableICompleteCardSetup_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
+        private global::Ixdalor.GraphQL.ICompleteCardSetup_Billing MapNonNullableICompleteCardSetup_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICompleteCardSetup_Billing? value = null;
+            global::Ixdalor.GraphQL.ICompleteCardSetup_Billing? value = null;
             if (data.__typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
             {
                 value = new global::Ixdalor.GraphQL.State.CompleteCardSetup_Billing_BillingMutations(
@@ -519,16 +519,16 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICompleteCardSetup_Billing_CompleteCardSetup_Card MapNonNullableICompleteCardSetup_Billing_CompleteCardSetup_Card(global::Ixdalor.GraphQL.State.CardDetailsData data)
+        private global::Ixdalor.GraphQL.ICompleteCardSetup_Billing_CompleteCardSetup_Card MapNonNullableICompleteCardSetup_Billing_CompleteCardSetup_Card(global::Ixdalor.GraphQL.State.CardDetailsData data)
         {
-            global::Ixdalor.GraphQL.State.ICompleteCardSetup_Billing_CompleteCardSetup_Card? value = null;
+            global::Ixdalor.GraphQL.ICompleteCardSetup_Billing_CompleteCardSetup_Card? value = null;
             if (data.__typename.Equals("CardDetails", global::System.StringComparison.Ordinal))
             {
                 string brand = data.Brand ?? throw new global::System.ArgumentNullException();
                 string last4 = data.Last4 ?? throw new global::System.ArgumentNullException();
                 int expMonth = data.ExpMonth ?? throw new global::System.ArgumentNullException();
                 int expYear = data.ExpYear ?? throw new global::System.ArgumentNullException();
-                value = new global::Ixdalor.GraphQL.State.CompleteCardSetup_Billing_CompleteCardSetup_Card_CardDetails(
+                value = new global::Ixdalor.GraphQL.CompleteCardSetup_Billing_CompleteCardSetup_Card_CardDetails(
                     brand,
                     last4,
                     expMonth,
@@ -590,7 +590,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IRemovePaymentMethodResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IRemovePaymentMethodResult);
 
         public global::Ixdalor.GraphQL.State.RemovePaymentMethodResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -606,9 +606,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("RemovePaymentMethodResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IRemovePaymentMethod_Billing MapNonNullableIRemovePaymentMethod_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
+        private global::Ixdalor.GraphQL.IRemovePaymentMethod_Billing MapNonNullableIRemovePaymentMethod_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IRemovePaymentMethod_Billing? value = null;
+            global::Ixdalor.GraphQL.IRemovePaymentMethod_Billing? value = null;
             if (data.__typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
             {
                 value = new global::Ixdalor.GraphQL.State.RemovePaymentMethod_Billing_BillingMutations(
@@ -623,9 +623,9 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::Ixdalor.GraphQL.State.IRemovePaymentMethod_Billing_RemovePaymentMethod MapNonNullableIRemovePaymentMethod_Billing_RemovePaymentMethod(global::Ixdalor.GraphQL.State.PaymentMethodData data)
+        private global::Ixdalor.GraphQL.IRemovePaymentMethod_Billing_RemovePaymentMethod MapNonNullableIRemovePaymentMethod_Billing_RemovePaymentMethod(global::Ixdalor.GraphQL.State.PaymentMethodData data)
         {
-            global::Ixdalor.GraphQL.State.IRemovePaymentMethod_Billing_RemovePaymentMethod? value = null;
+            global::Ixdalor.GraphQL.IRemovePaymentMethod_Billing_RemovePaymentMethod? value = null;
             if (data.__typename.Equals("PaymentMethod", global::System.StringComparison.Ordinal))
             {
                 string id = data.Id ?? throw new global::System.ArgumentNullException();
@@ -688,7 +688,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IMakeDefaultPaymentMethodResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IMakeDefaultPaymentMethodResult);
 
         public global::Ixdalor.GraphQL.State.MakeDefaultPaymentMethodResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -704,9 +704,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("MakeDefaultPaymentMethodResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IMakeDefaultPaymentMethod_Billing MapNonNullableIMakeDefaultPaymentMethod_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
+        private global::Ixdalor.GraphQL.IMakeDefaultPaymentMethod_Billing MapNonNullableIMakeDefaultPaymentMethod_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IMakeDefaultPaymentMethod_Billing? value = null;
+            global::Ixdalor.GraphQL.IMakeDefaultPaymentMethod_Billing? value = null;
             if (data.__typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
             {
                 value = new global::Ixdalor.GraphQL.State.MakeDefaultPaymentMethod_Billing_BillingMutations(
@@ -721,9 +721,9 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::Ixdalor.GraphQL.State.IMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod MapNonNullableIMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod(global::Ixdalor.GraphQL.State.CustomerData data)
+        private global::Ixdalor.GraphQL.IMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod MapNonNullableIMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod(global::Ixdalor.GraphQL.State.CustomerData data)
         {
-            global::Ixdalor.GraphQL.State.IMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod? value = null;
+            global::Ixdalor.GraphQL.IMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod? value = null;
             if (data.__typename.Equals("Customer", global::System.StringComparison.Ordinal))
             {
                 string id = data.Id ?? throw new global::System.ArgumentNullException();
@@ -788,7 +788,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IUpdateBillingContactResult);
+        global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IUpdateBillingContactResult);
 
         public global::Ixdalor.GraphQL.State.UpdateBillingContactResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -804,9 +804,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("UpdateBillingContactResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IUpdateBillingContact_Billing MapNonNullableIUpdateBillingContact_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
+        private global::Ixdalor.GraphQL.IUpdateBillingContact_Billing MapNonNullableIUpdateBillingContact_Billing(global::Ixdalor.GraphQL.State.BillingMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateBillingContact_Billing? value = null;
+            global::Ixdalor.GraphQL.IUpdateBillingContact_Billing? value = null;
             if (data.__typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
             {
                 value = new global::Ixdalor.GraphQL.State.UpdateBillingContact_Billing_BillingMutations(
@@ -821,9 +821,9 @@ namespace Ixdalor.GraphQL.State
             return value;
         }
 
-        private global::Ixdalor.GraphQL.State.IUpdateBillingContact_Billing_UpdateBillingContact MapNonNullableIUpdateBillingContact_Billing_UpdateBillingContact(global::Ixdalor.GraphQL.State.CustomerData data)
+        private global::Ixdalor.GraphQL.IUpdateBillingContact_Billing_UpdateBillingContact MapNonNullableIUpdateBillingContact_Billing_UpdateBillingContact(global::Ixdalor.GraphQL.State.CustomerData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateBillingContact_Billing_UpdateBillingContact? value = null;
+            global::Ixdalor.GraphQL.IUpdateBillingContact_Billing_UpdateBillingContact? value = null;
             if (data.__typename.Equals("Customer", global::System.StringComparison.Ordinal))
             {
                 string id = data.Id ?? throw new global::System.ArgumentNullException();

@@ -16,7 +16,7 @@ namespace Ixdalor.GraphQL.State
             global::System.Guid? creatorId = default,
             string? nodeId = default,
             global::System.DateTimeOffset? lastSeenAt = default,
-            global::Ixdalor.GraphQL.State.AgentType? agentType = default,
+            global::Ixdalor.GraphQL.AgentType? agentType = default,
             global::Ixdalor.GraphQL.State.BandwidthReportData? bandwidthReport = default,
             global::Ixdalor.GraphQL.State.PublicUserData? creator = default)
         {
@@ -49,7 +49,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.DateTimeOffset? LastSeenAt { get; }
 
-        public global::Ixdalor.GraphQL.State.AgentType? AgentType { get; }
+        public global::Ixdalor.GraphQL.AgentType? AgentType { get; }
 
         public global::Ixdalor.GraphQL.State.BandwidthReportData? BandwidthReport { get; }
 

@@ -42,12 +42,12 @@ namespace Ixdalor.GraphQL.State
         }
 
         private IEntryComments_Entry MapNonNullableIEntryComments_Entry(
-            global::Ixdalor.GraphQL.FolderEntryData? data)
+            global::Ixdalor.GraphQL.State.FolderEntryData? data)
         {
             IEntryComments_Entry? entity_Entry = null;
             if (data.__typename.Equals("FolderEntry", global::System.StringComparison.Ordinal))
             {
-                entity_Entry = new global::Ixdalor.GraphQL.State.EntryComments_Entry_FolderEntry(
+                entity_Entry = new global::Ixdalor.GraphQL.EntryComments_Entry_FolderEntry(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.Sri ?? throw new global::System.ArgumentNullException(),
                     data.HashState,
@@ -60,14 +60,14 @@ namespace Ixdalor.GraphQL.State
             return entity_Entry;
         }
         private global::System.Collections.Generic.IReadOnlyList<IEntryComments_Entry_Comments> MapNonNullableIEntryComments_Entry_CommentsNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.FolderEntryCommentData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryCommentData?>? list)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IEntryComments_Entry_Comments>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IEntryComments_Entry_Comments>();
 
 
             foreach (var element in list)
@@ -81,7 +81,7 @@ namespace Ixdalor.GraphQL.State
 
 
         private IEntryComments_Entry_Comments MapNonNullableIEntryComments_Entry_Comments(
-            global::Ixdalor.GraphQL.FolderEntryCommentData? data)
+            global::Ixdalor.GraphQL.State.FolderEntryCommentData? data)
         {
             IEntryComments_Entry_Comments? entity_Entry_Comments = null;
             if (data.__typename.Equals("FolderEntryComment", global::System.StringComparison.Ordinal))
@@ -101,7 +101,7 @@ namespace Ixdalor.GraphQL.State
             return entity_Entry_Comments;
         }
         private IEntryComments_Entry_Comments_Message MapNonNullableIEntryComments_Entry_Comments_Message(
-            global::Ixdalor.GraphQL.MessageData? data)
+            global::Ixdalor.GraphQL.State.MessageData? data)
         {
             IEntryComments_Entry_Comments_Message? entity_Entry_Comments_Message = null;
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
@@ -122,7 +122,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Entry_Comments_Message = new global::Ixdalor.GraphQL.State.EntryComments_Entry_Comments_Message_Message(
+                entity_Entry_Comments_Message = new global::Ixdalor.GraphQL.EntryComments_Entry_Comments_Message_Message(
                     data.Id.Value,
                     data.ParentId,
                     data.ChannelId,
@@ -148,7 +148,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(
-            global::Ixdalor.GraphQL.PublicUserData? data)
+            global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
             {
@@ -175,7 +175,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(
-            global::Ixdalor.GraphQL.PublicUserData? data)
+            global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             ICreateComment_Messages_CreateComment_Creator? entity_Messages_CreateComment_Creator = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
@@ -197,7 +197,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(
-            global::Ixdalor.GraphQL.ChannelData? data)
+            global::Ixdalor.GraphQL.State.ChannelData? data)
         {
             if (data == null)
             {
@@ -222,7 +222,7 @@ namespace Ixdalor.GraphQL.State
             return entity_Messages_CreateComment_Channel;
         }
         private global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_Channel_Members> MapNonNullableICreateComment_Messages_CreateComment_Channel_MembersNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.PublicUserData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.PublicUserData?>? list)
         {
             if (list == null)
             {
@@ -243,7 +243,7 @@ namespace Ixdalor.GraphQL.State
 
 
         private ICreateComment_Messages_CreateComment_Channel_Members MapNonNullableICreateComment_Messages_CreateComment_Channel_Members(
-            global::Ixdalor.GraphQL.PublicUserData? data)
+            global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             ICreateComment_Messages_CreateComment_Channel_Members? entity_Messages_CreateComment_Channel_Members = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
@@ -265,7 +265,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_RichText> MapNonNullableICreateComment_Messages_CreateComment_RichTextNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IRichTextBlockData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IRichTextBlockData?>? list)
         {
             if (list == null)
             {
@@ -286,12 +286,12 @@ namespace Ixdalor.GraphQL.State
 
 
         private ICreateComment_Messages_CreateComment_RichText MapNonNullableICreateComment_Messages_CreateComment_RichText(
-            global::Ixdalor.GraphQL.IRichTextBlockData? data)
+            global::Ixdalor.GraphQL.State.IRichTextBlockData? data)
         {
             ICreateComment_Messages_CreateComment_RichText entity_Messages_CreateComment_RichText;
             if (data is TextBlockData entity_RichTextBlock)
             {
-                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_TextBlock(
+                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_TextBlock(
                     entity_RichTextBlock.Content ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(entity_RichTextBlock.Annotations));
@@ -306,7 +306,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
+                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(
                     entity_RichTextBlock1.Id.Value,
                     entity_RichTextBlock1.Filename ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock1.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -319,7 +319,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
+                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_ListItemBlock(
                     entity_RichTextBlock2.Ordered.Value,
                     MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(entity_RichTextBlock2.Items));
             }
@@ -329,7 +329,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_MentionBlock(
+                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_MentionBlock(
                     entity_RichTextBlock3.UserId.Value,
                     MapICreateComment_Messages_CreateComment_RichText_User(entity_RichTextBlock3.User));
             }
@@ -339,7 +339,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
+                entity_Messages_CreateComment_RichText = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(
                     entity_RichTextBlock4.Sri ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock4.DisplayName ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock4.FileSize.Value);
@@ -352,7 +352,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(
-            global::Ixdalor.GraphQL.AnnotationsData? data)
+            global::Ixdalor.GraphQL.State.AnnotationsData? data)
         {
             if (data == null)
             {
@@ -382,7 +382,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText_Annotations = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
+                entity_Messages_CreateComment_RichText_Annotations = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
                     data.Bold.Value,
                     data.Italic.Value,
                     data.Strikethrough.Value,
@@ -397,7 +397,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_RichText_Items> MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IRichTextBlockData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IRichTextBlockData?>? list)
         {
             if (list == null)
             {
@@ -418,12 +418,12 @@ namespace Ixdalor.GraphQL.State
 
 
         private ICreateComment_Messages_CreateComment_RichText_Items MapNonNullableICreateComment_Messages_CreateComment_RichText_Items(
-            global::Ixdalor.GraphQL.IRichTextBlockData? data)
+            global::Ixdalor.GraphQL.State.IRichTextBlockData? data)
         {
             ICreateComment_Messages_CreateComment_RichText_Items entity_Messages_CreateComment_RichText_Items;
             if (data is TextBlockData entity_RichTextBlock)
             {
-                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
+                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(
                     entity_RichTextBlock.Content ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock.Href,
                     MapICreateComment_Messages_CreateComment_RichText_Annotations(entity_RichTextBlock.Annotations));
@@ -438,7 +438,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
+                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(
                     entity_RichTextBlock1.Id.Value,
                     entity_RichTextBlock1.Filename ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock1.Filetype ?? throw new global::System.ArgumentNullException(),
@@ -455,7 +455,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
+                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(
                     entity_RichTextBlock4.UserId.Value,
                     MapICreateComment_Messages_CreateComment_RichText_User(entity_RichTextBlock4.User));
             }
@@ -465,7 +465,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
+                entity_Messages_CreateComment_RichText_Items = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(
                     entity_RichTextBlock3.Sri ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock3.DisplayName ?? throw new global::System.ArgumentNullException(),
                     entity_RichTextBlock3.FileSize.Value);
@@ -478,7 +478,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(
-            global::Ixdalor.GraphQL.PublicUserData? data)
+            global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
             {
@@ -505,7 +505,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(
-            global::Ixdalor.GraphQL.AnnotationSetData? data)
+            global::Ixdalor.GraphQL.State.AnnotationSetData? data)
         {
             if (data == null)
             {
@@ -519,7 +519,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_Annotations = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
+                entity_Messages_CreateComment_Annotations = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
                     data.Version.Value,
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(data.Shapes ?? throw new global::System.ArgumentNullException()));
             }
@@ -530,7 +530,7 @@ namespace Ixdalor.GraphQL.State
             return entity_Messages_CreateComment_Annotations;
         }
         private global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes> MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.AnnotationShapeData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.AnnotationShapeData?>? list)
         {
             if (list == null)
             {
@@ -551,7 +551,7 @@ namespace Ixdalor.GraphQL.State
 
 
         private ICreateComment_Messages_CreateComment_Annotations_Shapes MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes(
-            global::Ixdalor.GraphQL.AnnotationShapeData? data)
+            global::Ixdalor.GraphQL.State.AnnotationShapeData? data)
         {
             ICreateComment_Messages_CreateComment_Annotations_Shapes? entity_Messages_CreateComment_Annotations_Shapes = null;
             if (data.__typename.Equals("AnnotationShape", global::System.StringComparison.Ordinal))
@@ -568,7 +568,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Messages_CreateComment_Annotations_Shapes = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
+                entity_Messages_CreateComment_Annotations_Shapes = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(
                     data.Tool.Value,
                     data.Color,
                     data.StrokeWidth.Value,
@@ -582,12 +582,12 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(
-            global::Ixdalor.GraphQL.IAnnotationGeometryData? data)
+            global::Ixdalor.GraphQL.State.IAnnotationGeometryData? data)
         {
             ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry entity_Messages_CreateComment_Annotations_Shapes_Geometry;
             if (data is PathGeometryData entity_AnnotationGeometry)
             {
-                entity_Messages_CreateComment_Annotations_Shapes_Geometry = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
+                entity_Messages_CreateComment_Annotations_Shapes_Geometry = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(
                     MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(entity_AnnotationGeometry.Points));
             }
             else if (data is SegmentGeometryData entity_AnnotationGeometry1)
@@ -628,7 +628,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.AnnotationPointData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.AnnotationPointData?>? list)
         {
             if (list == null)
             {
@@ -649,7 +649,7 @@ namespace Ixdalor.GraphQL.State
 
 
         private ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points(
-            global::Ixdalor.GraphQL.AnnotationPointData? data)
+            global::Ixdalor.GraphQL.State.AnnotationPointData? data)
         {
             ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points? entity_Messages_CreateComment_Annotations_Shapes_Geometry_Points = null;
             if (data.__typename.Equals("AnnotationPoint", global::System.StringComparison.Ordinal))
@@ -674,7 +674,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start(
-            global::Ixdalor.GraphQL.AnnotationPointData? data)
+            global::Ixdalor.GraphQL.State.AnnotationPointData? data)
         {
             ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start? entity_Messages_CreateComment_Annotations_Shapes_Geometry_Start = null;
             if (data.__typename.Equals("AnnotationPoint", global::System.StringComparison.Ordinal))
@@ -699,7 +699,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End(
-            global::Ixdalor.GraphQL.AnnotationPointData? data)
+            global::Ixdalor.GraphQL.State.AnnotationPointData? data)
         {
             ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End? entity_Messages_CreateComment_Annotations_Shapes_Geometry_End = null;
             if (data.__typename.Equals("AnnotationPoint", global::System.StringComparison.Ordinal))
@@ -724,14 +724,14 @@ namespace Ixdalor.GraphQL.State
         }
 
         private global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.MessageSeenReceiptData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData?>? list)
         {
             if (list == null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy>();
 
 
             foreach (var element in list)
@@ -745,7 +745,7 @@ namespace Ixdalor.GraphQL.State
 
 
         private ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(
-            global::Ixdalor.GraphQL.MessageSeenReceiptData? data)
+            global::Ixdalor.GraphQL.State.MessageSeenReceiptData? data)
         {
             ICreateComment_Messages_CreateComment_SeenBy? entity_Messages_CreateComment_SeenBy = null;
             if (data.__typename.Equals("MessageSeenReceipt", global::System.StringComparison.Ordinal))
@@ -766,7 +766,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(
-            global::Ixdalor.GraphQL.PublicUserData? data)
+            global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             ICreateComment_Messages_CreateComment_SeenBy_User? entity_Messages_CreateComment_SeenBy_User = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
@@ -787,7 +787,7 @@ namespace Ixdalor.GraphQL.State
         }
 
         private global::System.Collections.Generic.IReadOnlyList<IEntryComments_Entry_Comments_Message_Replies> MapNonNullableIEntryComments_Entry_Comments_Message_RepliesNonNullableArray(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.MessageData?>? list)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageData?>? list)
         {
             if (list == null)
             {
@@ -808,7 +808,7 @@ namespace Ixdalor.GraphQL.State
 
 
         private IEntryComments_Entry_Comments_Message_Replies MapNonNullableIEntryComments_Entry_Comments_Message_Replies(
-            global::Ixdalor.GraphQL.MessageData? data)
+            global::Ixdalor.GraphQL.State.MessageData? data)
         {
             IEntryComments_Entry_Comments_Message_Replies? entity_Entry_Comments_Message_Replies = null;
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
@@ -829,7 +829,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                entity_Entry_Comments_Message_Replies = new global::Ixdalor.GraphQL.State.EntryComments_Entry_Comments_Message_Replies_Message(
+                entity_Entry_Comments_Message_Replies = new global::Ixdalor.GraphQL.EntryComments_Entry_Comments_Message_Replies_Message(
                     data.Id.Value,
                     data.ParentId,
                     data.ChannelId,
@@ -865,12 +865,12 @@ namespace Ixdalor.GraphQL.State
     public class EntryCommentsResultInfo
         : global::StrawberryShake.IOperationResultDataInfo
     {
-        public EntryCommentsResultInfo(global::Ixdalor.GraphQL.FolderEntryData? entry)
+        public EntryCommentsResultInfo(global::Ixdalor.GraphQL.State.FolderEntryData? entry)
         {
             Entry = entry;
         }
 
-        public global::Ixdalor.GraphQL.FolderEntryData? Entry { get; }
+        public global::Ixdalor.GraphQL.State.FolderEntryData? Entry { get; }
 
         /// <summary>
         /// The ids of the entities that were mapped by this operation.

@@ -11,11 +11,11 @@ namespace Ixdalor.GraphQL.State
     public class SubscriptionContextBuilder
         : OperationResultBuilder<ISubscriptionContextResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.FeatureEntitlement> _featureEntitlementParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.FeatureEntitlement> _featureEntitlementParser;
 
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.SubscriptionStatusType> _subscriptionStatusTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.SubscriptionStatusType> _subscriptionStatusTypeParser;
 
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.ProductType> _productTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.ProductType> _productTypeParser;
 
         private readonly ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
@@ -33,13 +33,13 @@ namespace Ixdalor.GraphQL.State
         {
             ResultDataFactory = resultDataFactory ??
                 throw new ArgumentNullException(nameof(resultDataFactory));
-            _featureEntitlementParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.FeatureEntitlement>("FeatureEntitlement") ??
+            _featureEntitlementParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.FeatureEntitlement>("FeatureEntitlement") ??
                 throw new ArgumentException(
                     "No serializer for type `FeatureEntitlement` found.");
-            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.SubscriptionStatusType>("SubscriptionStatusType") ??
+            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.SubscriptionStatusType>("SubscriptionStatusType") ??
                 throw new ArgumentException(
                     "No serializer for type `SubscriptionStatusType` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.ProductType>("ProductType") ??
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.ProductType>("ProductType") ??
                 throw new ArgumentException(
                     "No serializer for type `ProductType` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ??
@@ -163,7 +163,7 @@ namespace Ixdalor.GraphQL.State
             };
         }
 
-        private global::Ixdalor.GraphQL.State.FeatureEntitlement Deserialize_NonNullableFeatureEntitlement(
+        private global::Ixdalor.GraphQL.FeatureEntitlement Deserialize_NonNullableFeatureEntitlement(
             JsonElement? obj)
         {
             if (obj == null)
@@ -176,7 +176,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            global::Ixdalor.GraphQL.State.FeatureEntitlement result;
+            global::Ixdalor.GraphQL.FeatureEntitlement result;
             result = _featureEntitlementParser.Parse(obj.Value.GetString()!);
             return result;
         }
@@ -362,7 +362,7 @@ namespace Ixdalor.GraphQL.State
             };
         }
 
-        private global::Ixdalor.GraphQL.State.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(
+        private global::Ixdalor.GraphQL.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(
             JsonElement? obj)
         {
             if (obj == null)
@@ -375,7 +375,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            global::Ixdalor.GraphQL.State.SubscriptionStatusType result;
+            global::Ixdalor.GraphQL.SubscriptionStatusType result;
             result = _subscriptionStatusTypeParser.Parse(obj.Value.GetString()!);
             return result;
         }
@@ -449,7 +449,7 @@ namespace Ixdalor.GraphQL.State
             };
         }
 
-        private global::Ixdalor.GraphQL.State.ProductType Deserialize_NonNullableProductType(
+        private global::Ixdalor.GraphQL.ProductType Deserialize_NonNullableProductType(
             JsonElement? obj)
         {
             if (obj == null)
@@ -462,7 +462,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            global::Ixdalor.GraphQL.State.ProductType result;
+            global::Ixdalor.GraphQL.ProductType result;
             result = _productTypeParser.Parse(obj.Value.GetString()!);
             return result;
         }

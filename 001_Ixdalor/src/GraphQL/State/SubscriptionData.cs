@@ -10,7 +10,7 @@ namespace Ixdalor.GraphQL.State
         public SubscriptionData(
             string __typename,
             string? id = default,
-            global::Ixdalor.GraphQL.State.SubscriptionStatusType? status = default,
+            global::Ixdalor.GraphQL.SubscriptionStatusType? status = default,
             int? cancelAt = default,
             bool? cancelAtPeriodEnd = default,
             int? trialEnd = default,
@@ -35,7 +35,7 @@ namespace Ixdalor.GraphQL.State
 
         public string? Id { get; }
 
-        public global::Ixdalor.GraphQL.State.SubscriptionStatusType? Status { get; }
+        public global::Ixdalor.GraphQL.SubscriptionStatusType? Status { get; }
 
         public int? CancelAt { get; }
 

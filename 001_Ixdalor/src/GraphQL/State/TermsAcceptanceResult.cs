@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL.State
         }
     
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.ITermsAcceptanceResult);
+            => typeof(global::Ixdalor.GraphQL.ITermsAcceptanceResult);
     
         public global::Ixdalor.GraphQL.State.TermsAcceptanceResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -31,9 +31,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("TermsAcceptanceResultInfo expected.");
         }
     
-        private global::Ixdalor.GraphQL.State.ITermsAcceptance_Me MapNonNullableITermsAcceptance_Me(global::Ixdalor.GraphQL.State.UserData data)
+        private global::Ixdalor.GraphQL.ITermsAcceptance_Me MapNonNullableITermsAcceptance_Me(global::Ixdalor.GraphQL.State.UserData data)
         {
-            global::Ixdalor.GraphQL.State.ITermsAcceptance_Me result;
+            global::Ixdalor.GraphQL.ITermsAcceptance_Me result;
             // The type name is compared ordinally, so a differently cased or unknown type name is
             // rejected below rather than mapped.
             if (data.__typename.Equals("User", global::System.StringComparison.Ordinal))

@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IUnassignLicenseResult);
+        System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IUnassignLicenseResult);
 
         public global::Ixdalor.GraphQL.State.UnassignLicenseResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,10 +29,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("UnassignLicenseResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IUnassignLicense_Licenses MapNonNullableIUnassignLicense_Licenses(
+        private global::Ixdalor.GraphQL.IUnassignLicense_Licenses MapNonNullableIUnassignLicense_Licenses(
             global::Ixdalor.GraphQL.State.LicenseMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IUnassignLicense_Licenses? __retVal = null;
+            global::Ixdalor.GraphQL.IUnassignLicense_Licenses? __retVal = null;
 
             if (data.__typename.Equals("LicenseMutations", StringComparison.Ordinal))
             {
@@ -48,14 +48,14 @@ namespace Ixdalor.GraphQL.State
             return __retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUnassignLicense_Licenses_Unassign MapNonNullableIUnassignLicense_Licenses_Unassign(
+        private global::Ixdalor.GraphQL.IUnassignLicense_Licenses_Unassign MapNonNullableIUnassignLicense_Licenses_Unassign(
             global::Ixdalor.GraphQL.State.LicensePoolData data)
         {
-            global::Ixdalor.GraphQL.State.IUnassignLicense_Licenses_Unassign? __retVal = null;
+            global::Ixdalor.GraphQL.IUnassignLicense_Licenses_Unassign? __retVal = null;
 
             if (data.__typename.Equals("LicensePool", StringComparison.Ordinal))
             {
-                __retVal = new global::Ixdalor.GraphQL.State.UnassignLicense_Licenses_Unassign_LicensePool(
+                __retVal = new global::Ixdalor.GraphQL.UnassignLicense_Licenses_Unassign_LicensePool(
                     data.Quantity ?? throw new ArgumentNullException(),
                     data.Assigned ?? throw new ArgumentNullException(),
                     data.Invited ?? throw new ArgumentNullException(),

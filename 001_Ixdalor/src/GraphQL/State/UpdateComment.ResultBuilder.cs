@@ -19,9 +19,9 @@ namespace Ixdalor.GraphQL.State
     [SuppressMessage("Major Code Smell", "S1854: Useless assignments should not be made", Justification = "Generated code")]
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
     public class UpdateCommentBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IUpdateCommentResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IUpdateCommentResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.AnnotationTool> _annotationToolParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.AnnotationTool> _annotationToolParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<bool, bool> _booleanParser;
@@ -31,12 +31,12 @@ namespace Ixdalor.GraphQL.State
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.DateTimeOffset> _dateTimeParser;
 
         public UpdateCommentBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IUpdateCommentResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IUpdateCommentResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ??
                 throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _annotationToolParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.AnnotationTool>("AnnotationTool") ??
+            _annotationToolParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.AnnotationTool>("AnnotationTool") ??
                 throw new ArgumentException("No serializer for type `AnnotationTool` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ??
                 throw new ArgumentException("No serializer for type `UUID` found.");
@@ -700,7 +700,7 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.AnnotationTool Deserialize_NonNullableAnnotationTool(global::System.Text.Json.JsonElement? obj)
         {
             if (obj is null)
             {

@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL.State
         }
     
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IUpdateLinkCoverResult);
+            => typeof(global::Ixdalor.GraphQL.IUpdateLinkCoverResult);
     
         public global::Ixdalor.GraphQL.State.UpdateLinkCoverResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -34,9 +34,9 @@ namespace Ixdalor.GraphQL.State
         /// The mutation wrapper must carry its updated link, because the result has no way to
         /// represent a missing one.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUpdateLinkCover_Links MapNonNullableIUpdateLinkCover_Links(global::Ixdalor.GraphQL.State.LinkMutationsData data)
+        private global::Ixdalor.GraphQL.IUpdateLinkCover_Links MapNonNullableIUpdateLinkCover_Links(global::Ixdalor.GraphQL.State.LinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateLinkCover_Links result;
+            global::Ixdalor.GraphQL.IUpdateLinkCover_Links result;
             if (data.__typename.Equals("LinkMutations", global::System.StringComparison.Ordinal))
             {
                 if (data.Update is null)
@@ -55,9 +55,9 @@ namespace Ixdalor.GraphQL.State
             return result;
         }
     
-        private global::Ixdalor.GraphQL.State.IUpdateLinkCover_Links_Update MapNonNullableIUpdateLinkCover_Links_Update(global::Ixdalor.GraphQL.State.LinkData data)
+        private global::Ixdalor.GraphQL.IUpdateLinkCover_Links_Update MapNonNullableIUpdateLinkCover_Links_Update(global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateLinkCover_Links_Update result;
+            global::Ixdalor.GraphQL.IUpdateLinkCover_Links_Update result;
             // Only the "Link" type name maps; any other type name raises NotSupportedException.
             if (data.__typename.Equals("Link", global::System.StringComparison.Ordinal))
             {

@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL.State
         }
     
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IUpdateLinkResult);
+            => typeof(global::Ixdalor.GraphQL.IUpdateLinkResult);
     
         public global::Ixdalor.GraphQL.State.UpdateLinkResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -29,9 +29,9 @@ namespace Ixdalor.GraphQL.State
             throw new global::System.ArgumentException("UpdateLinkResultInfo expected.");
         }
     
-        private global::Ixdalor.GraphQL.State.IUpdateLink_Links MapNonNullableIUpdateLink_Links(global::Ixdalor.GraphQL.State.LinkMutationsData data)
+        private global::Ixdalor.GraphQL.IUpdateLink_Links MapNonNullableIUpdateLink_Links(global::Ixdalor.GraphQL.State.LinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateLink_Links result;
+            global::Ixdalor.GraphQL.IUpdateLink_Links result;
             if (data.__typename.Equals("LinkMutations", global::System.StringComparison.Ordinal))
             {
                 if (data.Update is null)
@@ -54,9 +54,9 @@ namespace Ixdalor.GraphQL.State
         /// Every field except the id is checked in turn, and the first missing one throws, so a
         /// partial payload never yields a half-filled link.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUpdateLink_Links_Update MapNonNullableIUpdateLink_Links_Update(global::Ixdalor.GraphQL.State.LinkData data)
+        private global::Ixdalor.GraphQL.IUpdateLink_Links_Update MapNonNullableIUpdateLink_Links_Update(global::Ixdalor.GraphQL.State.LinkData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateLink_Links_Update result;
+            global::Ixdalor.GraphQL.IUpdateLink_Links_Update result;
             if (data.__typename.Equals("Link", global::System.StringComparison.Ordinal))
             {
                 if (data.Id is null)

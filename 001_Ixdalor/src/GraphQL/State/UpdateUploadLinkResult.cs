@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         }
     
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IUpdateUploadLinkResult);
+            => typeof(global::Ixdalor.GraphQL.IUpdateUploadLinkResult);
     
         public global::Ixdalor.GraphQL.State.UpdateUploadLinkResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -31,9 +31,9 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// The wrapper must hold the updated upload link; a null update throws.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUpdateUploadLink_UploadLinks MapNonNullableIUpdateUploadLink_UploadLinks(global::Ixdalor.GraphQL.State.UploadLinkMutationsData data)
+        private global::Ixdalor.GraphQL.IUpdateUploadLink_UploadLinks MapNonNullableIUpdateUploadLink_UploadLinks(global::Ixdalor.GraphQL.State.UploadLinkMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateUploadLink_UploadLinks result;
+            global::Ixdalor.GraphQL.IUpdateUploadLink_UploadLinks result;
             if (data.__typename.Equals("UploadLinkMutations", global::System.StringComparison.Ordinal))
             {
                 if (data.Update is null)
@@ -55,9 +55,9 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// The id, name and password flag are required, while the expiry is optional.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUpdateUploadLink_UploadLinks_Update MapNonNullableIUpdateUploadLink_UploadLinks_Update(global::Ixdalor.GraphQL.State.UploadLinkData data)
+        private global::Ixdalor.GraphQL.IUpdateUploadLink_UploadLinks_Update MapNonNullableIUpdateUploadLink_UploadLinks_Update(global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateUploadLink_UploadLinks_Update result;
+            global::Ixdalor.GraphQL.IUpdateUploadLink_UploadLinks_Update result;
             if (data.__typename.Equals("UploadLink", global::System.StringComparison.Ordinal))
             {
                 if (data.Id is null)

@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL.State
         }
     
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IUpdateUserRoleResult);
+            => typeof(global::Ixdalor.GraphQL.IUpdateUserRoleResult);
     
         public global::Ixdalor.GraphQL.State.UpdateUserRoleResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -31,9 +31,9 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// The update field of the invite mutations must be present, or the mapping throws.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUpdateUserRole_UserInvites MapNonNullableIUpdateUserRole_UserInvites(global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
+        private global::Ixdalor.GraphQL.IUpdateUserRole_UserInvites MapNonNullableIUpdateUserRole_UserInvites(global::Ixdalor.GraphQL.State.UserInviteMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateUserRole_UserInvites result;
+            global::Ixdalor.GraphQL.IUpdateUserRole_UserInvites result;
             if (data.__typename.Equals("UserInviteMutations", global::System.StringComparison.Ordinal))
             {
                 if (data.Update is null)
@@ -55,9 +55,9 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Only the "UserInvite" type maps; both its id and its role are required.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUpdateUserRole_UserInvites_Update MapNonNullableIUpdateUserRole_UserInvites_Update(global::Ixdalor.GraphQL.State.UserInviteData data)
+        private global::Ixdalor.GraphQL.IUpdateUserRole_UserInvites_Update MapNonNullableIUpdateUserRole_UserInvites_Update(global::Ixdalor.GraphQL.State.UserInviteData data)
         {
-            global::Ixdalor.GraphQL.State.IUpdateUserRole_UserInvites_Update result;
+            global::Ixdalor.GraphQL.IUpdateUserRole_UserInvites_Update result;
             if (data.__typename.Equals("UserInvite", global::System.StringComparison.Ordinal))
             {
                 if (data.Id is null)
@@ -74,7 +74,7 @@ namespace Ixdalor.GraphQL.State
     
                 result = new global::Ixdalor.GraphQL.State.UpdateUserRole_UserInvites_Update_UserInvite(
                     (global::System.Guid)data.Id,
-                    (global::Ixdalor.GraphQL.State.UserRole)data.UserRole);
+                    (global::Ixdalor.GraphQL.UserRole)data.UserRole);
             }
             else
             {

@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL.State
         /// The role enum is read through a resolver-registered parser, not by Enum.Parse. The
         /// accepted spellings are therefore whatever that parser defines.
         /// </summary>
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.WorkspaceUserRole> _workspaceUserRoleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.WorkspaceUserRole> _workspaceUserRoleParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
         public UpdateWorkspaceUserRoleBuilder(
@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
         {
             ResultDataFactory = resultDataFactory ??
                 throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _workspaceUserRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.WorkspaceUserRole>("WorkspaceUserRole") ??
+            _workspaceUserRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.WorkspaceUserRole>("WorkspaceUserRole") ??
                 throw new global::System.ArgumentException("No serializer for type `WorkspaceUserRole` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.Guid>("UUID") ??
                 throw new global::System.ArgumentException("No serializer for type `UUID` found.");
@@ -134,7 +134,7 @@ namespace Ixdalor.GraphQL.State
             return _uUIDParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceUserRole Deserialize_NonNullableWorkspaceUserRole(
+        private global::Ixdalor.GraphQL.WorkspaceUserRole Deserialize_NonNullableWorkspaceUserRole(
             JsonElement? obj)
         {
             if (obj == null)

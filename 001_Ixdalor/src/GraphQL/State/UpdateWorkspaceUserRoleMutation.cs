@@ -63,7 +63,7 @@ resultInfo.WorkspaceUsers));
         // Role is cast straight to WorkspaceUserRole, so the server's enum values must match it.
         model = new global::Ixdalor.GraphQL.State.UpdateWorkspaceUserRole_WorkspaceUsers_UpdateRole_WorkspaceUser(
                     (global::System.Guid)(data.Id ?? throw new global::System.ArgumentNullException()),
-                    (global::Ixdalor.GraphQL.State.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()));
+                    (global::Ixdalor.GraphQL.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()));
             }
             else
             {

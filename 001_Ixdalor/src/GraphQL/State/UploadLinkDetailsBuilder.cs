@@ -13,8 +13,8 @@ namespace Ixdalor.GraphQL.State
     public class UploadLinkDetailsBuilder
         : OperationResultBuilder<IUploadLinkDetailsResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus> _jobStatusParser;
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.EntryType> _entryTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.JobStatus> _jobStatusParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.EntryType> _entryTypeParser;
         private readonly ILeafValueParser<string, System.Guid> _uUIDParser;
         private readonly ILeafValueParser<string, string> _stringParser;
         private readonly ILeafValueParser<string, System.DateTimeOffset> _dateTimeParser;
@@ -35,9 +35,9 @@ namespace Ixdalor.GraphQL.State
             // ResultDataFactory being set.
             ResultDataFactory = resultDataFactory ??
                 throw new System.ArgumentNullException(nameof(resultDataFactory));
-            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.JobStatus>("JobStatus") ?? throw new ArgumentException(
+            _jobStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.JobStatus>("JobStatus") ?? throw new ArgumentException(
                     "No serializer for type `JobStatus` found.");
-            _entryTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.EntryType>("EntryType") ?? throw new ArgumentException(
+            _entryTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.EntryType>("EntryType") ?? throw new ArgumentException(
                     "No serializer for type `EntryType` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, System.Guid>("UUID") ?? throw new ArgumentException(
                     "No serializer for type `UUID` found.");
@@ -251,11 +251,11 @@ namespace Ixdalor.GraphQL.State
                 (
                     entity_3,
                     id_1,
-                    default(global::Ixdalor.GraphQL.State.JobStatus?),
+                    default(global::Ixdalor.GraphQL.JobStatus?),
                     totalSizeBytes_0,
                     default(string?),
                     entries_0,
-                    default(global::Ixdalor.GraphQL.State.JobType?),
+                    default(global::Ixdalor.GraphQL.JobType?),
                     default(bool?),
                     default(object?),
                     default(string?),
@@ -341,7 +341,7 @@ namespace Ixdalor.GraphQL.State
             {
                 var entity_4 = typename__4;
                 System.Guid id_2 = Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id"));
-                global::Ixdalor.GraphQL.State.JobStatus status_0 = Deserialize_NonNullableJobStatus(obj.GetPropertyOrNull("status"));
+                global::Ixdalor.GraphQL.JobStatus status_0 = Deserialize_NonNullableJobStatus(obj.GetPropertyOrNull("status"));
                 string insertedAt_0 = Deserialize_NonNullableString(obj.GetPropertyOrNull("insertedAt"));
                 global::Ixdalor.GraphQL.State.FolderEntryResultData? folderEntry_0 = Deserialize_NonNullableIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry(obj.GetPropertyOrNull("folderEntry"));
 
@@ -368,7 +368,7 @@ namespace Ixdalor.GraphQL.State
         /// The job status enum is read from a JSON string. Mapping the text to a JobStatus member
         /// is left to the resolved "JobStatus" parser.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
+        private global::Ixdalor.GraphQL.JobStatus Deserialize_NonNullableJobStatus(JsonElement? obj)
         {
             if (obj == null)
             {
@@ -410,7 +410,7 @@ namespace Ixdalor.GraphQL.State
                 (
                     entity_5,
                     default(object?),
-                    default(global::Ixdalor.GraphQL.State.FolderEntryStatus?),
+                    default(global::Ixdalor.GraphQL.FolderEntryStatus?),
                     displayName_0,
                     default(bool?),
                     entry_0
@@ -441,7 +441,7 @@ namespace Ixdalor.GraphQL.State
                 var entity_6 = typename__6;
                 long? filesizeBytes_0 = Deserialize_NonNullableInt64(obj.GetPropertyOrNull("filesizeBytes"));
                 string? thumbnailUrl_0 = Deserialize_String(obj.GetPropertyOrNull("thumbnailUrl"));
-                global::Ixdalor.GraphQL.State.EntryType entryType_0 = Deserialize_NonNullableEntryType(obj.GetPropertyOrNull("entryType"));
+                global::Ixdalor.GraphQL.EntryType entryType_0 = Deserialize_NonNullableEntryType(obj.GetPropertyOrNull("entryType"));
 
                 // Only entryType, thumbnailUrl and filesizeBytes are set. Children, parent, hash
                 // state and the other slots stay at their defaults, so this object cannot be used
@@ -453,7 +453,7 @@ namespace Ixdalor.GraphQL.State
                     default(string?),
                     default(string?),
                     entryType_0,
-                    default(global::Ixdalor.GraphQL.State.BundleAssetType?),
+                    default(global::Ixdalor.GraphQL.BundleAssetType?),
                     default(object?),
                     default(string?),
                     thumbnailUrl_0,
@@ -463,7 +463,7 @@ namespace Ixdalor.GraphQL.State
                     default(global::Ixdalor.GraphQL.State.FolderEntryData?),
                     default(string?),
                     default(object?),
-                    default(global::Ixdalor.GraphQL.State.FileHashState?),
+                    default(global::Ixdalor.GraphQL.FileHashState?),
                     default(string?)
                 );
             }
@@ -495,7 +495,7 @@ namespace Ixdalor.GraphQL.State
         /// The entry kind is required. Absent or null throws, and the text is mapped by the
         /// "EntryType" parser.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.EntryType Deserialize_NonNullableEntryType(JsonElement? obj)
+        private global::Ixdalor.GraphQL.EntryType Deserialize_NonNullableEntryType(JsonElement? obj)
         {
             if (obj == null)
             {

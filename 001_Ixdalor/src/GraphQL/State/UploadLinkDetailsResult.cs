@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL.State
         }
     
         global::System.Type global::StrawberryShake.IOperationResultDataFactory.ResultType
-            => typeof(global::Ixdalor.GraphQL.State.IUploadLinkDetailsResult);
+            => typeof(global::Ixdalor.GraphQL.IUploadLinkDetailsResult);
     
         public global::Ixdalor.GraphQL.State.UploadLinkDetailsResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -32,9 +32,9 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Jobs are required, but the list may be empty, which maps to an empty result list.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink MapNonNullableIUploadLinkDetails_UploadLink(global::Ixdalor.GraphQL.State.UploadLinkData data)
+        private global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink MapNonNullableIUploadLinkDetails_UploadLink(global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink result;
+            global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink result;
             if (data.__typename.Equals("UploadLink", global::System.StringComparison.Ordinal))
             {
                 if (data.Id is null)
@@ -59,7 +59,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
     
-                result = new global::Ixdalor.GraphQL.State.UploadLinkDetails_UploadLink_UploadLink(
+                result = new global::Ixdalor.GraphQL.UploadLinkDetails_UploadLink_UploadLink(
                     (global::System.Guid)data.Id,
                     data.Name,
                     expiresAt,
@@ -78,14 +78,14 @@ namespace Ixdalor.GraphQL.State
         /// The list is copied in the same order it arrives, and one bad job aborts the whole result
         /// instead of being skipped.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs> MapNonNullableIUploadLinkDetails_UploadLink_JobsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs> MapNonNullableIUploadLinkDetails_UploadLink_JobsNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobData> list)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var retList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs>();
+            var retList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs>();
             foreach (var child in list)
             {
                 retList.Add(MapNonNullableIUploadLinkDetails_UploadLink_Jobs(child));
@@ -98,9 +98,9 @@ namespace Ixdalor.GraphQL.State
         /// The total size is unboxed to a long, so it must be present; the entries list is also
         /// required.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs MapNonNullableIUploadLinkDetails_UploadLink_Jobs(global::Ixdalor.GraphQL.State.JobData data)
+        private global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs MapNonNullableIUploadLinkDetails_UploadLink_Jobs(global::Ixdalor.GraphQL.State.JobData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs result;
+            global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs result;
             if (data.__typename.Equals("Job", global::System.StringComparison.Ordinal))
             {
                 if (data.Id is null)
@@ -118,7 +118,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
     
-                result = new global::Ixdalor.GraphQL.State.UploadLinkDetails_UploadLink_Jobs_Job(
+                result = new global::Ixdalor.GraphQL.UploadLinkDetails_UploadLink_Jobs_Job(
                     (global::System.Guid)data.Id,
                     (long)data.TotalSizeBytes,
                     MapNonNullableIUploadLinkDetails_UploadLink_Jobs_EntriesNonNullableArray(data.Entries));
@@ -134,14 +134,14 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// Entries keep their server order; an empty list is allowed, but a null one throws.
         /// </summary>
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries> MapNonNullableIUploadLinkDetails_UploadLink_Jobs_EntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData> list)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries> MapNonNullableIUploadLinkDetails_UploadLink_Jobs_EntriesNonNullableArray(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData> list)
         {
             if (list is null)
             {
                 throw new global::System.ArgumentNullException();
             }
 
-            var retList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries>();
+            var retList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries>();
             foreach (var child in list)
             {
                 retList.Add(MapNonNullableIUploadLinkDetails_UploadLink_Jobs_Entries(child));
@@ -153,9 +153,9 @@ namespace Ixdalor.GraphQL.State
         /// <summary>
         /// The status, insert time and folder entry are all required for every job entry.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries MapNonNullableIUploadLinkDetails_UploadLink_Jobs_Entries(global::Ixdalor.GraphQL.State.JobEntryData data)
+        private global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries MapNonNullableIUploadLinkDetails_UploadLink_Jobs_Entries(global::Ixdalor.GraphQL.State.JobEntryData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries result;
+            global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries result;
             if (data.__typename.Equals("JobEntry", global::System.StringComparison.Ordinal))
             {
                 if (data.Id is null)
@@ -178,9 +178,9 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
     
-                result = new global::Ixdalor.GraphQL.State.UploadLinkDetails_UploadLink_Jobs_Entries_JobEntry(
+                result = new global::Ixdalor.GraphQL.UploadLinkDetails_UploadLink_Jobs_Entries_JobEntry(
                     (global::System.Guid)data.Id,
-                    (global::Ixdalor.GraphQL.State.JobStatus)data.Status,
+                    (global::Ixdalor.GraphQL.JobStatus)data.Status,
                     data.InsertedAt,
                     MapNonNullableIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry(data.FolderEntry));
             }
@@ -196,9 +196,9 @@ namespace Ixdalor.GraphQL.State
         /// The display name is required, while the nested entry may be null, for example when the
         /// item no longer resolves.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry MapNonNullableIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry(global::Ixdalor.GraphQL.State.FolderEntryResultData data)
+        private global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry MapNonNullableIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry(global::Ixdalor.GraphQL.State.FolderEntryResultData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry result;
+            global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry result;
             if (data.__typename.Equals("FolderEntryResult", global::System.StringComparison.Ordinal))
             {
                 if (data.DisplayName is null)
@@ -206,9 +206,9 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
     
-                global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry? entry = MapIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry(data.Entry);
+                global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry? entry = MapIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry(data.Entry);
     
-                result = new global::Ixdalor.GraphQL.State.UploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_FolderEntryResult(
+                result = new global::Ixdalor.GraphQL.UploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_FolderEntryResult(
                     data.DisplayName,
                     entry);
             }
@@ -224,14 +224,14 @@ namespace Ixdalor.GraphQL.State
         /// A null entry returns null instead of throwing; this is the one optional object in the
         /// tree.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry? MapIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry(global::Ixdalor.GraphQL.State.FolderEntryData? data)
+        private global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry? MapIUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry(global::Ixdalor.GraphQL.State.FolderEntryData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry? result;
+            global::Ixdalor.GraphQL.IUploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry? result;
             if (data.__typename.Equals("FolderEntry", global::System.StringComparison.Ordinal))
             {
                 // The file size is unboxed to a long, so it cannot be missing; the thumbnail URL
@@ -248,10 +248,10 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
     
-                result = new global::Ixdalor.GraphQL.State.UploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry_FolderEntry(
+                result = new global::Ixdalor.GraphQL.UploadLinkDetails_UploadLink_Jobs_Entries_FolderEntry_Entry_FolderEntry(
                     (long)data.FilesizeBytes,
                     thumbnailUrl,
-                    (global::Ixdalor.GraphQL.State.EntryType)data.EntryType);
+                    (global::Ixdalor.GraphQL.EntryType)data.EntryType);
             }
             else
             {

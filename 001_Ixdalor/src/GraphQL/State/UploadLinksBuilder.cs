@@ -11,19 +11,19 @@ namespace Ixdalor.GraphQL.State
     public class UploadLinksBuilder
         : global::StrawberryShake.OperationResultBuilder<IUploadLinksResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.FeatureEntitlement> _featureEntitlementParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.FeatureEntitlement> _featureEntitlementParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.DateTimeOffset> _dateTimeParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Boolean, global::System.Boolean> _booleanParser;
 
         public UploadLinksBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IUploadLinksResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IUploadLinksResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ??
                 throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _featureEntitlementParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.FeatureEntitlement>("FeatureEntitlement") ??
+            _featureEntitlementParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.FeatureEntitlement>("FeatureEntitlement") ??
                 throw new global::System.ArgumentException("No serializer for type `FeatureEntitlement` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.Guid>("UUID") ??
                 throw new global::System.ArgumentException("No serializer for type `UUID` found.");
@@ -35,7 +35,7 @@ namespace Ixdalor.GraphQL.State
                 throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IUploadLinksResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IUploadLinksResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -148,7 +148,7 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.FeatureEntitlement Deserialize_NonNullableFeatureEntitlement(
+        private global::Ixdalor.GraphQL.FeatureEntitlement Deserialize_NonNullableFeatureEntitlement(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)

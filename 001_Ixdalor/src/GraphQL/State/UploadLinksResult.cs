@@ -32,7 +32,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IUploadLinksResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IUploadLinksResult);
 
         public global::Ixdalor.GraphQL.State.UploadLinksResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -46,10 +46,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("UploadLinksResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IUploadLinks_Me MapNonNullableIUploadLinks_Me(
+        private global::Ixdalor.GraphQL.IUploadLinks_Me MapNonNullableIUploadLinks_Me(
             global::Ixdalor.GraphQL.State.UserData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinks_Me? retVal = null;
+            global::Ixdalor.GraphQL.IUploadLinks_Me? retVal = null;
 
             if (data.__typename.Equals("User", StringComparison.Ordinal))
             {
@@ -60,7 +60,7 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.UploadLinks_Me_User(
+                retVal = new global::Ixdalor.GraphQL.UploadLinks_Me_User(
                     id: _Id.GetValueOrDefault(),
                     entitlements: MapNonNullableIUploadLinks_Me_EntitlementsNonNullableArray(data.Entitlements ?? throw new ArgumentNullException()),
                     uploadLinks: MapNonNullableIUploadLinks_Me_UploadLinksNonNullableArray(data.UploadLinks ?? throw new ArgumentNullException()));
@@ -73,7 +73,7 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private IReadOnlyList<global::Ixdalor.GraphQL.State.IUploadLinks_Me_Entitlements> MapNonNullableIUploadLinks_Me_EntitlementsNonNullableArray(
+        private IReadOnlyList<global::Ixdalor.GraphQL.IUploadLinks_Me_Entitlements> MapNonNullableIUploadLinks_Me_EntitlementsNonNullableArray(
             IReadOnlyList<global::Ixdalor.GraphQL.State.EntitlementData> list)
         {
             if (list is null)
@@ -81,7 +81,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
         
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IUploadLinks_Me_Entitlements>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IUploadLinks_Me_Entitlements>();
         
             foreach (global::Ixdalor.GraphQL.State.EntitlementData child in list)
             {
@@ -91,14 +91,14 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUploadLinks_Me_Entitlements MapNonNullableIUploadLinks_Me_Entitlements(
+        private global::Ixdalor.GraphQL.IUploadLinks_Me_Entitlements MapNonNullableIUploadLinks_Me_Entitlements(
             global::Ixdalor.GraphQL.State.EntitlementData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinks_Me_Entitlements? retVal = null;
+            global::Ixdalor.GraphQL.IUploadLinks_Me_Entitlements? retVal = null;
 
             if (data.__typename.Equals("Entitlement", StringComparison.Ordinal))
             {
-                global::Ixdalor.GraphQL.State.FeatureEntitlement? _Feature = data.Feature;
+                global::Ixdalor.GraphQL.FeatureEntitlement? _Feature = data.Feature;
 
                 if (_Feature is null)
                 {
@@ -116,7 +116,7 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private IReadOnlyList<global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks> MapNonNullableIUploadLinks_Me_UploadLinksNonNullableArray(
+        private IReadOnlyList<global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks> MapNonNullableIUploadLinks_Me_UploadLinksNonNullableArray(
             IReadOnlyList<global::Ixdalor.GraphQL.State.UploadLinkData> list)
         {
             if (list is null)
@@ -124,7 +124,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
         
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks>();
         
             foreach (global::Ixdalor.GraphQL.State.UploadLinkData child in list)
             {
@@ -134,10 +134,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks MapNonNullableIUploadLinks_Me_UploadLinks(
+        private global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks MapNonNullableIUploadLinks_Me_UploadLinks(
             global::Ixdalor.GraphQL.State.UploadLinkData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks? retVal = null;
+            global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks? retVal = null;
 
             if (data.__typename.Equals("UploadLink", StringComparison.Ordinal))
             {
@@ -169,7 +169,7 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.UploadLinks_Me_UploadLinks_UploadLink(
+                retVal = new global::Ixdalor.GraphQL.UploadLinks_Me_UploadLinks_UploadLink(
                     id: _Id_17.GetValueOrDefault(),
                     name: _Name,
                     insertedAt: _InsertedAt.GetValueOrDefault(),
@@ -189,7 +189,7 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private IReadOnlyList<global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Jobs> MapNonNullableIUploadLinks_Me_UploadLinks_JobsNonNullableArray(
+        private IReadOnlyList<global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Jobs> MapNonNullableIUploadLinks_Me_UploadLinks_JobsNonNullableArray(
             IReadOnlyList<global::Ixdalor.GraphQL.State.JobData> list)
         {
             if (list is null)
@@ -197,7 +197,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
         
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Jobs>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Jobs>();
         
             foreach (global::Ixdalor.GraphQL.State.JobData child in list)
             {
@@ -207,10 +207,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Jobs MapNonNullableIUploadLinks_Me_UploadLinks_Jobs(
+        private global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Jobs MapNonNullableIUploadLinks_Me_UploadLinks_Jobs(
             global::Ixdalor.GraphQL.State.JobData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Jobs? retVal = null;
+            global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Jobs? retVal = null;
 
             if (data.__typename.Equals("Job", StringComparison.Ordinal))
             {
@@ -232,10 +232,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Agent MapNonNullableIUploadLinks_Me_UploadLinks_Agent(
+        private global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Agent MapNonNullableIUploadLinks_Me_UploadLinks_Agent(
             global::Ixdalor.GraphQL.State.StorageProviderData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Agent? retVal = null;
+            global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Agent? retVal = null;
 
             if (data.__typename.Equals("StorageProvider", StringComparison.Ordinal))
             {
@@ -273,10 +273,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Destination MapNonNullableIUploadLinks_Me_UploadLinks_Destination(
+        private global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Destination MapNonNullableIUploadLinks_Me_UploadLinks_Destination(
             global::Ixdalor.GraphQL.State.FolderEntryResultData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Destination? retVal = null;
+            global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Destination? retVal = null;
 
             if (data.__typename.Equals("FolderEntryResult", StringComparison.Ordinal))
             {
@@ -291,14 +291,14 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Creator MapNonNullableIUploadLinks_Me_UploadLinks_Creator(
+        private global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Creator MapNonNullableIUploadLinks_Me_UploadLinks_Creator(
             global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.IUploadLinks_Me_UploadLinks_Creator? retVal = null;
+            global::Ixdalor.GraphQL.IUploadLinks_Me_UploadLinks_Creator? retVal = null;
 
             if (data.__typename.Equals("PublicUser", StringComparison.Ordinal))
             {
-                retVal = new global::Ixdalor.GraphQL.State.UploadLinks_Me_UploadLinks_Creator_PublicUser(
+                retVal = new global::Ixdalor.GraphQL.UploadLinks_Me_UploadLinks_Creator_PublicUser(
                     primaryEmail: data.PrimaryEmail ?? throw new ArgumentNullException(),
                     profilePictureUrl: data.ProfilePictureUrl);
             }

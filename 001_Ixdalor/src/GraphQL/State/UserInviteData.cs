@@ -23,7 +23,7 @@ namespace Ixdalor.GraphQL.State
         public UserInviteData(
             global::System.String __typename,
             global::System.Guid? id = null,
-            global::Ixdalor.GraphQL.State.UserRole? userRole = null,
+            global::Ixdalor.GraphQL.UserRole? userRole = null,
             global::System.String path = null,
             global::Ixdalor.GraphQL.State.PublicUserData user = null)
         {
@@ -39,7 +39,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.Guid? Id { get; }
 
-        public global::Ixdalor.GraphQL.State.UserRole? UserRole { get; }
+        public global::Ixdalor.GraphQL.UserRole? UserRole { get; }
 
         public global::System.String Path { get; }
 

@@ -11,18 +11,18 @@ namespace Ixdalor.GraphQL.State
     public class UserInvitesBuilder
         : global::StrawberryShake.OperationResultBuilder<IUserInvitesResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.UserRole> _userRoleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.UserRole> _userRoleParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.String> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<global::System.Boolean, global::System.Boolean> _booleanParser;
 
         public UserInvitesBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IUserInvitesResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IUserInvitesResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ??
                 throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _userRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.UserRole>("UserRole") ??
+            _userRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.UserRole>("UserRole") ??
                 throw new global::System.ArgumentException("No serializer for type `UserRole` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.Guid>("UUID") ??
                 throw new global::System.ArgumentException("No serializer for type `UUID` found.");
@@ -32,7 +32,7 @@ namespace Ixdalor.GraphQL.State
                 throw new global::System.ArgumentException("No serializer for type `Boolean` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IUserInvitesResult> ResultDataFactory { get; }
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IUserInvitesResult> ResultDataFactory { get; }
 
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
@@ -213,7 +213,7 @@ namespace Ixdalor.GraphQL.State
             return _uUIDParser.Parse(obj.Value.GetString());
         }
 
-        private global::Ixdalor.GraphQL.State.UserRole Deserialize_NonNullableUserRole(
+        private global::Ixdalor.GraphQL.UserRole Deserialize_NonNullableUserRole(
             global::System.Text.Json.JsonElement? obj)
         {
             if (obj == null)

@@ -32,7 +32,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IUserInvitesResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IUserInvitesResult);
 
         public global::Ixdalor.GraphQL.State.UserInvitesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -46,14 +46,14 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("UserInvitesResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IUserInvites_Entry MapNonNullableIUserInvites_Entry(
+        private global::Ixdalor.GraphQL.IUserInvites_Entry MapNonNullableIUserInvites_Entry(
             global::Ixdalor.GraphQL.State.FolderEntryData data)
         {
-            global::Ixdalor.GraphQL.State.IUserInvites_Entry? retVal = null;
+            global::Ixdalor.GraphQL.IUserInvites_Entry? retVal = null;
 
             if (data.__typename.Equals("FolderEntry", StringComparison.Ordinal))
             {
-                retVal = new global::Ixdalor.GraphQL.State.UserInvites_Entry_FolderEntry(
+                retVal = new global::Ixdalor.GraphQL.UserInvites_Entry_FolderEntry(
                     displayName: data.DisplayName ?? throw new ArgumentNullException(),
                     permissions: MapNonNullableIUserInvites_Entry_Permissions(data.Permissions ?? throw new ArgumentNullException()),
                     userInvites: MapNonNullableIUserInvites_Entry_UserInvitesNonNullableArray(data.UserInvites ?? throw new ArgumentNullException()),
@@ -67,10 +67,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUserInvites_Entry_Permissions MapNonNullableIUserInvites_Entry_Permissions(
+        private global::Ixdalor.GraphQL.IUserInvites_Entry_Permissions MapNonNullableIUserInvites_Entry_Permissions(
             global::Ixdalor.GraphQL.State.FolderPermissionsData data)
         {
-            global::Ixdalor.GraphQL.State.IUserInvites_Entry_Permissions? retVal = null;
+            global::Ixdalor.GraphQL.IUserInvites_Entry_Permissions? retVal = null;
 
             if (data.__typename.Equals("FolderPermissions", StringComparison.Ordinal))
             {
@@ -124,14 +124,14 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                global::Ixdalor.GraphQL.State.UserRole? _UserRole = data.UserRole;
+                global::Ixdalor.GraphQL.UserRole? _UserRole = data.UserRole;
 
                 if (_UserRole is null)
                 {
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.UserInvites_Entry_UserInvites_UserInvite(
+                retVal = new global::Ixdalor.GraphQL.UserInvites_Entry_UserInvites_UserInvite(
                     id: _Id_18.GetValueOrDefault(),
                     userRole: _UserRole.GetValueOrDefault(),
                     path: data.Path ?? throw new ArgumentNullException(),
@@ -145,10 +145,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User MapNonNullableIInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User(
+        private global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User MapNonNullableIInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User(
             global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User? retVal = null;
+            global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User? retVal = null;
 
             if (data.__typename.Equals("PublicUser", StringComparison.Ordinal))
             {
@@ -159,7 +159,7 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.InviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User_PublicUser(
+                retVal = new global::Ixdalor.GraphQL.InviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User_PublicUser(
                     id: _Id_24.GetValueOrDefault(),
                     primaryEmail: data.PrimaryEmail ?? throw new ArgumentNullException(),
                     displayName: data.DisplayName ?? throw new ArgumentNullException(),
@@ -212,14 +212,14 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                global::Ixdalor.GraphQL.State.UserRole? _UserRole_35 = data.UserRole;
+                global::Ixdalor.GraphQL.UserRole? _UserRole_35 = data.UserRole;
 
                 if (_UserRole_35 is null)
                 {
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.UserInvites_Entry_PendingUserInvites_PendingUserInvite(
+                retVal = new global::Ixdalor.GraphQL.UserInvites_Entry_PendingUserInvites_PendingUserInvite(
                     id: _Id_30.GetValueOrDefault(),
                     email: _Email,
                     userRole: _UserRole_35.GetValueOrDefault(),
@@ -233,10 +233,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUserInvites_Agent MapNonNullableIUserInvites_Agent(
+        private global::Ixdalor.GraphQL.IUserInvites_Agent MapNonNullableIUserInvites_Agent(
             global::Ixdalor.GraphQL.State.StorageProviderData data)
         {
-            global::Ixdalor.GraphQL.State.IUserInvites_Agent? retVal = null;
+            global::Ixdalor.GraphQL.IUserInvites_Agent? retVal = null;
 
             if (data.__typename.Equals("StorageProvider", StringComparison.Ordinal))
             {
@@ -251,10 +251,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IUserInvites_Agent_Creator MapNonNullableIUserInvites_Agent_Creator(
+        private global::Ixdalor.GraphQL.IUserInvites_Agent_Creator MapNonNullableIUserInvites_Agent_Creator(
             global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.IUserInvites_Agent_Creator? retVal = null;
+            global::Ixdalor.GraphQL.IUserInvites_Agent_Creator? retVal = null;
 
             if (data.__typename.Equals("PublicUser", StringComparison.Ordinal))
             {
@@ -265,7 +265,7 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.UserInvites_Agent_Creator_PublicUser(
+                retVal = new global::Ixdalor.GraphQL.UserInvites_Agent_Creator_PublicUser(
                     id: _Id_36.GetValueOrDefault(),
                     displayName: data.DisplayName ?? throw new ArgumentNullException(),
                     primaryEmail: data.PrimaryEmail ?? throw new ArgumentNullException(),

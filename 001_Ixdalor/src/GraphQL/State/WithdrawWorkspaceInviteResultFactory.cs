@@ -25,9 +25,9 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.IWithdrawWorkspaceInvite_Workspaces MapNonNullableIWithdrawWorkspaceInvite_Workspaces(global::Ixdalor.GraphQL.State.WorkspaceMutationsData data)
+        private global::Ixdalor.GraphQL.IWithdrawWorkspaceInvite_Workspaces MapNonNullableIWithdrawWorkspaceInvite_Workspaces(global::Ixdalor.GraphQL.State.WorkspaceMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.IWithdrawWorkspaceInvite_Workspaces return_value = default!;
+            global::Ixdalor.GraphQL.IWithdrawWorkspaceInvite_Workspaces return_value = default!;
             if (data.__typename.Equals("WorkspaceMutations", global::System.StringComparison.Ordinal))
             {
                 bool? __revokePendingWorkspaceInvite = data.RevokePendingWorkspaceInvite;

@@ -14,21 +14,21 @@ namespace Ixdalor.GraphQL.State
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class WorkspaceInvoicesBuilder
-        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.State.IWorkspaceInvoicesResult>
+        : global::StrawberryShake.OperationResultBuilder<global::Ixdalor.GraphQL.IWorkspaceInvoicesResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.InvoiceStatus> _invoiceStatusParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.InvoiceStatus> _invoiceStatusParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<int, int> _intParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.DateTimeOffset> _dateTimeParser;
 
         public WorkspaceInvoicesBuilder(
-            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IWorkspaceInvoicesResult> resultDataFactory,
+            global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IWorkspaceInvoicesResult> resultDataFactory,
             global::StrawberryShake.Serialization.ISerializerResolver serializerResolver)
         {
             ResultDataFactory = resultDataFactory ??
                 throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _invoiceStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.InvoiceStatus>("InvoiceStatus") ??
+            _invoiceStatusParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.InvoiceStatus>("InvoiceStatus") ??
                 throw new global::System.ArgumentException("No serializer for type `InvoiceStatus` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ??
                 throw new global::System.ArgumentException("No serializer for type `UUID` found.");
@@ -40,7 +40,7 @@ namespace Ixdalor.GraphQL.State
                 throw new global::System.ArgumentException("No serializer for type `DateTime` found.");
         }
 
-        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.State.IWorkspaceInvoicesResult> ResultDataFactory
+        protected override global::StrawberryShake.IOperationResultDataFactory<global::Ixdalor.GraphQL.IWorkspaceInvoicesResult> ResultDataFactory
         {
             get;
         }
@@ -153,7 +153,7 @@ namespace Ixdalor.GraphQL.State
             return _stringParser.Parse(obj.Value.GetString());
         }
 
-        private global::Ixdalor.GraphQL.State.InvoiceStatus Deserialize_NonNullableInvoiceStatus(JsonElement? obj)
+        private global::Ixdalor.GraphQL.InvoiceStatus Deserialize_NonNullableInvoiceStatus(JsonElement? obj)
         {
             if (obj is null)
             {

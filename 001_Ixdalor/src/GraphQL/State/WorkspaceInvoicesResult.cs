@@ -32,7 +32,7 @@ namespace Ixdalor.GraphQL.State
         {
         }
 
-        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.State.IWorkspaceInvoicesResult);
+        Type global::StrawberryShake.IOperationResultDataFactory.ResultType => typeof(global::Ixdalor.GraphQL.IWorkspaceInvoicesResult);
 
         public global::Ixdalor.GraphQL.State.WorkspaceInvoicesResult Create(
             global::StrawberryShake.IOperationResultDataInfo dataInfo,
@@ -46,10 +46,10 @@ namespace Ixdalor.GraphQL.State
             throw new ArgumentException("WorkspaceInvoicesResultInfo expected.");
         }
 
-        private global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace MapNonNullableIWorkspaceInvoices_Workspace(
+        private global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace MapNonNullableIWorkspaceInvoices_Workspace(
             global::Ixdalor.GraphQL.State.WorkspaceData data)
         {
-            global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace? retVal = null;
+            global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace? retVal = null;
 
             if (data.__typename.Equals("Workspace", StringComparison.Ordinal))
             {
@@ -72,7 +72,7 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private IReadOnlyList<global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices> MapNonNullableIWorkspaceInvoices_Workspace_InvoicesNonNullableArray(
+        private IReadOnlyList<global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices> MapNonNullableIWorkspaceInvoices_Workspace_InvoicesNonNullableArray(
             IReadOnlyList<global::Ixdalor.GraphQL.State.InvoiceData> list)
         {
             if (list is null)
@@ -80,7 +80,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
         
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices>();
         
             foreach (global::Ixdalor.GraphQL.State.InvoiceData child in list)
             {
@@ -90,10 +90,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices MapNonNullableIWorkspaceInvoices_Workspace_Invoices(
+        private global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices MapNonNullableIWorkspaceInvoices_Workspace_Invoices(
             global::Ixdalor.GraphQL.State.InvoiceData data)
         {
-            global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices? retVal = null;
+            global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices? retVal = null;
 
             if (data.__typename.Equals("Invoice", StringComparison.Ordinal))
             {
@@ -104,7 +104,7 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                global::Ixdalor.GraphQL.State.InvoiceStatus? _Status = data.Status;
+                global::Ixdalor.GraphQL.InvoiceStatus? _Status = data.Status;
 
                 if (_Status is null)
                 {
@@ -132,7 +132,7 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.WorkspaceInvoices_Workspace_Invoices_Invoice(
+                retVal = new global::Ixdalor.GraphQL.WorkspaceInvoices_Workspace_Invoices_Invoice(
                     id: _Id_1,
                     status: _Status.GetValueOrDefault(),
                     total: _Total.GetValueOrDefault(),
@@ -151,7 +151,7 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private IReadOnlyList<global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices_LineItems> MapNonNullableIWorkspaceInvoices_Workspace_Invoices_LineItemsNonNullableArray(
+        private IReadOnlyList<global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices_LineItems> MapNonNullableIWorkspaceInvoices_Workspace_Invoices_LineItemsNonNullableArray(
             IReadOnlyList<global::Ixdalor.GraphQL.State.InvoiceLineItemData> list)
         {
             if (list is null)
@@ -159,7 +159,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
         
-            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices_LineItems>();
+            var retVal = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices_LineItems>();
         
             foreach (global::Ixdalor.GraphQL.State.InvoiceLineItemData child in list)
             {
@@ -169,10 +169,10 @@ namespace Ixdalor.GraphQL.State
             return retVal;
         }
 
-        private global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices_LineItems MapNonNullableIWorkspaceInvoices_Workspace_Invoices_LineItems(
+        private global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices_LineItems MapNonNullableIWorkspaceInvoices_Workspace_Invoices_LineItems(
             global::Ixdalor.GraphQL.State.InvoiceLineItemData data)
         {
-            global::Ixdalor.GraphQL.State.IWorkspaceInvoices_Workspace_Invoices_LineItems? retVal = null;
+            global::Ixdalor.GraphQL.IWorkspaceInvoices_Workspace_Invoices_LineItems? retVal = null;
 
             if (data.__typename.Equals("InvoiceLineItem", StringComparison.Ordinal))
             {
@@ -197,7 +197,7 @@ namespace Ixdalor.GraphQL.State
                     throw new ArgumentNullException();
                 }
                 
-                retVal = new global::Ixdalor.GraphQL.State.WorkspaceInvoices_Workspace_Invoices_LineItems_InvoiceLineItem(
+                retVal = new global::Ixdalor.GraphQL.WorkspaceInvoices_Workspace_Invoices_LineItems_InvoiceLineItem(
                     id: _Id_13,
                     description: data.Description,
                     quantity: _Quantity.GetValueOrDefault(),

@@ -58,7 +58,7 @@ resultInfo.Workspace));
             // the server ends in NotSupportedException instead of a partly filled model.
             if (data.__typename.Equals("Workspace", global::System.StringComparison.Ordinal))
             {
-        model = new global::Ixdalor.GraphQL.State.WorkspaceLicenses_Workspace_Workspace(
+        model = new global::Ixdalor.GraphQL.WorkspaceLicenses_Workspace_Workspace(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.OwnerId ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableIWorkspaceLicenses_Workspace_WorkspaceUsersNonNullableArray(
@@ -108,9 +108,9 @@ resultInfo.Workspace));
             {
         // UnsubscribedAt and Price may be null; every other field is required. Role is cast
         // straight to WorkspaceUserRole, so its values must match the server enum.
-        model = new global::Ixdalor.GraphQL.State.WorkspaceLicenses_Workspace_WorkspaceUsers_WorkspaceUser(
+        model = new global::Ixdalor.GraphQL.WorkspaceLicenses_Workspace_WorkspaceUsers_WorkspaceUser(
                     (global::System.Guid)(data.Id ?? throw new global::System.ArgumentNullException()),
-                    (global::Ixdalor.GraphQL.State.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()),
+                    (global::Ixdalor.GraphQL.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()),
                     data.UnsubscribedAt,
                     MapNonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_PublicUser(
                         data.PublicUser ?? throw new global::System.ArgumentNullException()),
@@ -134,7 +134,7 @@ resultInfo.Workspace));
             {
         // ProfilePictureUrl is the only optional field; a missing display name or primary email
         // throws.
-        model = new global::Ixdalor.GraphQL.State.WorkspaceLicenses_Workspace_WorkspaceUsers_PublicUser_PublicUser(
+        model = new global::Ixdalor.GraphQL.WorkspaceLicenses_Workspace_WorkspaceUsers_PublicUser_PublicUser(
                     (global::System.Guid)(data.Id ?? throw new global::System.ArgumentNullException()),
                     data.DisplayName ?? throw new global::System.ArgumentNullException(),
                     data.PrimaryEmail ?? throw new global::System.ArgumentNullException(),
@@ -166,7 +166,7 @@ resultInfo.Workspace));
             {
         // The amount, recurrence and product mappers used here are the ones also used for
         // membership prices, so a change to them affects both results.
-        model = new global::Ixdalor.GraphQL.State.WorkspaceLicenses_Workspace_WorkspaceUsers_Price_Price(
+        model = new global::Ixdalor.GraphQL.WorkspaceLicenses_Workspace_WorkspaceUsers_Price_Price(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.Currency ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Amount(
@@ -224,7 +224,7 @@ resultInfo.Workspace));
             if (data.__typename.Equals("PriceRecurring", global::System.StringComparison.Ordinal))
             {
         model = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_WorkspaceUsers_Price_Recurring_PriceRecurring(
-                    (global::Ixdalor.GraphQL.State.RecurringInterval)(data.Interval ?? throw new global::System.ArgumentNullException()),
+                    (global::Ixdalor.GraphQL.RecurringInterval)(data.Interval ?? throw new global::System.ArgumentNullException()),
                     (global::System.Int32)(data.IntervalCount ?? throw new global::System.ArgumentNullException()));
             }
             else
@@ -268,7 +268,7 @@ resultInfo.Workspace));
             if (data.__typename.Equals("ProductMetadata", global::System.StringComparison.Ordinal))
             {
         model = new global::Ixdalor.GraphQL.State.BillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata_ProductMetadata(
-                    (global::Ixdalor.GraphQL.State.ProductType)(data.ProductType ?? throw new global::System.ArgumentNullException()));
+                    (global::Ixdalor.GraphQL.ProductType)(data.ProductType ?? throw new global::System.ArgumentNullException()));
             }
             else
             {
@@ -305,10 +305,10 @@ resultInfo.Workspace));
             {
         // PriceId is the only optional field on an invite. CreatedAt is required and is kept as a
         // DateTimeOffset, so its offset is preserved.
-        model = new global::Ixdalor.GraphQL.State.WorkspaceLicenses_Workspace_PendingInvites_PendingWorkspaceInvite(
+        model = new global::Ixdalor.GraphQL.WorkspaceLicenses_Workspace_PendingInvites_PendingWorkspaceInvite(
                     (global::System.Guid)(data.Id ?? throw new global::System.ArgumentNullException()),
                     (global::System.String)(data.Email ?? throw new global::System.ArgumentNullException()),
-                    (global::Ixdalor.GraphQL.State.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()),
+                    (global::Ixdalor.GraphQL.WorkspaceUserRole)(data.Role ?? throw new global::System.ArgumentNullException()),
                     data.PriceId,
                     (global::System.DateTimeOffset)(data.CreatedAt ?? throw new global::System.ArgumentNullException()));
             }
@@ -349,7 +349,7 @@ resultInfo.Workspace));
 
             if (data.__typename.Equals("LicensePool", global::System.StringComparison.Ordinal))
             {
-        model = new global::Ixdalor.GraphQL.State.WorkspaceLicenses_Workspace_LicensePools_LicensePool(
+        model = new global::Ixdalor.GraphQL.WorkspaceLicenses_Workspace_LicensePools_LicensePool(
                     (global::System.Int32)(data.Quantity ?? throw new global::System.ArgumentNullException()),
                     (global::System.Int32)(data.Assigned ?? throw new global::System.ArgumentNullException()),
                     (global::System.Int32)(data.Invited ?? throw new global::System.ArgumentNullException()),
@@ -377,7 +377,7 @@ resultInfo.Workspace));
 
             if (data.__typename.Equals("Price", global::System.StringComparison.Ordinal))
             {
-        model = new global::Ixdalor.GraphQL.State.BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price_Price(
+        model = new global::Ixdalor.GraphQL.BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price_Price(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.Currency ?? throw new global::System.ArgumentNullException(),
                     MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Amount(
@@ -407,7 +407,7 @@ resultInfo.Workspace));
 
             if (data.__typename.Equals("WorkspaceBilling", global::System.StringComparison.Ordinal))
             {
-        model = new global::Ixdalor.GraphQL.State.WorkspaceLicenses_Workspace_Billing_WorkspaceBilling(
+        model = new global::Ixdalor.GraphQL.WorkspaceLicenses_Workspace_Billing_WorkspaceBilling(
                     data.LicenseRoom,
                     data.LicenseShortfall,
                     data.ReleasableAboveMinimum);

@@ -10,7 +10,7 @@ namespace Ixdalor.GraphQL.State
     public class InviteWorkspaceUsersBuilder
         : global::StrawberryShake.OperationResultBuilder<IInviteWorkspaceUsersResult>
     {
-        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.State.WorkspaceUserRole> _workspaceUserRoleParser;
+        private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::Ixdalor.GraphQL.WorkspaceUserRole> _workspaceUserRoleParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, global::System.Guid> _uUIDParser;
         private readonly global::StrawberryShake.Serialization.ILeafValueParser<string, string> _stringParser;
 
@@ -22,7 +22,7 @@ namespace Ixdalor.GraphQL.State
             // fails on construction.
             ResultDataFactory = resultDataFactory ??
                 throw new global::System.ArgumentNullException(nameof(resultDataFactory));
-            _workspaceUserRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.State.WorkspaceUserRole>("WorkspaceUserRole") ??
+            _workspaceUserRoleParser = serializerResolver.GetLeafValueParser<global::System.String, global::Ixdalor.GraphQL.WorkspaceUserRole>("WorkspaceUserRole") ??
                 throw new global::System.ArgumentException("No serializer for type `WorkspaceUserRole` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<global::System.String, global::System.Guid>("UUID") ??
                 throw new global::System.ArgumentException("No serializer for type `UUID` found.");
@@ -167,7 +167,7 @@ namespace Ixdalor.GraphQL.State
             return _uUIDParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceUserRole Deserialize_NonNullableWorkspaceUserRole(
+        private global::Ixdalor.GraphQL.WorkspaceUserRole Deserialize_NonNullableWorkspaceUserRole(
             JsonElement? obj)
         {
             if (obj == null)

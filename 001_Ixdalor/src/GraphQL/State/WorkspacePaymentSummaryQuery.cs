@@ -65,7 +65,7 @@ resultInfo.Workspace));
             {
         // DefaultPaymentMethodId may be null when no default card is set. The id, email, name and
         // payment method list are required.
-        model = new global::Ixdalor.GraphQL.State.WorkspacePaymentSummary_Workspace_StripeCustomer_Customer(
+        model = new global::Ixdalor.GraphQL.WorkspacePaymentSummary_Workspace_StripeCustomer_Customer(
                     data.Id ?? throw new global::System.ArgumentNullException(),
                     data.Email ?? throw new global::System.ArgumentNullException(),
                     data.Name ?? throw new global::System.ArgumentNullException(),
@@ -133,7 +133,7 @@ resultInfo.Workspace));
 
             if (data.__typename.Equals("CardDetails", global::System.StringComparison.Ordinal))
             {
-        model = new global::Ixdalor.GraphQL.State.CompleteCardSetup_Billing_CompleteCardSetup_Card_CardDetails(
+        model = new global::Ixdalor.GraphQL.CompleteCardSetup_Billing_CompleteCardSetup_Card_CardDetails(
                     (global::System.String)(data.Brand ?? throw new global::System.ArgumentNullException()),
                     (global::System.String)(data.Last4 ?? throw new global::System.ArgumentNullException()),
                     (global::System.Int32)(data.ExpMonth ?? throw new global::System.ArgumentNullException()),

@@ -9,7 +9,7 @@ namespace Ixdalor.GraphQL.State
         public WorkspaceUserData(
             string __typename,
             global::System.Guid? id = default,
-            global::Ixdalor.GraphQL.State.WorkspaceUserRole? role = default,
+            global::Ixdalor.GraphQL.WorkspaceUserRole? role = default,
             global::System.DateTimeOffset? unsubscribedAt = default,
             global::System.DateTimeOffset? userAckUnsubscribedAt = default,
             bool? licenseWorks = default,
@@ -38,7 +38,7 @@ namespace Ixdalor.GraphQL.State
 
         public global::System.Guid? Id { get; }
 
-        public global::Ixdalor.GraphQL.State.WorkspaceUserRole? Role { get; }
+        public global::Ixdalor.GraphQL.WorkspaceUserRole? Role { get; }
 
         public global::System.DateTimeOffset? UnsubscribedAt { get; }
 

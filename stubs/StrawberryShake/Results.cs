@@ -1,0 +1,112 @@
+// Stands in for the StrawberryShake client runtime (operation results), which NuGet does not
+// serve here. Only the members the generated client and its callers use.
+
+namespace StrawberryShake;
+
+/// <summary>
+/// Builds an operation request from variables; implemented by every generated operation client.
+/// </summary>
+public interface IOperationRequestFactory
+{
+    Type ResultType { get; }
+
+    OperationRequest Create(IReadOnlyDictionary<string, object?>? variables);
+}
+
+/// <summary>
+/// The raw data read from a response, before the result factory maps it to the typed result.
+/// </summary>
+public interface IOperationResultDataInfo
+{
+    IReadOnlyCollection<EntityId> EntityIds { get; }
+
+    ulong Version { get; }
+
+    IOperationResultDataInfo WithVersion(ulong version);
+}
+
+/// <summary>Maps raw result data to the typed result.</summary>
+public interface IOperationResultDataFactory
+{
+    Type ResultType { get; }
+
+    object Create(IOperationResultDataInfo dataInfo, IEntityStoreSnapshot? snapshot = null);
+}
+
+/// <summary>Maps raw result data to the typed result.</summary>
+public interface IOperationResultDataFactory<out TResultData> : IOperationResultDataFactory
+    where TResultData : class
+{
+    new TResultData Create(IOperationResultDataInfo dataInfo, IEntityStoreSnapshot? snapshot = null);
+}
+
+/// <summary>One GraphQL error of a response, or a failure on the client side.</summary>
+public interface IClientError
+{
+    string Message { get; }
+
+    /// <summary>The <c>extensions.code</c> the server gave the error, if any.</summary>
+    string? Code { get; }
+
+    /// <summary>The error's <c>extensions</c> object, if any.</summary>
+    IReadOnlyDictionary<string, object?>? Extensions { get; }
+
+    /// <summary>The exception raised on the client side, if the error is one.</summary>
+    Exception? Exception { get; }
+}
+
+/// <inheritdoc />
+public sealed class ClientError : IClientError
+{
+    public ClientError(
+        string message,
+        string? code = null,
+        IReadOnlyDictionary<string, object?>? extensions = null,
+        Exception? exception = null)
+    {
+        Message = message;
+        Code = code;
+        Extensions = extensions;
+        Exception = exception;
+    }
+
+    public string Message { get; }
+
+    public string? Code { get; }
+
+    public IReadOnlyDictionary<string, object?>? Extensions { get; }
+
+    public Exception? Exception { get; }
+}
+
+/// <summary>The outcome of one operation: its data, if any, and its errors.</summary>
+public interface IOperationResult
+{
+    object? Data { get; }
+
+    IReadOnlyList<IClientError> Errors { get; }
+}
+
+/// <summary>The outcome of one operation: its typed data, if any, and its errors.</summary>
+public interface IOperationResult<out TResultData> : IOperationResult
+    where TResultData : class
+{
+    new TResultData? Data { get; }
+}
+
+/// <inheritdoc />
+public sealed class OperationResult<TResultData> : IOperationResult<TResultData>
+    where TResultData : class
+{
+    public OperationResult(TResultData? data, IReadOnlyList<IClientError>? errors)
+    {
+        Data = data;
+        Errors = errors ?? Array.Empty<IClientError>();
+    }
+
+    public TResultData? Data { get; }
+
+    object? IOperationResult.Data => Data;
+
+    public IReadOnlyList<IClientError> Errors { get; }
+}
