@@ -53,7 +53,7 @@ public sealed partial class UserManager : ObservableObject
     public Task CheckTermsAsync()
     {
         var status = Terms;
-        // Accepted, Pending and Checking are kept; only an unknown or failed state starts a new
+        // Accepted, Required and Checking are kept; only an unknown or failed state starts a new
         // ask.
         if (status is not (TermsAcceptance.Unknown or TermsAcceptance.CheckFailed))
         {
@@ -115,7 +115,7 @@ public sealed partial class UserManager : ObservableObject
             {
                 // A present acceptance timestamp means accepted; an absent one means pending,
                 // never failed.
-                return me.TermsOfUseAcceptedAt.HasValue ? TermsAcceptance.Accepted : TermsAcceptance.Pending;
+                return me.TermsOfUseAcceptedAt.HasValue ? TermsAcceptance.Accepted : TermsAcceptance.Required;
             }
             else
             {
