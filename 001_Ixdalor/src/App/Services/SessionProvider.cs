@@ -1,10 +1,10 @@
 using System.Threading.Tasks;
-using Ixdalor.App.GraphQL;
 
-namespace Ixdalor.App.Services;
+namespace Ixdalor.Services;
 
 /// <summary>
-/// Abstraction over session key material. Implemented by <see cref="SessionStore"/>.
+/// Abstraction over session key material. Implemented by <see cref="AuthManager"/>, which holds
+/// the helper's session.
 /// </summary>
 public interface ISessionProvider
 {
