@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.Input;
 using Ixdalor.Core.Components;
 using Ixdalor.Features.ReceivePage;
 
-using Ixdalor.Features.RecentLinks;
 using Ixdalor.Features.UploadLinks;
 using Ixdalor.Features.Billing.Core;
 using Ixdalor.Features.UploadPage;
