@@ -96,12 +96,12 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry : global::System.IEquatable<CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry>, ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry, ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry, IAnnotationPathGeometryFields
     {
-        public CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
+        public CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
         {
             Points = points;
         }
 
-        public global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
 
         public virtual global::System.Boolean Equals(CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry? other)
         {
@@ -163,7 +163,7 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class CreateReply_Messages_CreateReply_Message : global::System.IEquatable<CreateReply_Messages_CreateReply_Message>, ICreateReply_Messages_CreateReply_Message, ICreateReply_Messages_CreateReply, ICommentFields
     {
-        public CreateReply_Messages_CreateReply_Message(global::System.Guid id, global::System.Guid? parentId, global::System.Guid? channelId, global::System.Guid createdById, global::System.Int32? startTimeMs, global::System.Int32? endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.DateTimeOffset? resolvedAt, ICreateComment_Messages_CreateComment_ResolvedBy? resolvedBy, ICreateComment_Messages_CreateComment_Creator creator, ICreateComment_Messages_CreateComment_Channel? channel, global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_RichText> richText, ICreateComment_Messages_CreateComment_Annotations? annotations, global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_SeenBy> seenBy)
+        public CreateReply_Messages_CreateReply_Message(global::System.Guid id, global::System.Guid? parentId, global::System.Guid? channelId, global::System.Guid createdById, global::System.Int32? startTimeMs, global::System.Int32? endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.DateTimeOffset? resolvedAt, ICreateComment_Messages_CreateComment_ResolvedBy? resolvedBy, ICreateComment_Messages_CreateComment_Creator creator, ICreateComment_Messages_CreateComment_Channel? channel, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> richText, ICreateComment_Messages_CreateComment_Annotations? annotations, global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_SeenBy> seenBy)
         {
             Id = id;
             ParentId = parentId;
@@ -194,7 +194,7 @@ namespace Ixdalor.GraphQL
         public ICreateComment_Messages_CreateComment_ResolvedBy? ResolvedBy { get; }
         public ICreateComment_Messages_CreateComment_Creator Creator { get; }
         public ICreateComment_Messages_CreateComment_Channel? Channel { get; }
-        public global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_RichText> RichText { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
         public ICreateComment_Messages_CreateComment_Annotations? Annotations { get; }
         public global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_SeenBy> SeenBy { get; }
 

@@ -225,7 +225,7 @@ namespace Ixdalor.GraphQL
         : global::System.IEquatable<EntryComments_Entry_Comments_Message_RichText_ListItemBlock>
         , IEntryComments_Entry_Comments_Message_RichText_ListItemBlock
     {
-        public EntryComments_Entry_Comments_Message_RichText_ListItemBlock(global::System.Boolean ordered, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> items)
+        public EntryComments_Entry_Comments_Message_RichText_ListItemBlock(global::System.Boolean ordered, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> items)
         {
             Ordered = ordered;
             Items = items;
@@ -233,7 +233,7 @@ namespace Ixdalor.GraphQL
 
         public global::System.Boolean Ordered { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
 
         public virtual global::System.Boolean Equals(global::Ixdalor.GraphQL.EntryComments_Entry_Comments_Message_RichText_ListItemBlock? other)
         {
@@ -465,7 +465,7 @@ namespace Ixdalor.GraphQL
         : global::System.IEquatable<EntryComments_Entry_Comments_Message_Annotations_AnnotationSet>
         , IEntryComments_Entry_Comments_Message_Annotations_AnnotationSet
     {
-        public EntryComments_Entry_Comments_Message_Annotations_AnnotationSet(global::System.Int32 version, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
+        public EntryComments_Entry_Comments_Message_Annotations_AnnotationSet(global::System.Int32 version, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
         {
             Version = version;
             Shapes = shapes;
@@ -473,7 +473,7 @@ namespace Ixdalor.GraphQL
 
         public global::System.Int32 Version { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
 
         public virtual global::System.Boolean Equals(global::Ixdalor.GraphQL.EntryComments_Entry_Comments_Message_Annotations_AnnotationSet? other)
         {
@@ -547,7 +547,7 @@ namespace Ixdalor.GraphQL
         : global::System.IEquatable<EntryComments_Entry_Comments_Message_Replies_Message>
         , IEntryComments_Entry_Comments_Message_Replies_Message
     {
-        public EntryComments_Entry_Comments_Message_Replies_Message(global::System.Guid id, global::System.Guid? parentId, global::System.Guid? channelId, global::System.Guid createdById, global::System.Int32? startTimeMs, global::System.Int32? endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.DateTimeOffset? resolvedAt, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy resolvedBy, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator creator, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel channel, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText> richText, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations annotations, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> seenBy)
+        public EntryComments_Entry_Comments_Message_Replies_Message(global::System.Guid id, global::System.Guid? parentId, global::System.Guid? channelId, global::System.Guid createdById, global::System.Int32? startTimeMs, global::System.Int32? endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.DateTimeOffset? resolvedAt, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy resolvedBy, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator creator, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel channel, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> richText, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations annotations, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> seenBy)
         {
             Id = id;
             ParentId = parentId;
@@ -590,7 +590,7 @@ namespace Ixdalor.GraphQL
 
         public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel Channel { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
 
         public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations Annotations { get; }
 

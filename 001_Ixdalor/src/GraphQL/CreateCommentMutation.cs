@@ -215,7 +215,7 @@ namespace Ixdalor.GraphQL
     {
         public CreateComment_Messages_CreateComment_RichText_ListItemBlock(
             bool ordered,
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> items)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> items)
         {
             Ordered = ordered;
             Items = items;
@@ -223,7 +223,7 @@ namespace Ixdalor.GraphQL
 
         public bool Ordered { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items>
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items>
             Items { get; }
 
         /// <inheritdoc cref="global::System.IEquatable{T}.Equals(T)" />
@@ -470,7 +470,7 @@ namespace Ixdalor.GraphQL
     {
         public CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
             int version,
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
         {
             Version = version;
             Shapes = shapes;
@@ -478,7 +478,7 @@ namespace Ixdalor.GraphQL
 
         public int Version { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes>
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes>
             Shapes { get; }
 
         /// <inheritdoc cref="global::System.IEquatable{T}.Equals(T)" />

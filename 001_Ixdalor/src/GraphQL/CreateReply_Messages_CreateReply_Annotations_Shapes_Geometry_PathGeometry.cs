@@ -13,12 +13,12 @@ namespace Ixdalor.GraphQL
     public class CreateReply_Messages_CreateReply_Annotations_Shapes_Geometry_PathGeometry : global::System.IEquatable<CreateReply_Messages_CreateReply_Annotations_Shapes_Geometry_PathGeometry>
         , ICreateReply_Messages_CreateReply_Annotations_Shapes_Geometry_PathGeometry
     {
-        public CreateReply_Messages_CreateReply_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
+        public CreateReply_Messages_CreateReply_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
         {
             Points = points;
         }
 
-        public global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
+        public global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
 
         /// <summary>
         /// Equality rests only on Points. The GetType check means an instance never equals one of a

@@ -132,7 +132,7 @@ namespace Ixdalor.GraphQL
         /// Annotations may be null, and Equals and GetHashCode handle that. Creator and the three
         /// lists are used without null checks.
         /// </summary>
-        public EntryComments_Entry_Comments_Message_Message(global::System.Guid id, global::System.Nullable<global::System.Guid> parentId, global::System.Nullable<global::System.Guid> channelId, global::System.Guid createdById, global::System.Nullable<global::System.Int32> startTimeMs, global::System.Nullable<global::System.Int32> endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.Nullable<global::System.DateTimeOffset> resolvedAt, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy resolvedBy, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator creator, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel channel, global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText> richText, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations annotations, global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> seenBy, global::System.Collections.Generic.IReadOnlyList<IEntryComments_Entry_Comments_Message_Replies> replies)
+        public EntryComments_Entry_Comments_Message_Message(global::System.Guid id, global::System.Nullable<global::System.Guid> parentId, global::System.Nullable<global::System.Guid> channelId, global::System.Guid createdById, global::System.Nullable<global::System.Int32> startTimeMs, global::System.Nullable<global::System.Int32> endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.Nullable<global::System.DateTimeOffset> resolvedAt, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy resolvedBy, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator creator, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel channel, global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> richText, Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations annotations, global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> seenBy, global::System.Collections.Generic.IReadOnlyList<IEntryComments_Entry_Comments_Message_Replies> replies)
         {
             Id = id;
             ParentId = parentId;
@@ -186,7 +186,7 @@ namespace Ixdalor.GraphQL
 
         public Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel Channel { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
+        public global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
 
         public Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations Annotations { get; }
 

@@ -15,6 +15,6 @@ namespace Ixdalor.GraphQL
         /// Points are listed in drawing order. A POLYGON is closed back to its first point, while a
         /// PATH stays open.
         /// </summary>
-        global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
+        global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
     }
 }

@@ -10,8 +10,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public interface IAnnotationSegmentGeometryFields
     {
-        Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start Start { get; }
+        Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start Start { get; }
 
-        Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End End { get; }
+        Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End End { get; }
     }
 }

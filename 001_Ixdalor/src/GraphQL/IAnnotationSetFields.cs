@@ -20,6 +20,6 @@ namespace Ixdalor.GraphQL
         /// <summary>
         /// The order of Shapes in this list is the order in which they are drawn.
         /// </summary>
-        global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
+        global::System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
     }
 }

@@ -27,7 +27,7 @@ public partial interface ICommentFields
 
     Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel Channel { get; }
 
-    System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
+    System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
 
     Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations Annotations { get; }
 

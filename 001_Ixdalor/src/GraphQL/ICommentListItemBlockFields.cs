@@ -5,5 +5,5 @@ public partial interface ICommentListItemBlockFields
 {
     bool Ordered { get; }
 
-    System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
+    System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
 }

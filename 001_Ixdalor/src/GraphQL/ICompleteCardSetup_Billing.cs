@@ -3,5 +3,5 @@ namespace Ixdalor.GraphQL;
 [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
 public partial interface ICompleteCardSetup_Billing
 {
-    Ixdalor.GraphQL.ICompleteCardSetup_Billing_CompleteCardSetup CompleteCardSetup { get; }
+    Ixdalor.GraphQL.State.ICompleteCardSetup_Billing_CompleteCardSetup CompleteCardSetup { get; }
 }

@@ -5,5 +5,5 @@ public partial interface ICreateComment_Messages_CreateComment_Channel
 {
     System.Guid Id { get; }
 
-    System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
+    System.Collections.Generic.IReadOnlyList<Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
 }

@@ -3,5 +3,5 @@ namespace Ixdalor.GraphQL;
 [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
 public partial interface ICreateOwnWorkspaceResult
 {
-    Ixdalor.GraphQL.ICreateOwnWorkspace_CreateDefaultWorkspace CreateDefaultWorkspace { get; }
+    Ixdalor.GraphQL.State.ICreateOwnWorkspace_CreateDefaultWorkspace CreateDefaultWorkspace { get; }
 }

@@ -119,7 +119,7 @@ namespace Ixdalor.GraphQL
         /// <summary>
         /// Channel members reuse the CreateComment member type, as the seen-by users do above.
         /// </summary>
-        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
+        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
@@ -135,6 +135,6 @@ namespace Ixdalor.GraphQL
     {
         global::System.Guid Id { get; }
 
-        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
+        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
     }
 }

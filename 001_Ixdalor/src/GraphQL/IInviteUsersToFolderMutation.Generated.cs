@@ -61,9 +61,9 @@ namespace Ixdalor.GraphQL
         /// Invites and PendingUserInvites are two separate lists, so the client can tell them apart
         /// after one call. An empty list means none of that kind.
         /// </summary>
-        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites> Invites { get; }
+        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites> Invites { get; }
 
-        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites> PendingUserInvites { get; }
+        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites> PendingUserInvites { get; }
     }
 
     /// <summary>

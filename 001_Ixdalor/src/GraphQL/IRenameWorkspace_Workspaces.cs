@@ -6,6 +6,6 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public interface IRenameWorkspace_Workspaces
     {
-        global::Ixdalor.GraphQL.IRenameWorkspace_Workspaces_Update Update { get; }
+        global::Ixdalor.GraphQL.State.IRenameWorkspace_Workspaces_Update Update { get; }
     }
 }

@@ -9,6 +9,6 @@ namespace Ixdalor.GraphQL
         /// <summary>
         /// Flip the resolved flag on an existing comment.
         /// </summary>
-        global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved SetResolved { get; }
+        global::Ixdalor.GraphQL.State.ISetCommentResolved_Messages_SetResolved SetResolved { get; }
     }
 }

@@ -14,6 +14,6 @@ namespace Ixdalor.GraphQL
         /// The element type is shared with CreateComment, so a change to that fragment changes this
         /// list too.
         /// </summary>
-        System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
+        System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
     }
 }

@@ -17,7 +17,7 @@ namespace Ixdalor.GraphQL
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
     public interface IUpdateComment_Messages
     {
-        IUpdateComment_Messages_Update Update { get; }
+        global::Ixdalor.GraphQL.State.IUpdateComment_Messages_Update Update { get; }
     }
 
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
@@ -25,7 +25,7 @@ namespace Ixdalor.GraphQL
     {
         global::System.Guid Id { get; }
 
-        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
+        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel_Members> Members { get; }
     }
 
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]

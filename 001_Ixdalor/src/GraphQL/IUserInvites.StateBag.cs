@@ -11,7 +11,7 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]
     public partial class UserInvites_Entry_FolderEntry : global::System.IEquatable<UserInvites_Entry_FolderEntry>, global::Ixdalor.GraphQL.IUserInvites_Entry_FolderEntry
     {
-        public UserInvites_Entry_FolderEntry(global::System.String displayName, global::Ixdalor.GraphQL.IUserInvites_Entry_Permissions permissions, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUserInvites_Entry_UserInvites> userInvites, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUserInvites_Entry_PendingUserInvites> pendingUserInvites)
+        public UserInvites_Entry_FolderEntry(global::System.String displayName, global::Ixdalor.GraphQL.IUserInvites_Entry_Permissions permissions, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUserInvites_Entry_UserInvites> userInvites, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUserInvites_Entry_PendingUserInvites> pendingUserInvites)
         {
             DisplayName = displayName;
             Permissions = permissions;
@@ -23,9 +23,9 @@ namespace Ixdalor.GraphQL
 
         public global::Ixdalor.GraphQL.IUserInvites_Entry_Permissions Permissions { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUserInvites_Entry_UserInvites> UserInvites { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUserInvites_Entry_UserInvites> UserInvites { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUserInvites_Entry_PendingUserInvites> PendingUserInvites { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUserInvites_Entry_PendingUserInvites> PendingUserInvites { get; }
 
         /// <summary>
         /// Equality is by value over all four fields, so two results fetched separately compare

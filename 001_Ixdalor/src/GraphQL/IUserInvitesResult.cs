@@ -41,9 +41,9 @@ namespace Ixdalor.GraphQL
 
         global::Ixdalor.GraphQL.IUserInvites_Entry_Permissions Permissions { get; }
 
-        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUserInvites_Entry_UserInvites> UserInvites { get; }
+        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUserInvites_Entry_UserInvites> UserInvites { get; }
 
-        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IUserInvites_Entry_PendingUserInvites> PendingUserInvites { get; }
+        global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IUserInvites_Entry_PendingUserInvites> PendingUserInvites { get; }
     }
 
     [System.CodeDom.Compiler.GeneratedCode("StrawberryShake", "11.0.0")]

@@ -13,16 +13,16 @@ namespace Ixdalor.GraphQL
         , IInviteUsersToFolder_UserInvites_BulkInviteUsers
     {
         public InviteUsersToFolder_UserInvites_BulkInviteUsers_BulkUserInviteResponse(
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites> invites,
-            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites> pendingUserInvites)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites> invites,
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites> pendingUserInvites)
         {
             Invites = invites;
             PendingUserInvites = pendingUserInvites;
         }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites> Invites { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites> Invites { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites> PendingUserInvites { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites> PendingUserInvites { get; }
 
         public virtual global::System.Boolean Equals(global::Ixdalor.GraphQL.InviteUsersToFolder_UserInvites_BulkInviteUsers_BulkUserInviteResponse? other)
         {

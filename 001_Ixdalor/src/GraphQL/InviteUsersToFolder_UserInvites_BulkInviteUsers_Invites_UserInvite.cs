@@ -10,7 +10,7 @@ namespace Ixdalor.GraphQL
     public class InviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_UserInvite
         : global::System.IEquatable<InviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_UserInvite>
         , IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_UserInvite
-        , IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites
+        , global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites
         , IUserInviteFields
     {
         public InviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_UserInvite(

@@ -9,7 +9,7 @@ namespace Ixdalor.GraphQL
     public class InviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites_PendingUserInvite
         : global::System.IEquatable<InviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites_PendingUserInvite>
         , IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites_PendingUserInvite
-        , IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites
+        , global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites
         , IPendingUserInviteFields
     {
         public InviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites_PendingUserInvite(

@@ -34,7 +34,7 @@ namespace Ixdalor.GraphQL
             ICreateComment_Messages_CreateComment_ResolvedBy? resolvedBy,
             ICreateComment_Messages_CreateComment_Creator creator,
             ICreateComment_Messages_CreateComment_Channel? channel,
-            IReadOnlyList<ICreateComment_Messages_CreateComment_RichText> richText,
+            IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> richText,
             ICreateComment_Messages_CreateComment_Annotations? annotations,
             IReadOnlyList<ICreateComment_Messages_CreateComment_SeenBy> seenBy)
         {
@@ -79,7 +79,7 @@ namespace Ixdalor.GraphQL
 
         public ICreateComment_Messages_CreateComment_Channel? Channel { get; }
 
-        public IReadOnlyList<ICreateComment_Messages_CreateComment_RichText> RichText { get; }
+        public IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
 
         public ICreateComment_Messages_CreateComment_Annotations? Annotations { get; }
 
@@ -397,7 +397,7 @@ namespace Ixdalor.GraphQL
     {
         public UpdateComment_Messages_Update_RichText_ListItemBlock(
             bool ordered,
-            IReadOnlyList<ICreateComment_Messages_CreateComment_RichText_Items> items)
+            IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> items)
         {
             Ordered = ordered;
             Items = items;
@@ -405,7 +405,7 @@ namespace Ixdalor.GraphQL
 
         public bool Ordered { get; }
 
-        public IReadOnlyList<ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
+        public IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
 
         public virtual bool Equals(UpdateComment_Messages_Update_RichText_ListItemBlock? other)
         {
@@ -621,7 +621,7 @@ namespace Ixdalor.GraphQL
     {
         public UpdateComment_Messages_Update_Annotations_AnnotationSet(
             int version,
-            IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
+            IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
         {
             Version = version;
             Shapes = shapes;
@@ -629,7 +629,7 @@ namespace Ixdalor.GraphQL
 
         public int Version { get; }
 
-        public IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
+        public IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
 
         public virtual bool Equals(UpdateComment_Messages_Update_Annotations_AnnotationSet? other)
         {

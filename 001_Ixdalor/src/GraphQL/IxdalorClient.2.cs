@@ -564,12 +564,12 @@ namespace Ixdalor.GraphQL
         /// The list is stored as given, with no copy made here. Later changes to the passed list
         /// would change both equality and the hash.
         /// </summary>
-        public SetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
+        public SetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
         {
             Points = points;
         }
         
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
         
         public virtual global::System.Boolean Equals(SetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry_PathGeometry? other)
         {

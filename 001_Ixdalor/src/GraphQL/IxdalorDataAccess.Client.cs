@@ -129,7 +129,7 @@ namespace Ixdalor.GraphQL
     {
         public CreateReply_Messages_CreateReply_RichText_ListItemBlock(
             bool ordered,
-            global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_RichText_Items> items)
+            global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> items)
         {
             Ordered = ordered;
             Items = items;
@@ -137,7 +137,7 @@ namespace Ixdalor.GraphQL
 
         public bool Ordered { get; }
 
-        public global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_RichText_Items>
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items>
             Items { get; }
 
         public virtual global::System.Boolean Equals(
@@ -164,7 +164,7 @@ namespace Ixdalor.GraphQL
                 Ordered.Equals(other.Ordered) &&
                 global::StrawberryShake.Internal.ComparisonHelper.
                     SequenceEqual<
-                        ICreateComment_Messages_CreateComment_RichText_Items
+                        global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items
                         >(Items, other.Items);
         }
 
@@ -390,7 +390,7 @@ namespace Ixdalor.GraphQL
         public CreateReply_Messages_CreateReply_Annotations_AnnotationSet(
             int version,
             global::System.Collections.Generic.IReadOnlyList
-            <ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
+            <global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
         {
             Version = version;
             Shapes = shapes;
@@ -399,7 +399,7 @@ namespace Ixdalor.GraphQL
         public int Version { get; }
 
         public global::System.Collections.Generic.IReadOnlyList
-            <ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
+            <global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
 
         public virtual global::System.Boolean Equals(
             CreateReply_Messages_CreateReply_Annotations_AnnotationSet? other)
@@ -425,7 +425,7 @@ namespace Ixdalor.GraphQL
                 Version.Equals(other.Version) &&
                 global::StrawberryShake.Internal.ComparisonHelper.
                     SequenceEqual<
-                        ICreateComment_Messages_CreateComment_Annotations_Shapes
+                        global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes
                         >(Shapes, other.Shapes);
         }
 

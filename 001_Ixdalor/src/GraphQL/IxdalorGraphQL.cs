@@ -445,14 +445,14 @@ public class EntryComments_Entry_Comments_Message_Replies_RichText_AttachmentBlo
 [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
 public class EntryComments_Entry_Comments_Message_Replies_RichText_ListItemBlock : global::System.IEquatable<EntryComments_Entry_Comments_Message_Replies_RichText_ListItemBlock>, IEntryComments_Entry_Comments_Message_Replies_RichText_ListItemBlock  , global::Ixdalor.GraphQL.IEntryComments_Entry_Comments_Message_Replies_RichText  , global::Ixdalor.GraphQL.IRichTextBlockFields  , global::Ixdalor.GraphQL.ICommentListItemBlockFields 
 {
-    public EntryComments_Entry_Comments_Message_Replies_RichText_ListItemBlock(bool ordered, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> items)
+    public EntryComments_Entry_Comments_Message_Replies_RichText_ListItemBlock(bool ordered, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> items)
     {
         Ordered = ordered;
         Items = items;
     }
     
     public bool Ordered { get; }
-    public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
+    public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
     public virtual bool Equals(EntryComments_Entry_Comments_Message_Replies_RichText_ListItemBlock? other)
     {
         if (other is null)
@@ -501,7 +501,7 @@ public class EntryComments_Entry_Comments_Message_Replies_RichText_ListItemBlock
             int hashCode = (int)5;
             hashCode ^= 397 * this.Ordered.GetHashCode();
 
-            foreach (global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items item in this.Items)
+            foreach (global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items item in this.Items)
             {
                 hashCode ^= 397 * item.GetHashCode();
             }
@@ -651,14 +651,14 @@ public class EntryComments_Entry_Comments_Message_Replies_RichText_SriReferenceB
 [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
 public class EntryComments_Entry_Comments_Message_Replies_Annotations_AnnotationSet : global::System.IEquatable<EntryComments_Entry_Comments_Message_Replies_Annotations_AnnotationSet>, IEntryComments_Entry_Comments_Message_Replies_Annotations_AnnotationSet  , global::Ixdalor.GraphQL.IEntryComments_Entry_Comments_Message_Replies_Annotations  , global::Ixdalor.GraphQL.IAnnotationSetFields 
 {
-    public EntryComments_Entry_Comments_Message_Replies_Annotations_AnnotationSet(int version, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
+    public EntryComments_Entry_Comments_Message_Replies_Annotations_AnnotationSet(int version, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
     {
         Version = version;
         Shapes = shapes;
     }
     
     public int Version { get; }
-    public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
+    public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
     public virtual bool Equals(EntryComments_Entry_Comments_Message_Replies_Annotations_AnnotationSet? other)
     {
         if (other is null)
@@ -707,7 +707,7 @@ public class EntryComments_Entry_Comments_Message_Replies_Annotations_Annotation
             int hashCode = (int)5;
             hashCode ^= 397 * this.Version.GetHashCode();
 
-            foreach (global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes shape in this.Shapes)
+            foreach (global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes shape in this.Shapes)
             {
                 hashCode ^= 397 * shape.GetHashCode();
             }

@@ -37,7 +37,7 @@ public interface ILinkActivityDot_Me
 {
     global::System.Guid Id { get; }
 
-    global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links> Links { get; }
+    global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links> Links { get; }
 }
 
 [GeneratedCode("StrawberryShake", "11.0.0")]

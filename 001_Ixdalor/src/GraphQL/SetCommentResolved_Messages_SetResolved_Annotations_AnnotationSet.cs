@@ -13,7 +13,7 @@ namespace Ixdalor.GraphQL
         /// Shapes must not be null, because it is enumerated without a check. Version is stored as
         /// given, with no range check.
         /// </summary>
-        public SetCommentResolved_Messages_SetResolved_Annotations_AnnotationSet(global::System.Int32 version, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
+        public SetCommentResolved_Messages_SetResolved_Annotations_AnnotationSet(global::System.Int32 version, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> shapes)
         {
             Version = version;
             Shapes = shapes;
@@ -21,7 +21,7 @@ namespace Ixdalor.GraphQL
         
         public global::System.Int32 Version { get; }
         
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
         // <summary>
         // Determines whether the specified object is equal to the current object.
         // </summary>

@@ -14,7 +14,7 @@ namespace Ixdalor.GraphQL
         /// dereference id-free members such as Creator, RichText and SeenBy without null checks, so
         /// callers must pass non-null values for those.
         /// </summary>
-        public SetCommentResolved_Messages_SetResolved_Message(global::System.Guid id, global::System.Guid? parentId, global::System.Guid? channelId, global::System.Guid createdById, global::System.Int32? startTimeMs, global::System.Int32? endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.DateTimeOffset? resolvedAt, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy resolvedBy, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator creator, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel channel, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText> richText, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations annotations, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> seenBy)
+        public SetCommentResolved_Messages_SetResolved_Message(global::System.Guid id, global::System.Guid? parentId, global::System.Guid? channelId, global::System.Guid createdById, global::System.Int32? startTimeMs, global::System.Int32? endTimeMs, global::System.DateTimeOffset createdAt, global::System.DateTimeOffset updatedAt, global::System.DateTimeOffset? resolvedAt, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy resolvedBy, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator creator, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel channel, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> richText, global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations annotations, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> seenBy)
         {
             Id = id;
             ParentId = parentId;
@@ -57,7 +57,7 @@ namespace Ixdalor.GraphQL
         
         public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel Channel { get; }
         
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
         
         public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations Annotations { get; }
         

@@ -12,7 +12,7 @@ namespace Ixdalor.GraphQL
         /// <summary>
         /// Items must not be null, because Equals and GetHashCode enumerate it without a check.
         /// </summary>
-        public SetCommentResolved_Messages_SetResolved_RichText_ListItemBlock(global::System.Boolean ordered, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> items)
+        public SetCommentResolved_Messages_SetResolved_RichText_ListItemBlock(global::System.Boolean ordered, global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> items)
         {
             Ordered = ordered;
             Items = items;
@@ -20,7 +20,7 @@ namespace Ixdalor.GraphQL
         
         public global::System.Boolean Ordered { get; }
         
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
         // <summary>
         // Determines whether the specified object is equal to the current object.
         // </summary>

@@ -442,12 +442,12 @@ namespace Ixdalor.GraphQL
         , IUpdateComment_Messages_Update_Annotations_Shapes_Geometry
         , IAnnotationPathGeometryFields
     {
-        public UpdateComment_Messages_Update_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
+        public UpdateComment_Messages_Update_Annotations_Shapes_Geometry_PathGeometry(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> points)
         {
             Points = points;
         }
 
-        public global::System.Collections.Generic.IReadOnlyList<ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
+        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
 
         public virtual global::System.Boolean Equals(UpdateComment_Messages_Update_Annotations_Shapes_Geometry_PathGeometry? other)
         {

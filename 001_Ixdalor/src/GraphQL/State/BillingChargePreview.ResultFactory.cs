@@ -45,9 +45,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview MapNonNullableIBillingChargePreview_Billing_Preview(global::Ixdalor.GraphQL.State.ChargePreviewData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview MapNonNullableIBillingChargePreview_Billing_Preview(global::Ixdalor.GraphQL.State.ChargePreviewData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview mappedData = null;
 
             if (data.__typename.Equals("ChargePreview", global::System.StringComparison.Ordinal))
             {
@@ -111,14 +111,14 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount MapIBillingChargePreview_Billing_Preview_Discount(global::Ixdalor.GraphQL.State.DiscountData data)
+        private global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount MapIBillingChargePreview_Billing_Preview_Discount(global::Ixdalor.GraphQL.State.DiscountData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IBillingChargePreview_Billing_Preview_Discount mappedData = null;
+            global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount mappedData = null;
 
             if (data.__typename.Equals("Discount", global::System.StringComparison.Ordinal))
             {

@@ -45,14 +45,14 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingDiscountCode_Billing_Discount MapIBillingDiscountCode_Billing_Discount(global::Ixdalor.GraphQL.State.DiscountData data)
+        private global::Ixdalor.GraphQL.IBillingDiscountCode_Billing_Discount MapIBillingDiscountCode_Billing_Discount(global::Ixdalor.GraphQL.State.DiscountData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IBillingDiscountCode_Billing_Discount mappedData = null;
+            global::Ixdalor.GraphQL.IBillingDiscountCode_Billing_Discount mappedData = null;
 
             if (data.__typename.Equals("Discount", global::System.StringComparison.Ordinal))
             {

@@ -64,9 +64,9 @@ namespace Ixdalor.GraphQL.State
             return mappedList;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers MapNonNullableIBillingMemberships_Me_WorkspaceUsers(global::Ixdalor.GraphQL.State.WorkspaceUserData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers MapNonNullableIBillingMemberships_Me_WorkspaceUsers(global::Ixdalor.GraphQL.State.WorkspaceUserData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers mappedData = null;
 
             if (data.__typename.Equals("WorkspaceUser", global::System.StringComparison.Ordinal))
             {
@@ -117,14 +117,14 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price MapIBillingMemberships_Me_WorkspaceUsers_Price(global::Ixdalor.GraphQL.State.PriceData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price MapIBillingMemberships_Me_WorkspaceUsers_Price(global::Ixdalor.GraphQL.State.PriceData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Price mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price mappedData = null;
 
             if (data.__typename.Equals("Price", global::System.StringComparison.Ordinal))
             {
@@ -229,9 +229,9 @@ namespace Ixdalor.GraphQL.State
             return mappedData;
         }
 
-        private global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Workspace MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Workspace(global::Ixdalor.GraphQL.State.WorkspaceData data)
+        private global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Workspace MapNonNullableIBillingMemberships_Me_WorkspaceUsers_Workspace(global::Ixdalor.GraphQL.State.WorkspaceData data)
         {
-            global::Ixdalor.GraphQL.State.IBillingMemberships_Me_WorkspaceUsers_Workspace mappedData = null;
+            global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Workspace mappedData = null;
 
             if (data.__typename.Equals("Workspace", global::System.StringComparison.Ordinal))
             {

@@ -46,9 +46,9 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment MapNonNullableICreateComment_Messages_CreateComment(global::Ixdalor.GraphQL.State.MessageData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment MapNonNullableICreateComment_Messages_CreateComment(global::Ixdalor.GraphQL.State.MessageData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment return_value = default!;
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -84,7 +84,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy? __resolvedBy = MapICreateComment_Messages_CreateComment_ResolvedBy(data.ResolvedBy);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? __resolvedBy = MapICreateComment_Messages_CreateComment_ResolvedBy(data.ResolvedBy);
                 global::Ixdalor.GraphQL.State.PublicUserData? __creator = data.Creator;
 
                 if (__creator == null)
@@ -98,7 +98,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations? __annotations = MapICreateComment_Messages_CreateComment_Annotations(data.Annotations);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? __annotations = MapICreateComment_Messages_CreateComment_Annotations(data.Annotations);
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData>? __seenBy = data.SeenBy;
 
                 if (__seenBy == null)
@@ -114,14 +114,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -147,9 +147,9 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -280,7 +280,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 string? __href = __gqltag_0.Href;
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
                 return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_TextBlock(__content, __href, __annotations);
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData __gqltag_1)
@@ -340,7 +340,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
                 return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_MentionBlock(__userId.Value, __user);
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData __gqltag_4)
@@ -374,14 +374,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations return_value = default!;
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
                 bool? __bold = data.Bold;
@@ -456,7 +456,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 string? __href = __gqltag_0.Href;
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
                 return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(__content, __href, __annotations);
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData __gqltag_1)
@@ -509,7 +509,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
                 return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(__userId.Value, __user);
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData __gqltag_4)
@@ -543,14 +543,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -576,14 +576,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations return_value = default!;
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
                 int? __version = data.Version;
@@ -664,9 +664,9 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry return_value = default!;
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData __gqltag_0)
             {
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.AnnotationPointData>? __points = __gqltag_0.Points;

@@ -139,13 +139,13 @@ namespace Ixdalor.GraphQL.State
 
             return entity;
         }
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent? MapIJobSummary_Job_SourceAgent(global::Ixdalor.GraphQL.State.StorageProviderData? data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent? MapIJobSummary_Job_SourceAgent(global::Ixdalor.GraphQL.State.StorageProviderData? data)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent entity = default!;
 
             switch (data.__typename)
             {
@@ -192,9 +192,9 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit MapNonNullableIJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit(global::Ixdalor.GraphQL.State.BandwidthLimitData data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit MapNonNullableIJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit(global::Ixdalor.GraphQL.State.BandwidthLimitData data)
         {
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit entity = default!;
 
             switch (data.__typename)
             {
@@ -215,9 +215,9 @@ namespace Ixdalor.GraphQL.State
             return entity;
         }
 
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit MapNonNullableIJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit(global::Ixdalor.GraphQL.State.BandwidthLimitData data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit MapNonNullableIJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit(global::Ixdalor.GraphQL.State.BandwidthLimitData data)
         {
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit entity = default!;
 
             switch (data.__typename)
             {
@@ -237,13 +237,13 @@ namespace Ixdalor.GraphQL.State
 
             return entity;
         }
-        private global::Ixdalor.GraphQL.State.IJobSummary_Job_DestinationAgent? MapIJobSummary_Job_DestinationAgent(global::Ixdalor.GraphQL.State.StorageProviderData? data)
+        private global::Ixdalor.GraphQL.IJobSummary_Job_DestinationAgent? MapIJobSummary_Job_DestinationAgent(global::Ixdalor.GraphQL.State.StorageProviderData? data)
         {
             if (data is null)
             {
                 return default;
             }
-            global::Ixdalor.GraphQL.State.IJobSummary_Job_DestinationAgent entity = default!;
+            global::Ixdalor.GraphQL.IJobSummary_Job_DestinationAgent entity = default!;
 
             switch (data.__typename)
             {

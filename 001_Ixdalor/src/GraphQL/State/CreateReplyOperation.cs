@@ -90,9 +90,9 @@ namespace Ixdalor.GraphQL.State
         /// Annotations pass through and may be null. Arguments are evaluated left to right, so the
         /// first missing required field decides which exception is thrown.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateReply_Messages_CreateReply MapNonNullableICreateReply_Messages_CreateReply(global::Ixdalor.GraphQL.State.MessageData data)
+        private global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply MapNonNullableICreateReply_Messages_CreateReply(global::Ixdalor.GraphQL.State.MessageData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateReply_Messages_CreateReply entity = null;
+            global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply entity = null;
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
             {
                 // The reply result reuses the CreateComment_* mapper and type names for its nested
@@ -126,14 +126,14 @@ namespace Ixdalor.GraphQL.State
         /// ResolvedBy is optional: null in gives null out, but a present user must still carry Id
         /// and DisplayName.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy entity = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_ResolvedBy_PublicUser(
@@ -153,9 +153,9 @@ namespace Ixdalor.GraphQL.State
         /// Unlike ResolvedBy, Creator has no null branch; the caller already throws on a null
         /// Creator, so reaching here with null would throw NullReferenceException on __typename.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator entity = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Creator_PublicUser(
@@ -312,14 +312,14 @@ namespace Ixdalor.GraphQL.State
         /// Text formatting is optional as a whole, but when present all five flags must be set; a
         /// partly filled set is rejected rather than defaulted to false.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations entity = null;
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
@@ -407,14 +407,14 @@ namespace Ixdalor.GraphQL.State
         /// A mention keeps its required UserId even when the resolved User is null, so callers can
         /// still show the id of a user the server did not return.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User entity = null;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_User_PublicUser(
@@ -434,14 +434,14 @@ namespace Ixdalor.GraphQL.State
         /// Drawn annotations are optional per message; when present, Version and Shapes are both
         /// required, and an empty Shapes list is allowed.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations entity = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations entity = null;
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
                 entity = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
@@ -499,9 +499,9 @@ namespace Ixdalor.GraphQL.State
         /// Geometry is matched by CLR type: path, segment or box. Any other geometry throws
         /// NotSupportedException.
         /// </summary>
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry entity;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry entity;
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData pathGeometry)
             {
                 // Points has no ?? guard; a null list is still rejected by the array mapper. A

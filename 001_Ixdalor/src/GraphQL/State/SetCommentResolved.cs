@@ -86,7 +86,7 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(
             global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
@@ -94,7 +94,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy _result = default !;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_ResolvedBy_PublicUser(
@@ -111,10 +111,10 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(
             global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator _result = default !;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Creator_PublicUser(
@@ -269,7 +269,7 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(
             global::Ixdalor.GraphQL.State.AnnotationsData? data)
         {
             if (data == null)
@@ -277,7 +277,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations _result = default !;
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(
@@ -366,7 +366,7 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(
             global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
@@ -374,7 +374,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User _result = default !;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_User_PublicUser(
@@ -391,7 +391,7 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(
             global::Ixdalor.GraphQL.State.AnnotationSetData? data)
         {
             if (data == null)
@@ -399,7 +399,7 @@ namespace Ixdalor.GraphQL.State
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations _result = default !;
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
                 _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(
@@ -457,10 +457,10 @@ namespace Ixdalor.GraphQL.State
             return _result;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(
             global::Ixdalor.GraphQL.State.IAnnotationGeometryData? data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry _result = default !;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry _result = default !;
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData _PathGeometryData) 
             {
                 _result = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(

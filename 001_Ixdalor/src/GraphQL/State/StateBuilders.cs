@@ -80,14 +80,14 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? returnValue = null;
             
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
@@ -104,9 +104,9 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator? returnValue = null;
             
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
@@ -260,14 +260,14 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData? data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? returnValue = null;
             
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
@@ -361,14 +361,14 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? returnValue = null;
             
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
@@ -385,14 +385,14 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData? data)
         {
             if (data is null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations? returnValue = null;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? returnValue = null;
             
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
@@ -446,9 +446,9 @@ namespace Ixdalor.GraphQL.State
             return returnValue;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry? returnValue;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry? returnValue;
             
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData localPathGeometryData)
             {

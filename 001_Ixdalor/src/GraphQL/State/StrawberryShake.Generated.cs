@@ -794,7 +794,7 @@ namespace Ixdalor.GraphQL.State
                 throw new global::System.ArgumentNullException();
             }
 
-            var nonNullableList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.IEntryComments_Entry_Comments_Message_Replies>();
+            var nonNullableList = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.IEntryComments_Entry_Comments_Message_Replies>();
 
 
             foreach (var element in list)
