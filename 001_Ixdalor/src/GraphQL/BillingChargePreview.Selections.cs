@@ -12,22 +12,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingChargePreview_Billing_Preview_ChargePreview
         : global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview
+        , global::Ixdalor.GraphQL.IBillingChargePreviewFields
     {
-        public global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_DueToday DueToday { get; }
-
-        public global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_ProrationCredit ProrationCredit { get; }
-
-        public global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount? Discount { get; }
-
-        public global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_NextChargeAmount NextChargeAmount { get; }
-
-        public global::System.DateTimeOffset? NextChargeAt { get; }
-
-        public global::System.DateTimeOffset? TrialEndsAt { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Lines> Lines { get; }
-
-        public global::System.DateTimeOffset ProrationDate { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -39,20 +25,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingChargePreview_Billing_Preview_Discount_Discount
         : global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount
+        , global::Ixdalor.GraphQL.IBillingDiscountFields
     {
-        public string? Code { get; }
-
-        public double? PercentOff { get; }
-
-        public global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount_AmountOff? AmountOff { get; }
-
-        public global::Ixdalor.GraphQL.DiscountDuration Duration { get; }
-
-        public int? DurationInMonths { get; }
-
-        public global::System.DateTimeOffset? StartedAt { get; }
-
-        public global::System.DateTimeOffset? EndsAt { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]

@@ -12,19 +12,7 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingDiscountCode_Billing_Discount_Discount
         : global::Ixdalor.GraphQL.IBillingDiscountCode_Billing_Discount
+        , global::Ixdalor.GraphQL.IBillingDiscountFields
     {
-        public string Code { get; }
-
-        public double? PercentOff { get; }
-
-        public global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount_AmountOff? AmountOff { get; }
-
-        public global::Ixdalor.GraphQL.DiscountDuration Duration { get; }
-
-        public int? DurationInMonths { get; }
-
-        public global::System.DateTimeOffset? StartedAt { get; }
-
-        public global::System.DateTimeOffset? EndsAt { get; }
     }
 }

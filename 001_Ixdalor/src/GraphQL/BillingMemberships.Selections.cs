@@ -24,16 +24,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingMemberships_Me_WorkspaceUsers_Price_Price
         : global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price
+        , global::Ixdalor.GraphQL.IBillingPriceFields
     {
-        public string Id { get; }
-
-        public string Currency { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Amount Amount { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring? Recurring { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product Product { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -44,50 +36,21 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingMemberships_Me_WorkspaceUsers_Workspace
+        : global::Ixdalor.GraphQL.IBillingWorkspaceFields
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public bool IsEnterprise { get; }
-
-        public bool IsPurchaseOrder { get; }
-
-        public global::System.Guid OwnerId { get; }
-
-        public string? LogoUrl { get; }
-
-        public int MemberCount { get; }
-
-        public string? Subdomain { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingMemberships_Me_WorkspaceUsers_WorkspaceUser
         : global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers
+        , global::Ixdalor.GraphQL.IBillingMembershipFields
     {
-        public global::System.Guid Id { get; }
-
-        public global::Ixdalor.GraphQL.WorkspaceUserRole Role { get; }
-
-        public global::System.DateTimeOffset? UnsubscribedAt { get; }
-
-        public global::System.DateTimeOffset? UserAckUnsubscribedAt { get; }
-
-        public bool LicenseWorks { get; }
-
-        public global::System.DateTimeOffset? LicenseWorksUntil { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Subscription? Subscription { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price? Price { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Workspace Workspace { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingMemberships_Me_WorkspaceUsers_Workspace_Workspace
         : global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Workspace
+        , global::Ixdalor.GraphQL.IBillingWorkspaceFields
     {
     }
 }

@@ -5,18 +5,8 @@ namespace Ixdalor.GraphQL
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingPlans_Workspace_AvailableSubscriptionProducts
+        : global::Ixdalor.GraphQL.IBillingProductFields
     {
-        public string Id { get; }
-
-        public string Name { get; }
-
-        public string? Description { get; }
-
-        public global::Ixdalor.GraphQL.IBillingPlans_Workspace_AvailableSubscriptionProducts_Metadata Metadata { get; }
-
-        public global::Ixdalor.GraphQL.IBillingPlans_Workspace_AvailableSubscriptionProducts_Features? Features { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IBillingPlans_Workspace_AvailableSubscriptionProducts_Prices> Prices { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -27,27 +17,21 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingPlans_Workspace_AvailableSubscriptionProducts_Prices
+        : global::Ixdalor.GraphQL.IBillingPriceFields
     {
-        public string Id { get; }
-
-        public string Currency { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Amount Amount { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring? Recurring { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product Product { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingPlans_Workspace_AvailableSubscriptionProducts_Prices_Price
         : global::Ixdalor.GraphQL.IBillingPlans_Workspace_AvailableSubscriptionProducts_Prices
+        , global::Ixdalor.GraphQL.IBillingPriceFields
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingPlans_Workspace_AvailableSubscriptionProducts_Product
         : global::Ixdalor.GraphQL.IBillingPlans_Workspace_AvailableSubscriptionProducts
+        , global::Ixdalor.GraphQL.IBillingProductFields
     {
     }
 }

@@ -12,16 +12,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_Price_Price
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_Price
+        , global::Ixdalor.GraphQL.IBillingPriceFields
     {
-        public string Id { get; }
-
-        public string Currency { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Amount Amount { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring? Recurring { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product Product { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -57,14 +49,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Billing_Dunning_Dunning
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Billing_Dunning
+        , global::Ixdalor.GraphQL.IBillingDunningFields
     {
-        public global::System.DateTimeOffset FailedAt { get; }
-
-        public global::System.DateTimeOffset? NextAttemptAt { get; }
-
-        public global::System.DateTimeOffset? AccessEndsAt { get; }
-
-        public string? PaymentMethodLast4 { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -82,18 +68,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_LicensePool
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools
+        , global::Ixdalor.GraphQL.IBillingLicensePoolFields
     {
-        public int Quantity { get; }
-
-        public int Assigned { get; }
-
-        public int Invited { get; }
-
-        public int Unassigned { get; }
-
-        public int? Cap { get; }
-
-        public global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price Price { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -105,16 +81,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price_Price
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price
+        , global::Ixdalor.GraphQL.IBillingPriceFields
     {
-        public string Id { get; }
-
-        public string Currency { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Amount Amount { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring? Recurring { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product Product { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -138,20 +106,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Discount_Discount
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Discount
+        , global::Ixdalor.GraphQL.IBillingDiscountFields
     {
-        public string Code { get; }
-
-        public double? PercentOff { get; }
-
-        public global::Ixdalor.GraphQL.IBillingChargePreview_Billing_Preview_Discount_AmountOff? AmountOff { get; }
-
-        public global::Ixdalor.GraphQL.DiscountDuration Duration { get; }
-
-        public int? DurationInMonths { get; }
-
-        public global::System.DateTimeOffset? StartedAt { get; }
-
-        public global::System.DateTimeOffset? EndsAt { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -163,16 +119,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Items_Price_Price
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Items_Price
+        , global::Ixdalor.GraphQL.IBillingPriceFields
     {
-        public string Id { get; }
-
-        public string Currency { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Amount Amount { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Recurring? Recurring { get; }
-
-        public global::Ixdalor.GraphQL.IBillingMemberships_Me_WorkspaceUsers_Price_Product Product { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -184,65 +132,28 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Subscription
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription
+        , global::Ixdalor.GraphQL.IBillingSubscriptionFields
     {
-        public string Id { get; }
-
-        public global::Ixdalor.GraphQL.SubscriptionStatusType Status { get; }
-
-        public int? TrialStart { get; }
-
-        public int? TrialEnd { get; }
-
-        public int? CancelAt { get; }
-
-        public bool CancelAtPeriodEnd { get; }
-
-        public string Currency { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Items>? Items { get; }
-
-        public global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Discount? Discount { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Workspace
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling
+        , global::Ixdalor.GraphQL.IBillingWorkspaceDetailFields
     {
-        public global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Owner Owner { get; }
-
-        public global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription Subscription { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Admins> Admins { get; }
-
-        public global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Billing Billing { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools> LicensePools { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceUser
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser
+        , global::Ixdalor.GraphQL.IBillingMembershipFields
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IBillingWorkspaceDetail_Me_WorkspaceUser_Workspace_Workspace
         : global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser_Workspace
+        , global::Ixdalor.GraphQL.IBillingWorkspaceFields
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public bool IsEnterprise { get; }
-
-        public bool IsPurchaseOrder { get; }
-
-        public global::System.Guid OwnerId { get; }
-
-        public string LogoUrl { get; }
-
-        public int MemberCount { get; }
-
-        public string Subdomain { get; }
     }
 }

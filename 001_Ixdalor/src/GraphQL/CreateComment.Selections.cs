@@ -74,21 +74,21 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations
+        : global::Ixdalor.GraphQL.IAnnotationSetFields
     {
-        public int Version { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations_AnnotationSet
         : global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations
+        , global::Ixdalor.GraphQL.IAnnotationSetFields
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes
+        , global::Ixdalor.GraphQL.IAnnotationShapeFields
     {
     }
 
@@ -100,98 +100,47 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry
         : global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry
+        , global::Ixdalor.GraphQL.IAnnotationPathGeometryFields
     {
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Creator
+        : global::Ixdalor.GraphQL.ICommentAuthorFields
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public string? ProfilePictureUrl { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Message
         : global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment
+        , global::Ixdalor.GraphQL.ICommentFields
     {
-        public global::System.Guid Id { get; }
-
-        public global::System.Guid? ParentId { get; }
-
-        public global::System.Guid? ChannelId { get; }
-
-        public global::System.Guid CreatedById { get; }
-
-        public int? StartTimeMs { get; }
-
-        public int? EndTimeMs { get; }
-
-        public global::System.DateTimeOffset CreatedAt { get; }
-
-        public global::System.DateTimeOffset UpdatedAt { get; }
-
-        public global::System.DateTimeOffset? ResolvedAt { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? ResolvedBy { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator Creator { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? Channel { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? Annotations { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> SeenBy { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_ResolvedBy
+        : global::Ixdalor.GraphQL.ICommentAuthorFields
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public string? ProfilePictureUrl { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_Annotations
+        : global::Ixdalor.GraphQL.ICommentTextAnnotations
     {
-        public bool Bold { get; }
-
-        public bool Italic { get; }
-
-        public bool Strikethrough { get; }
-
-        public bool Underline { get; }
-
-        public bool Code { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_Annotations_Annotations
         : global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations
+        , global::Ixdalor.GraphQL.ICommentTextAnnotations
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_AttachmentBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText
+        , global::Ixdalor.GraphQL.ICommentAttachmentBlockFields
     {
-        public global::System.Guid Id { get; }
-
-        public string Filename { get; }
-
-        public string? Filetype { get; }
-
-        public long SizeBytes { get; }
-
-        public string S3Key { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -203,111 +152,69 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_Items_Annotations_Annotations
         : global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Items_Annotations
+        , global::Ixdalor.GraphQL.ICommentTextAnnotations
     {
-        public bool Bold { get; }
-
-        public bool Italic { get; }
-
-        public bool Strikethrough { get; }
-
-        public bool Underline { get; }
-
-        public bool Code { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentAttachmentBlockFields
     {
-        public global::System.Guid Id { get; }
-
-        public string Filename { get; }
-
-        public string? Filetype { get; }
-
-        public long SizeBytes { get; }
-
-        public string S3Key { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_Items_MentionBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentMentionBlockFields
     {
-        public global::System.Guid UserId { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? User { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields
     {
-        public string Sri { get; }
-
-        public string DisplayName { get; }
-
-        public long FileSize { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_Items_TextBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentTextBlockFields
     {
-        public string Content { get; }
-
-        public string? Href { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? Annotations { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_ListItemBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText
+        , global::Ixdalor.GraphQL.ICommentListItemBlockFields
     {
-        public bool Ordered { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_MentionBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText
+        , global::Ixdalor.GraphQL.ICommentMentionBlockFields
     {
-        public global::System.Guid UserId { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? User { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_SriReferenceBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText
+        , global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields
     {
-        public string Sri { get; }
-
-        public string DisplayName { get; }
-
-        public long FileSize { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_TextBlock
         : global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText
+        , global::Ixdalor.GraphQL.ICommentTextBlockFields
     {
-        public string Content { get; }
-
-        public string? Href { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? Annotations { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText_User
+        : global::Ixdalor.GraphQL.ICommentAuthorFields
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public string? ProfilePictureUrl { get; }
     }
 }

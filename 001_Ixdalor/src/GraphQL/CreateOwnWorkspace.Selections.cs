@@ -69,6 +69,7 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateOwnWorkspace_CreateDefaultWorkspace_Workspace
         : global::Ixdalor.GraphQL.State.ICreateOwnWorkspace_CreateDefaultWorkspace
+        , global::Ixdalor.GraphQL.IBillingWorkspaceFields
     {
     }
 }

@@ -11,192 +11,103 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_Annotations_AnnotationSet
+        : global::Ixdalor.GraphQL.IAnnotationSetFields
     {
-        public int Version { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_Annotations_Shapes_AnnotationShape
+        : global::Ixdalor.GraphQL.IAnnotationShapeFields
     {
-        public global::Ixdalor.GraphQL.AnnotationTool Tool { get; }
-
-        public string Color { get; }
-
-        public double StrokeWidth { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry Geometry { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_Annotations_Shapes_Geometry_PathGeometry
+        : global::Ixdalor.GraphQL.IAnnotationPathGeometryFields
     {
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_Message
         : global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply
+        , global::Ixdalor.GraphQL.ICommentFields
     {
-        public global::System.Guid Id { get; }
-
-        public global::System.Guid? ParentId { get; }
-
-        public global::System.Guid? ChannelId { get; }
-
-        public global::System.Guid CreatedById { get; }
-
-        public int? StartTimeMs { get; }
-
-        public int? EndTimeMs { get; }
-
-        public global::System.DateTimeOffset CreatedAt { get; }
-
-        public global::System.DateTimeOffset UpdatedAt { get; }
-
-        public global::System.DateTimeOffset? ResolvedAt { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? ResolvedBy { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator Creator { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? Channel { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? Annotations { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> SeenBy { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText
+        : global::Ixdalor.GraphQL.IRichTextBlockFields
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_Annotations_Annotations
+        : global::Ixdalor.GraphQL.ICommentTextAnnotations
     {
-        public bool Bold { get; }
-
-        public bool Italic { get; }
-
-        public bool Strikethrough { get; }
-
-        public bool Underline { get; }
-
-        public bool Code { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_AttachmentBlock
         : global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply_RichText
+        , global::Ixdalor.GraphQL.ICommentAttachmentBlockFields
     {
-        public global::System.Guid Id { get; }
-
-        public string Filename { get; }
-
-        public string Filetype { get; }
-
-        public long SizeBytes { get; }
-
-        public string S3Key { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_Items_Annotations_Annotations
+        : global::Ixdalor.GraphQL.ICommentTextAnnotations
     {
-        public bool Bold { get; }
-
-        public bool Italic { get; }
-
-        public bool Strikethrough { get; }
-
-        public bool Underline { get; }
-
-        public bool Code { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_Items_AttachmentBlock
+        : global::Ixdalor.GraphQL.ICommentAttachmentBlockFields
     {
-        public global::System.Guid Id { get; }
-
-        public string Filename { get; }
-
-        public string Filetype { get; }
-
-        public long SizeBytes { get; }
-
-        public string S3Key { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_Items_MentionBlock
+        : global::Ixdalor.GraphQL.ICommentMentionBlockFields
     {
-        public global::System.Guid UserId { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User User { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_Items_SriReferenceBlock
+        : global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields
     {
-        public string Sri { get; }
-
-        public string DisplayName { get; }
-
-        public long FileSize { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_Items_TextBlock
+        : global::Ixdalor.GraphQL.ICommentTextBlockFields
     {
-        public string Content { get; }
-
-        public string Href { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations Annotations { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_ListItemBlock
         : global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply_RichText
+        , global::Ixdalor.GraphQL.ICommentListItemBlockFields
     {
-        public bool Ordered { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_MentionBlock
         : global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply_RichText
+        , global::Ixdalor.GraphQL.ICommentMentionBlockFields
     {
-        public global::System.Guid UserId { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User User { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_SriReferenceBlock
         : global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply_RichText
+        , global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields
     {
-        public string Sri { get; }
-
-        public string DisplayName { get; }
-
-        public long FileSize { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateReply_Messages_CreateReply_RichText_TextBlock
         : global::Ixdalor.GraphQL.ICreateReply_Messages_CreateReply_RichText
+        , global::Ixdalor.GraphQL.ICommentTextBlockFields
     {
-        public string Content { get; }
-
-        public string? Href { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? Annotations { get; }
     }
 }

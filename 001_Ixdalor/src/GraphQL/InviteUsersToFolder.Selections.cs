@@ -12,14 +12,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_UserInvite
         : global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites
+        , global::Ixdalor.GraphQL.IUserInviteFields
     {
-        public global::System.Guid Id { get; }
-
-        public global::Ixdalor.GraphQL.UserRole UserRole { get; }
-
-        public string? Path { get; }
-
-        public global::Ixdalor.GraphQL.IInviteUsersToFolder_UserInvites_BulkInviteUsers_Invites_User User { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -31,14 +25,8 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites_PendingUserInvite
         : global::Ixdalor.GraphQL.State.IInviteUsersToFolder_UserInvites_BulkInviteUsers_PendingUserInvites
+        , global::Ixdalor.GraphQL.IPendingUserInviteFields
     {
-        public global::System.Guid Id { get; }
-
-        public string Email { get; }
-
-        public global::Ixdalor.GraphQL.UserRole UserRole { get; }
-
-        public string? Path { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]

@@ -11,14 +11,8 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_DestinationAgent
+        : global::Ixdalor.GraphQL.IJobAgentSummary
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public bool Online { get; }
-
-        public global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport BandwidthReport { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -30,6 +24,7 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_DestinationAgent_StorageProvider
         : global::Ixdalor.GraphQL.IJobSummary_Job_DestinationAgent
+        , global::Ixdalor.GraphQL.IJobAgentSummary
     {
     }
 
@@ -47,14 +42,8 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_SourceAgent
+        : global::Ixdalor.GraphQL.IJobAgentSummary
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public bool Online { get; }
-
-        public global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport BandwidthReport { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -65,43 +54,34 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit
+        : global::Ixdalor.GraphQL.IJobBandwidthLimit
     {
-        public bool Enabled { get; }
-
-        public bool UseFixedLimit { get; }
-
-        public double PercentageLimit { get; }
-
-        public double FixedMegabitLimit { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit_BandwidthLimit
         : global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit
+        , global::Ixdalor.GraphQL.IJobBandwidthLimit
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit
+        : global::Ixdalor.GraphQL.IJobBandwidthLimit
     {
-        public bool Enabled { get; }
-
-        public bool UseFixedLimit { get; }
-
-        public double PercentageLimit { get; }
-
-        public double FixedMegabitLimit { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit_BandwidthLimit
         : global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit
+        , global::Ixdalor.GraphQL.IJobBandwidthLimit
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IJobSummary_Job_SourceAgent_StorageProvider
         : global::Ixdalor.GraphQL.IJobSummary_Job_SourceAgent
+        , global::Ixdalor.GraphQL.IJobAgentSummary
     {
     }
 }

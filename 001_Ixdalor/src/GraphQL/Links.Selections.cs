@@ -18,6 +18,7 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ILinks_Me_Links_Link
         : global::Ixdalor.GraphQL.ILinks_Me_Links
+        , global::Ixdalor.GraphQL.ILinkActivityTotalsFields
     {
     }
 

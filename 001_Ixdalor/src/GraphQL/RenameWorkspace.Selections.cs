@@ -69,6 +69,7 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IRenameWorkspace_Workspaces_Update_Workspace
         : global::Ixdalor.GraphQL.State.IRenameWorkspace_Workspaces_Update
+        , global::Ixdalor.GraphQL.IBillingWorkspaceFields
     {
     }
 

@@ -131,16 +131,15 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICompleteCardSetup_Billing_CompleteCardSetup
+        : global::Ixdalor.GraphQL.IBillingPaymentMethodFields
     {
-        public string Id { get; }
-
-        public global::Ixdalor.GraphQL.ICompleteCardSetup_Billing_CompleteCardSetup_Card Card { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial class CompleteCardSetup_Billing_CompleteCardSetup_PaymentMethod
         : global::System.IEquatable<CompleteCardSetup_Billing_CompleteCardSetup_PaymentMethod>
         , global::Ixdalor.GraphQL.State.ICompleteCardSetup_Billing_CompleteCardSetup
+        , global::Ixdalor.GraphQL.IBillingPaymentMethodFields
     {
         public CompleteCardSetup_Billing_CompleteCardSetup_PaymentMethod(string id, global::Ixdalor.GraphQL.ICompleteCardSetup_Billing_CompleteCardSetup_Card card)
         {

@@ -5,20 +5,15 @@ namespace Ixdalor.GraphQL.State
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations_Shapes
+        : global::Ixdalor.GraphQL.IAnnotationShapeFields
     {
-        public global::Ixdalor.GraphQL.AnnotationTool Tool { get; }
-
-        public string Color { get; }
-
-        public double StrokeWidth { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry Geometry { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial class CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_BoxGeometry
         : global::System.IEquatable<CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_BoxGeometry>
         , global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry
+        , global::Ixdalor.GraphQL.IAnnotationBoxGeometryFields
     {
         public CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_BoxGeometry(double x, double y, double width, double height)
         {
@@ -92,16 +87,15 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End
+        : global::Ixdalor.GraphQL.IAnnotationPointFields
     {
-        public double X { get; }
-
-        public double Y { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial class CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End_AnnotationPoint
         : global::System.IEquatable<CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End_AnnotationPoint>
         , global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End
+        , global::Ixdalor.GraphQL.IAnnotationPointFields
     {
         public CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End_AnnotationPoint(double x, double y)
         {
@@ -167,16 +161,15 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points
+        : global::Ixdalor.GraphQL.IAnnotationPointFields
     {
-        public double X { get; }
-
-        public double Y { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial class CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points_AnnotationPoint
         : global::System.IEquatable<CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points_AnnotationPoint>
         , global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points
+        , global::Ixdalor.GraphQL.IAnnotationPointFields
     {
         public CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points_AnnotationPoint(double x, double y)
         {
@@ -244,6 +237,7 @@ namespace Ixdalor.GraphQL.State
     public partial class CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_SegmentGeometry
         : global::System.IEquatable<CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_SegmentGeometry>
         , global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry
+        , global::Ixdalor.GraphQL.IAnnotationSegmentGeometryFields
     {
         public CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_SegmentGeometry(global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start start, global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_End end)
         {
@@ -309,16 +303,15 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start
+        : global::Ixdalor.GraphQL.IAnnotationPointFields
     {
-        public double X { get; }
-
-        public double Y { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial class CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start_AnnotationPoint
         : global::System.IEquatable<CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start_AnnotationPoint>
         , global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start
+        , global::Ixdalor.GraphQL.IAnnotationPointFields
     {
         public CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Start_AnnotationPoint(double x, double y)
         {
@@ -454,18 +447,15 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_Channel_Members
+        : global::Ixdalor.GraphQL.ICommentAuthorFields
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public string? ProfilePictureUrl { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial class CreateComment_Messages_CreateComment_Channel_Members_PublicUser
         : global::System.IEquatable<CreateComment_Messages_CreateComment_Channel_Members_PublicUser>
         , global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel_Members
+        , global::Ixdalor.GraphQL.ICommentAuthorFields
     {
         public CreateComment_Messages_CreateComment_Channel_Members_PublicUser(global::System.Guid id, string displayName, string? profilePictureUrl)
         {
@@ -540,6 +530,7 @@ namespace Ixdalor.GraphQL.State
     public partial class CreateComment_Messages_CreateComment_Creator_PublicUser
         : global::System.IEquatable<CreateComment_Messages_CreateComment_Creator_PublicUser>
         , global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator
+        , global::Ixdalor.GraphQL.ICommentAuthorFields
     {
         public CreateComment_Messages_CreateComment_Creator_PublicUser(global::System.Guid id, string displayName, string? profilePictureUrl)
         {
@@ -614,6 +605,7 @@ namespace Ixdalor.GraphQL.State
     public partial class CreateComment_Messages_CreateComment_ResolvedBy_PublicUser
         : global::System.IEquatable<CreateComment_Messages_CreateComment_ResolvedBy_PublicUser>
         , global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy
+        , global::Ixdalor.GraphQL.ICommentAuthorFields
     {
         public CreateComment_Messages_CreateComment_ResolvedBy_PublicUser(global::System.Guid id, string displayName, string? profilePictureUrl)
         {
@@ -686,6 +678,7 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateComment_Messages_CreateComment_RichText
+        : global::Ixdalor.GraphQL.IRichTextBlockFields
     {
     }
 
@@ -757,6 +750,7 @@ namespace Ixdalor.GraphQL.State
     public partial class CreateComment_Messages_CreateComment_RichText_User_PublicUser
         : global::System.IEquatable<CreateComment_Messages_CreateComment_RichText_User_PublicUser>
         , global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User
+        , global::Ixdalor.GraphQL.ICommentAuthorFields
     {
         public CreateComment_Messages_CreateComment_RichText_User_PublicUser(global::System.Guid id, string displayName, string? profilePictureUrl)
         {

@@ -5,21 +5,7 @@ namespace Ixdalor.GraphQL.State
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ICreateOwnWorkspace_CreateDefaultWorkspace
+        : global::Ixdalor.GraphQL.IBillingWorkspaceFields
     {
-        public global::System.Guid Id { get; }
-
-        public string DisplayName { get; }
-
-        public bool IsEnterprise { get; }
-
-        public bool IsPurchaseOrder { get; }
-
-        public global::System.Guid OwnerId { get; }
-
-        public string? LogoUrl { get; }
-
-        public int MemberCount { get; }
-
-        public string? Subdomain { get; }
     }
 }

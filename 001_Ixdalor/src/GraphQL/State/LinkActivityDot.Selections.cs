@@ -68,12 +68,8 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ILinkActivityDot_Me_Links
+        : global::Ixdalor.GraphQL.ILinkActivityTotalsFields
     {
-        public global::System.Guid Id { get; }
-
-        public global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Creator Creator { get; }
-
-        public global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Activity Activity { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -143,6 +139,7 @@ namespace Ixdalor.GraphQL.State
     public partial class LinkActivityDot_Me_Links_Link
         : global::System.IEquatable<LinkActivityDot_Me_Links_Link>
         , global::Ixdalor.GraphQL.State.ILinkActivityDot_Me_Links
+        , global::Ixdalor.GraphQL.ILinkActivityTotalsFields
     {
         public LinkActivityDot_Me_Links_Link(global::System.Guid id, global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Creator creator, global::Ixdalor.GraphQL.ILinkActivityDot_Me_Links_Activity activity)
         {

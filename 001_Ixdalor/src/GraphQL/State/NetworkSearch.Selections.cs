@@ -143,6 +143,7 @@ namespace Ixdalor.GraphQL.State
     public partial class NetworkSearch_Network_User_PublicUser
         : global::System.IEquatable<NetworkSearch_Network_User_PublicUser>
         , global::Ixdalor.GraphQL.INetworkSearch_Network_User
+        , global::Ixdalor.GraphQL.ICommentAuthorFields
     {
         public NetworkSearch_Network_User_PublicUser(global::System.Guid id, string displayName, string profilePictureUrl, string primaryEmail)
         {
