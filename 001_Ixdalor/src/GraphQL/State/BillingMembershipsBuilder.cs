@@ -90,15 +90,15 @@ namespace Ixdalor.GraphQL.State
                     __typename,
                     new global::System.Nullable<global::System.Guid>(Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id"))),
                     default(global::System.String),
-                    default(global::System.Uri),
+                    default,
                     Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName")),
                     Deserialize_NonNullableIBillingMemberships_Me_WorkspaceUsersNonNullableArray(obj.GetPropertyOrNull("workspaceUsers")),
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.WorkspaceData>),
-                    default(global::System.Nullable<global::System.Int32>),
-                    default(global::System.Nullable<global::System.Int32>),
-                    default(global::System.Nullable<global::System.Int32>),
-                    default(global::System.String),
-                    default(global::System.String));
+                    default,
+                    default,
+                    default,
+                    default,
+                    default,
+                    default);
             }
             throw new global::System.NotSupportedException();
         }
@@ -192,8 +192,8 @@ namespace Ixdalor.GraphQL.State
                     Deserialize_IBillingMemberships_Me_WorkspaceUsers_Subscription(obj.GetPropertyOrNull("subscription")),
                     Deserialize_IBillingMemberships_Me_WorkspaceUsers_Price(obj.GetPropertyOrNull("price")),
                     Deserialize_NonNullableIBillingMemberships_Me_WorkspaceUsers_Workspace(obj.GetPropertyOrNull("workspace")),
-                    default(global::System.Nullable<global::System.DateTimeOffset>),
-                    default(global::System.Nullable<global::System.DateTimeOffset>));
+                    default,
+                    default);
             }
             throw new global::System.NotSupportedException();
         }
@@ -288,8 +288,8 @@ namespace Ixdalor.GraphQL.State
                     trialEnd,
                     default(global::System.Nullable<int>),
                     default(global::System.String),
-                    default(global::System.String),
-                    default(global::System.String));
+                    default,
+                    default);
             }
             throw new global::System.NotSupportedException();
         }
@@ -471,7 +471,7 @@ namespace Ixdalor.GraphQL.State
                     Deserialize_NonNullableString(obj.GetPropertyOrNull("name")),
                     Deserialize_NonNullableIBillingMemberships_Me_WorkspaceUsers_Price_Product_Metadata(obj.GetPropertyOrNull("metadata")),
                     default(global::System.String),
-                    default(global::System.Nullable<global::System.Int32>),
+                    default,
                     default(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.PriceData>));
             }
             throw new global::System.NotSupportedException();
@@ -550,16 +550,16 @@ namespace Ixdalor.GraphQL.State
                     Deserialize_String(obj.GetPropertyOrNull("logoUrl")),
                     new global::System.Nullable<global::System.Int32>(Deserialize_NonNullableInt32(obj.GetPropertyOrNull("memberCount"))),
                     Deserialize_String(obj.GetPropertyOrNull("subdomain")),
-                    default(global::System.Nullable<global::System.Guid>),
-                    default(global::System.String),
-                    default(global::System.Nullable<global::Ixdalor.GraphQL.State.PricingModel>),
-                    default(global::System.Nullable<global::System.Int32>),
-                    default(global::System.Nullable<global::System.Boolean>),
-                    default(global::System.Nullable<global::System.Int32>),
-                    default(global::System.Nullable<global::System.DateTimeOffset>),
-                    default(global::System.Nullable<global::System.Boolean>),
-                    default(global::System.Nullable<global::System.Boolean>),
-                    default(global::System.Nullable<global::System.Boolean>));
+                    default,
+                    default,
+                    default,
+                    default,
+                    default,
+                    default,
+                    default,
+                    default,
+                    default,
+                    default);
             }
             throw new global::System.NotSupportedException();
         }

@@ -108,9 +108,9 @@ namespace Ixdalor.GraphQL.State
                     default(System.DateTimeOffset?),
                     jobs_0,
                     default(System.DateTimeOffset?),
-                    default(global::Ixdalor.GraphQL.State.JobData?),
-                    default(global::Ixdalor.GraphQL.State.JobData?),
-                    default(global::Ixdalor.GraphQL.State.FileUploadedNotificationSubscription?)
+                    default,
+                    default,
+                    default
                 );
             }
 
@@ -253,19 +253,19 @@ namespace Ixdalor.GraphQL.State
                     id_1,
                     default(global::Ixdalor.GraphQL.JobStatus?),
                     totalSizeBytes_0,
-                    default(string?),
+                    default,
                     entries_0,
                     default(global::Ixdalor.GraphQL.JobType?),
                     default(bool?),
-                    default(object?),
+                    default,
                     default(string?),
                     default(int?),
                     default(System.Guid?),
-                    default(string?),
-                    default(string?),
-                    default(System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.TransferProgressByEntryData>?),
-                    default(string?),
-                    default(string?)
+                    default,
+                    default,
+                    default,
+                    default,
+                    default
                 );
             }
 
@@ -353,9 +353,9 @@ namespace Ixdalor.GraphQL.State
                     entity_4,
                     id_2,
                     default(string?),
-                    default(int?),
+                    default,
                     status_0,
-                    default(System.DateTimeOffset?),
+                    default,
                     folderEntry_0,
                     insertedAt_0
                 );
@@ -409,10 +409,10 @@ namespace Ixdalor.GraphQL.State
                 return new global::Ixdalor.GraphQL.State.FolderEntryResultData
                 (
                     entity_5,
-                    default(object?),
+                    default,
                     default(global::Ixdalor.GraphQL.FolderEntryStatus?),
                     displayName_0,
-                    default(bool?),
+                    default,
                     entry_0
                 );
             }
@@ -449,22 +449,22 @@ namespace Ixdalor.GraphQL.State
                 return new global::Ixdalor.GraphQL.State.FolderEntryData
                 (
                     entity_6,
-                    default(object?),
-                    default(string?),
+                    default,
+                    default,
                     default(string?),
                     entryType_0,
                     default(global::Ixdalor.GraphQL.BundleAssetType?),
-                    default(object?),
+                    default,
                     default(string?),
                     thumbnailUrl_0,
                     filesizeBytes_0,
                     default(System.DateTimeOffset?),
-                    default(global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.FolderEntryData>?),
-                    default(global::Ixdalor.GraphQL.State.FolderEntryData?),
-                    default(string?),
-                    default(object?),
+                    default,
+                    default,
+                    default,
+                    default,
                     default(global::Ixdalor.GraphQL.FileHashState?),
-                    default(string?)
+                    default
                 );
             }
 
