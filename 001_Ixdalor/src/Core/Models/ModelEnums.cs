@@ -24,7 +24,7 @@ public enum DragPermission { None, InternalOnly, Full }
 /// </summary>
 public enum EntryType { Directory, Image, Video, Audio, Unspecified }
 
-public enum LoadPhase { Loading, Refetching, Success, Failure }
+public enum LoadPhase { Idle, Loading, Refetching, Success, Failure }
 
 public enum ProxyRole { SyntheticDirectory, EncodingDirectory, ReadyProxy, PendingProxy, InPlaceSubstitute }
 

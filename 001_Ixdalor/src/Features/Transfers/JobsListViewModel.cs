@@ -506,7 +506,7 @@ public sealed partial class JobsListViewModel : ObservableObject
         return new SidebarItem
         {
             Name = summary.DestinationName ?? path,
-            Kind = isLocal ? SidebarItemKind.FileBrowser : SidebarItemKind.RemoteBrowser,
+            Kind = isLocal ? SidebarItemKind.LocalFolder : SidebarItemKind.RemoteFolder,
             Glyph = "\uE8B7",
             Path = path,
             AgentId = isLocal ? null : agentId,
