@@ -10,7 +10,7 @@ public sealed partial class BootSplashView
     /// <summary>
     /// Null and empty strings both hide the text, so no blank row is left showing.
     /// </summary>
-    public void Update(string? statusMessage)
+    public void Update(string? statusMessage = null)
     {
         var hasMessage = !string.IsNullOrEmpty(statusMessage);
         StatusText.Text = statusMessage ?? "";
