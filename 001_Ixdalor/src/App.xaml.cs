@@ -44,7 +44,7 @@ public partial class App : Application
     {
         try
         {
-            var status = NativePlayer.ixdalor_player_init_logging(IxdalorLog.LogDirectory, debug);
+            var status = NativePlayer.ixdalor_player_init_logging(IxdalorLog.LogDirectory, debug ? (byte)1 : (byte)0);
             if (status != NativePlayer.IxdalorStatus.Ok)
             {
                 IxdalorLog.Warn("App", $"Player logging init returned {status}; player logs unavailable.");

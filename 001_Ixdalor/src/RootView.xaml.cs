@@ -3,7 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using Ixdalor.Core.DeepLink;
+using static Ixdalor.Core.DeepLink;
 using Ixdalor.Core.Diagnostics;
 using Ixdalor.Core.Logging;
 using Ixdalor.Features.Comments;

@@ -140,8 +140,8 @@ public sealed partial class ShellView : UserControl
         Toolbar.SidebarToggleRequested += ToggleSidebar;
         Toolbar.DetailToggleRequested += ToggleDetail;
         Toolbar.CommentsToggleRequested += ToggleComments;
-        Toolbar.BackRequested += () => Browser.NavigateHistory(backward: true);
-        Toolbar.ForwardRequested += () => Browser.NavigateHistory(backward: false);
+        Toolbar.BackRequested += () => Browser.NavigateHistory(back: true);
+        Toolbar.ForwardRequested += () => Browser.NavigateHistory(back: false);
         Toolbar.ViewModeRequested += Browser.SetViewMode;
         Toolbar.SearchSubmitted += Browser.SetSearch;
         Toolbar.SearchCleared += () => Browser.SetSearch(string.Empty);
@@ -1308,11 +1308,11 @@ public sealed partial class ShellView : UserControl
 
         if (ShortcutCatalog.FileBrowser.HistoryBack.Matches(e))
         {
-            Browser.NavigateHistory(backward: true);
+            Browser.NavigateHistory(back: true);
         }
         else if (ShortcutCatalog.FileBrowser.HistoryForward.Matches(e))
         {
-            Browser.NavigateHistory(backward: false);
+            Browser.NavigateHistory(back: false);
         }
         else if (ShortcutCatalog.FileBrowser.OpenSelectedFolder.Matches(e))
         {

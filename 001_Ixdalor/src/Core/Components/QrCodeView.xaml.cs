@@ -81,9 +81,9 @@ public sealed partial class QrCodeView : UserControl
         var state = _vm.State;
         bool isReady = state == QrCodeViewModel.QrState.Ready;
         bool isFailed = state == QrCodeViewModel.QrState.Failed;
-        // NotLoaded counts as loading, so the spinner shows before preparation has begun.
-        bool isLoading = state == QrCodeViewModel.QrState.NotLoaded ||
-                         state == QrCodeViewModel.QrState.Loading;
+        // Idle counts as loading, so the spinner shows before preparation has begun.
+        bool isLoading = state == QrCodeViewModel.QrState.Idle ||
+                         state == QrCodeViewModel.QrState.Generating;
 
         // The image source is set even when not Ready; it stays hidden until the state is Ready.
         QrImage.Source = (ImageSource)_vm.Image;

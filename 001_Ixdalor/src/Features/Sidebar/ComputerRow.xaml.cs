@@ -315,7 +315,7 @@ public sealed partial class ComputerRow : UserControl
                 Button row = null;
                 row = SidebarRows.FolderRow(item,
                     () => FolderSelected?.Invoke(item, row),
-                    (_, e) => SidebarDrop.HandleDragOver(e, SidebarDrop.DestinationSri(item)),
+                    (_, e) => SidebarDrop.HandleDragOver(e, SidebarDrop.DestinationSri(item, null)),
                     (_, e) =>
                     {
                         // The drop is marked handled even when no payload can be read, so it does
