@@ -118,7 +118,7 @@ namespace Ixdalor.GraphQL
             global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         {
             return new global::StrawberryShake.OperationRequest(
-                hash: global::Ixdalor.GraphQL.ResolveEntryQueryDocument.Instance.Hash.Value,
+                id: global::Ixdalor.GraphQL.ResolveEntryQueryDocument.Instance.Hash.Value,
                 name: "ResolveEntry",
                 document: global::Ixdalor.GraphQL.ResolveEntryQueryDocument.Instance,
                 variables: variables);
@@ -284,7 +284,7 @@ namespace Ixdalor.GraphQL
             global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         {
             return new global::StrawberryShake.OperationRequest(
-                hash: global::Ixdalor.GraphQL.RetryJobMutationDocument.Instance.Hash.Value,
+                id: global::Ixdalor.GraphQL.RetryJobMutationDocument.Instance.Hash.Value,
                 name: "RetryJob",
                 document: global::Ixdalor.GraphQL.RetryJobMutationDocument.Instance,
                 variables: variables);
@@ -453,7 +453,7 @@ namespace Ixdalor.GraphQL
             global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         {
             return new global::StrawberryShake.OperationRequest(
-                hash: global::Ixdalor.GraphQL.SendLinkNotificationMutationDocument.Instance.Hash.Value,
+                id: global::Ixdalor.GraphQL.SendLinkNotificationMutationDocument.Instance.Hash.Value,
                 name: "SendLinkNotification",
                 document: global::Ixdalor.GraphQL.SendLinkNotificationMutationDocument.Instance,
                 variables: variables);
@@ -647,7 +647,7 @@ namespace Ixdalor.GraphQL
             global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         {
             return new global::StrawberryShake.OperationRequest(
-                hash: global::Ixdalor.GraphQL.SendUploadNotificationMutationDocument.Instance.Hash.Value,
+                id: global::Ixdalor.GraphQL.SendUploadNotificationMutationDocument.Instance.Hash.Value,
                 name: "SendUploadNotification",
                 document: global::Ixdalor.GraphQL.SendUploadNotificationMutationDocument.Instance,
                 variables: variables);
@@ -817,7 +817,7 @@ namespace Ixdalor.GraphQL
             global::System.Collections.Generic.IReadOnlyDictionary<string, object?>? variables)
         {
             return new global::StrawberryShake.OperationRequest(
-                hash: global::Ixdalor.GraphQL.SubscriptionContextQueryDocument.Instance.Hash.Value,
+                id: global::Ixdalor.GraphQL.SubscriptionContextQueryDocument.Instance.Hash.Value,
                 name: "SubscriptionContext",
                 document: global::Ixdalor.GraphQL.SubscriptionContextQueryDocument.Instance,
                 variables: variables);

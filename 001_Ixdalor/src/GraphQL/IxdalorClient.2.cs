@@ -6,7 +6,7 @@ namespace Ixdalor.GraphQL
     
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock, global::Ixdalor.GraphQL.ICommentTextBlockFields
+    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock, global::Ixdalor.GraphQL.ICommentTextBlockFields, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
     {
         /// <summary>
         /// Immutable result block for plain text in a resolved comment. Href and Annotations may be
@@ -103,12 +103,7 @@ namespace Ixdalor.GraphQL
     }
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock : ISetCommentResolved_Messages_SetResolved_RichText_Items
-    {
-    }
-    
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock, global::Ixdalor.GraphQL.ICommentAttachmentBlockFields
+    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock, global::Ixdalor.GraphQL.ICommentAttachmentBlockFields, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
     {
         /// <summary>
         /// Immutable attachment block. Every field takes part in equality, so the same file with a
@@ -202,12 +197,7 @@ namespace Ixdalor.GraphQL
     }
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock : ISetCommentResolved_Messages_SetResolved_RichText_Items
-    {
-    }
-    
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock, global::Ixdalor.GraphQL.ICommentMentionBlockFields
+    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock, global::Ixdalor.GraphQL.ICommentMentionBlockFields, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
     {
         /// <summary>
         /// Mention block. UserId is always set, while the resolved User object may be null when it
@@ -286,12 +276,7 @@ namespace Ixdalor.GraphQL
     }
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock : ISetCommentResolved_Messages_SetResolved_RichText_Items
-    {
-    }
-    
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock, global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields
+    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock : global::System.IEquatable<SetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock>, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock, global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields, global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
     {
         /// <summary>
         /// Reference to a file by its Sri string. Name and size also take part in equality, so a
@@ -366,11 +351,6 @@ namespace Ixdalor.GraphQL
                 return hashCode;
             }
         }
-    }
-    
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial class SetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock : ISetCommentResolved_Messages_SetResolved_RichText_Items
-    {
     }
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]

@@ -96,7 +96,7 @@ public class TermsAcceptanceQuery
     /// </summary>
     private global::StrawberryShake.OperationRequest CreateRequest(global::System.Collections.Generic.IReadOnlyDictionary<string, object>? variables)
         => new(
-            hash: global::Ixdalor.GraphQL.TermsAcceptanceQueryDocument.Instance.Hash.Value,
+            id: global::Ixdalor.GraphQL.TermsAcceptanceQueryDocument.Instance.Hash.Value,
             name: "TermsAcceptance",
             document: global::Ixdalor.GraphQL.TermsAcceptanceQueryDocument.Instance,
             variables: null,

@@ -155,7 +155,7 @@ public class UpdateLinkCoverMutation
     /// </summary>
     private global::StrawberryShake.OperationRequest CreateRequest(global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         => new(
-            hash: global::Ixdalor.GraphQL.UpdateLinkCoverMutationDocument.Instance.Hash.Value,
+            id: global::Ixdalor.GraphQL.UpdateLinkCoverMutationDocument.Instance.Hash.Value,
             name: "UpdateLinkCover",
             document: global::Ixdalor.GraphQL.UpdateLinkCoverMutationDocument.Instance,
             variables: variables,

@@ -145,7 +145,7 @@ public class UpdateLinkMutation
 
     private global::StrawberryShake.OperationRequest CreateRequest(global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         => new(
-            hash: global::Ixdalor.GraphQL.UpdateLinkMutationDocument.Instance.Hash.Value,
+            id: global::Ixdalor.GraphQL.UpdateLinkMutationDocument.Instance.Hash.Value,
             name: "UpdateLink",
             document: global::Ixdalor.GraphQL.UpdateLinkMutationDocument.Instance,
             variables: variables,

@@ -141,7 +141,7 @@ public class UpdateUploadLinkMutation
 
     private global::StrawberryShake.OperationRequest CreateRequest(global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         => new(
-            hash: global::Ixdalor.GraphQL.UpdateUploadLinkMutationDocument.Instance.Hash.Value,
+            id: global::Ixdalor.GraphQL.UpdateUploadLinkMutationDocument.Instance.Hash.Value,
             name: "UpdateUploadLink",
             document: global::Ixdalor.GraphQL.UpdateUploadLinkMutationDocument.Instance,
             variables: variables,

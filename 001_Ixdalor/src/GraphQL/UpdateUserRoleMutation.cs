@@ -139,7 +139,7 @@ public class UpdateUserRoleMutation
 
     private global::StrawberryShake.OperationRequest CreateRequest(global::System.Collections.Generic.IReadOnlyDictionary<string, object?> variables)
         => new(
-            hash: global::Ixdalor.GraphQL.UpdateUserRoleMutationDocument.Instance.Hash.Value,
+            id: global::Ixdalor.GraphQL.UpdateUserRoleMutationDocument.Instance.Hash.Value,
             name: "UpdateUserRole",
             document: global::Ixdalor.GraphQL.UpdateUserRoleMutationDocument.Instance,
             variables: variables,

@@ -111,7 +111,7 @@ namespace Ixdalor.GraphQL.State
                     // The unsubscribe timestamps and LicenseWorksUntil pass through unchecked and
                     // may be null. Workspace and WorkspaceBilling must both be present, or the
                     // whole WorkspaceUser fails.
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceUser
                         (
                             id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -158,7 +158,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingMemberships_Me_WorkspaceUsers_Subscription_Subscription
                         (
                             id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -188,7 +188,7 @@ namespace Ixdalor.GraphQL.State
             IBillingMemberships_Me_WorkspaceUsers_Price? value = default;
             if (data.__typename.Equals("Price", global::System.StringComparison.Ordinal))
             {
-                value = new global::Ixdalor.GraphQL.State.
+                value = new global::Ixdalor.GraphQL.
                     BillingMemberships_Me_WorkspaceUsers_Price_Price
                     (
                         id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -364,7 +364,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingMemberships_Me_WorkspaceUsers_Workspace_Workspace
                         (
                             id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -396,7 +396,7 @@ namespace Ixdalor.GraphQL.State
             IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling? value = default;
             if (data.__typename.Equals("Workspace", global::System.StringComparison.Ordinal))
             {
-                value = new global::Ixdalor.GraphQL.State.
+                value = new global::Ixdalor.GraphQL.
                     BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Workspace
                     (
                         owner: MapNonNullableIBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Owner(data.Owner ?? throw new global::System.ArgumentNullException()),
@@ -429,7 +429,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Owner_PublicUser
                         (
                             id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -475,7 +475,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Subscription
                         (
                             id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -544,7 +544,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Items_SubscriptionItem
                         (
                             id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -571,7 +571,7 @@ namespace Ixdalor.GraphQL.State
             IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Items_Price? value = default;
             if (data.__typename.Equals("Price", global::System.StringComparison.Ordinal))
             {
-                value = new global::Ixdalor.GraphQL.State.
+                value = new global::Ixdalor.GraphQL.
                     BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Items_Price_Price
                     (
                         id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -608,7 +608,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Subscription_Discount_Discount
                         (
                             code: data.Code,
@@ -700,7 +700,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Admins_PublicUser
                         (
                             id: data.Id ?? throw new global::System.ArgumentNullException(),
@@ -727,7 +727,7 @@ namespace Ixdalor.GraphQL.State
             IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Billing? value = default;
             if (data.__typename.Equals("WorkspaceBilling", global::System.StringComparison.Ordinal))
             {
-                value = new global::Ixdalor.GraphQL.State.
+                value = new global::Ixdalor.GraphQL.
                     BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Billing_WorkspaceBilling
                     (
                         licenseRoom: data.LicenseRoom,
@@ -762,7 +762,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_Billing_Dunning_Dunning
                         (
                             failedAt: data.FailedAt ?? throw new global::System.ArgumentNullException(),
@@ -828,7 +828,7 @@ namespace Ixdalor.GraphQL.State
                 }
                 else
                 {
-                    value = new global::Ixdalor.GraphQL.State.
+                    value = new global::Ixdalor.GraphQL.
                         BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_LicensePool
                         (
                             quantity: data.Quantity ?? throw new global::System.ArgumentNullException(),
@@ -857,7 +857,7 @@ namespace Ixdalor.GraphQL.State
             IBillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price? value = default;
             if (data.__typename.Equals("Price", global::System.StringComparison.Ordinal))
             {
-                value = new global::Ixdalor.GraphQL.State.
+                value = new global::Ixdalor.GraphQL.
                     BillingWorkspaceDetail_Me_WorkspaceUser_WorkspaceBilling_LicensePools_Price_Price
                     (
                         id: data.Id ?? throw new global::System.ArgumentNullException(),

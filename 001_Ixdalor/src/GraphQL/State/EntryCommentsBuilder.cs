@@ -100,7 +100,7 @@ namespace Ixdalor.GraphQL.State
                 // Only the fields this query selects are filled. Every other FolderEntryData field
                 // is passed as null, so a consumer can't tell "not requested" from "absent on the
                 // server" for those fields.
-                return new global::Ixdalor.GraphQL.State.FolderEntryData(__FolderEntryData__, parentId: null, channelStatusesId: null, virtualPath: null, entryType: null, bundleAssetType: null, displayName: null, sri: sri, filePath: null, sizeBytes: null, createdAt: null, id: id, mime: null, width: null, height: null, hashState: hashState, comments: comments);
+                return new global::Ixdalor.GraphQL.State.FolderEntryData(__FolderEntryData__, entryType: null, bundleAssetType: null, displayName: null, sri: sri, id: id, hashState: hashState, comments: comments);
             }
 
             throw new global::System.NotSupportedException();
@@ -306,7 +306,7 @@ namespace Ixdalor.GraphQL.State
                 var displayName = Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName"));
                 var profilePictureUrl = Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl"));
 
-                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, cognitoId: null, profilePictureUrl: profilePictureUrl, createdAt: null);
+                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, profilePictureUrl: profilePictureUrl);
             }
 
             // This null check runs after the PublicUser match. A JSON null yields a null typename
@@ -349,7 +349,7 @@ namespace Ixdalor.GraphQL.State
                 var displayName = Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName"));
                 var profilePictureUrl = Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl"));
 
-                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, cognitoId: null, profilePictureUrl: profilePictureUrl, createdAt: null);
+                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, profilePictureUrl: profilePictureUrl);
             }
 
             throw new global::System.NotSupportedException();
@@ -427,7 +427,7 @@ namespace Ixdalor.GraphQL.State
                 var displayName = Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName"));
                 var profilePictureUrl = Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl"));
 
-                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, cognitoId: null, profilePictureUrl: profilePictureUrl, createdAt: null);
+                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, profilePictureUrl: profilePictureUrl);
             }
 
             throw new global::System.NotSupportedException();
@@ -599,7 +599,7 @@ namespace Ixdalor.GraphQL.State
                 var displayName = Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName"));
                 var profilePictureUrl = Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl"));
 
-                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, cognitoId: null, profilePictureUrl: profilePictureUrl, createdAt: null);
+                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, profilePictureUrl: profilePictureUrl);
             }
 
             if (__typename is null)
@@ -919,7 +919,7 @@ namespace Ixdalor.GraphQL.State
                 // Seen-by users come back with profilePictureUrl null even though other PublicUser
                 // readers parse it, because this selection set does not ask for it. Don't use
                 // these records for avatars.
-                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, cognitoId: null, profilePictureUrl: null, createdAt: null);
+                return new global::Ixdalor.GraphQL.State.PublicUserData(__PublicUserData__, id: id, displayName: displayName, profilePictureUrl: null);
             }
 
             throw new global::System.NotSupportedException();

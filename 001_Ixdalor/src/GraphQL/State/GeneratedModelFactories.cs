@@ -6,34 +6,6 @@ using StrawberryShake.Serialization;
 namespace Ixdalor.GraphQL.State
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public class MyJobIdsResultInfo
-        : global::StrawberryShake.IOperationResultDataInfo
-    {
-        public MyJobIdsResultInfo(UserData me)
-        {
-            Me = me;
-        }
-
-        public UserData Me { get; }
-
-        /// <summary>
-        /// No entity ids are reported, so this result is not tied to entries in the entity store.
-        /// </summary>
-        public global::System.Collections.Generic.IReadOnlyCollection<global::StrawberryShake.EntityId> EntityIds { get; } =
-            global::System.Array.Empty<global::StrawberryShake.EntityId>();
-
-        /// <summary>
-        /// Version is always 0 for this result info.
-        /// </summary>
-        public ulong Version { get; } = 0;
-
-        public global::StrawberryShake.IOperationResultDataInfo WithVersion(ulong version)
-        {
-            return new global::Ixdalor.GraphQL.State.MyJobIdsResultInfo(Me);
-        }
-    }
-
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public class OthersJobIdsResultFactory
         : global::StrawberryShake.IOperationResultDataFactory<OthersJobIdsResult>
     {

@@ -1,5 +1,3 @@
-using Ixdalor.GraphQL.Serialization;
-
 namespace Ixdalor.GraphQL.State
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]

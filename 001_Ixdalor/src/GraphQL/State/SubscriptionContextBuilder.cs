@@ -85,7 +85,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "User" => new global::Ixdalor.GraphQL.State.UserData(
-                    typename: "User"!,
+                    __typename: "User"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     entitlements: Deserialize_NonNullableISubscriptionContext_Me_EntitlementsNonNullableArray(
@@ -152,7 +152,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Entitlement" => new global::Ixdalor.GraphQL.State.EntitlementData(
-                    typename: "Entitlement"!,
+                    __typename: "Entitlement"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     feature: Deserialize_NonNullableFeatureEntitlement(
@@ -237,7 +237,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "WorkspaceUser" => new global::Ixdalor.GraphQL.State.WorkspaceUserData(
-                    typename: "WorkspaceUser"!,
+                    __typename: "WorkspaceUser"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     unsubscribedAt: Deserialize_DateTimeOffset(
@@ -310,7 +310,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Workspace" => new global::Ixdalor.GraphQL.State.WorkspaceData(
-                    typename: "Workspace"!,
+                    __typename: "Workspace"!,
                     displayName: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("displayName"))),
                 _ => throw new NotSupportedException()
@@ -351,7 +351,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Subscription" => new global::Ixdalor.GraphQL.State.SubscriptionData(
-                    typename: "Subscription"!,
+                    __typename: "Subscription"!,
                     id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
                     status: Deserialize_NonNullableSubscriptionStatusType(
@@ -396,7 +396,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Price" => new global::Ixdalor.GraphQL.State.PriceData(
-                    typename: "Price"!,
+                    __typename: "Price"!,
                     product: Deserialize_NonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product(
                         obj.GetPropertyOrNull("product"))),
                 _ => throw new NotSupportedException()
@@ -419,7 +419,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Product" => new global::Ixdalor.GraphQL.State.ProductData(
-                    typename: "Product"!,
+                    __typename: "Product"!,
                     metadata: Deserialize_NonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata(
                         obj.GetPropertyOrNull("metadata"))),
                 _ => throw new NotSupportedException()
@@ -442,7 +442,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "ProductMetadata" => new global::Ixdalor.GraphQL.State.ProductMetadataData(
-                    typename: "ProductMetadata"!,
+                    __typename: "ProductMetadata"!,
                     productType: Deserialize_NonNullableProductType(
                         obj.GetPropertyOrNull("productType"))),
                 _ => throw new NotSupportedException()

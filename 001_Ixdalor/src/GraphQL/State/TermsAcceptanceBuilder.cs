@@ -55,7 +55,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "User" => new global::Ixdalor.GraphQL.State.UserData(
-                    typename: "User"!,
+                    __typename: "User"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     termsOfUseAcceptedAt: Deserialize_String(

@@ -55,7 +55,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "LinkMutations" => new global::Ixdalor.GraphQL.State.LinkMutationsData(
-                    typename: "LinkMutations"!,
+                    __typename: "LinkMutations"!,
                     update: Deserialize_NonNullableIUpdateLinkCover_Links_Update(
                         obj.GetPropertyOrNull("update"))),
                 _ => throw new NotSupportedException()
@@ -78,7 +78,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Link" => new global::Ixdalor.GraphQL.State.LinkData(
-                    typename: "Link"!,
+                    __typename: "Link"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     cover: Deserialize_StringNonNullableArray(
