@@ -61,10 +61,10 @@ public sealed class FakeHelper : IAsyncDisposable
         return new FakeHelper(app, pipeName, socketPath);
     }
 
-    /// <summary>Stops serving; open calls and streams end.</summary>
+    /// <summary>Stops serving at once, as a helper that goes away: open calls and streams break.</summary>
     public async ValueTask DisposeAsync()
     {
-        await _app.StopAsync();
+        await _app.StopAsync(new CancellationToken(canceled: true));
         await _app.DisposeAsync();
         File.Delete(_socketPath);
     }
