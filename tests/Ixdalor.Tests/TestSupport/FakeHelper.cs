@@ -10,9 +10,10 @@ namespace Ixdalor.Tests.TestSupport;
 
 /// <summary>
 /// A local gRPC server standing in for the helper: it serves an AgentSocketService implementation
-/// on a pipe name. On Linux <c>NamedPipeClientStream(".", name)</c> dials the Unix socket
-/// <c>$TMPDIR/CoreFxPipe_&lt;name&gt;</c>, so Kestrel listens there with HTTP/2, over the helper's
-/// side of the local TLS set (001_Ixdalor/Tls) as the app expects by default.
+/// on a pipe name. Off Windows <c>NamedPipeClientStream(".", name)</c> dials the Unix socket
+/// <c>$TMPDIR/CoreFxPipe_&lt;name&gt;</c>, so Kestrel listens there (on Windows on the named pipe
+/// itself) with HTTP/2, over the helper's side of the local TLS set (001_Ixdalor/Tls) as the app
+/// expects by default.
 /// </summary>
 public sealed class FakeHelper : IAsyncDisposable
 {
@@ -47,14 +48,21 @@ public sealed class FakeHelper : IAsyncDisposable
         builder.Logging.ClearProviders();
         builder.Services.AddGrpc();
         builder.Services.AddSingleton(service);
-        builder.WebHost.ConfigureKestrel(kestrel => kestrel.ListenUnixSocket(socketPath, listen =>
+        void Listen(ListenOptions listen)
         {
             listen.Protocols = HttpProtocols.Http2;
             if (tls)
             {
                 listen.UseHttps(ServerCertificate());
             }
-        }));
+        }
+        builder.WebHost.ConfigureKestrel(kestrel =>
+        {
+            if (OperatingSystem.IsWindows())
+                kestrel.ListenNamedPipe(pipeName, Listen);
+            else
+                kestrel.ListenUnixSocket(socketPath, Listen);
+        });
         var app = builder.Build();
         app.MapGrpcService<TService>();
         await app.StartAsync();
