@@ -35,11 +35,8 @@ public sealed class DocumentHash
 {
     public DocumentHash(string algorithm, string value)
     {
-        Algorithm = algorithm;
         Value = value;
     }
-
-    public string Algorithm { get; }
 
     public string Value { get; }
 }
@@ -65,7 +62,8 @@ public readonly struct Upload
 
 /// <summary>
 /// One operation to send: its name, document and formatted variables, plus context data that
-/// the transport reads (request URI and HttpClient overrides).
+/// the transport reads (request URI and HttpClient overrides). The id, files and strategy the
+/// generated clients pass change nothing here: the full query text is always sent, with no files.
 /// </summary>
 public sealed class OperationRequest
 {
@@ -77,25 +75,16 @@ public sealed class OperationRequest
         IReadOnlyDictionary<string, Upload?>? files = null,
         RequestStrategy strategy = RequestStrategy.Default)
     {
-        Id = id;
         Name = name ?? throw new ArgumentNullException(nameof(name));
         Document = document ?? throw new ArgumentNullException(nameof(document));
         Variables = variables ?? new Dictionary<string, object?>();
-        Files = files ?? new Dictionary<string, Upload?>();
-        Strategy = strategy;
     }
-
-    public string? Id { get; }
 
     public string Name { get; }
 
     public IDocument Document { get; }
 
     public IReadOnlyDictionary<string, object?> Variables { get; }
-
-    public IReadOnlyDictionary<string, Upload?> Files { get; }
-
-    public RequestStrategy Strategy { get; }
 
     public IDictionary<string, object?> ContextData { get; } = new Dictionary<string, object?>();
 }

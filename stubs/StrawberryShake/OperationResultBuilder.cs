@@ -60,23 +60,12 @@ public abstract class OperationResultBuilder<TResultData> where TResultData : cl
                 ? m.GetString()!
                 : "Unknown GraphQL error.";
 
-        IReadOnlyDictionary<string, object?>? extensions = null;
-        string? code = null;
-        if (error.ValueKind == JsonValueKind.Object
-            && error.TryGetProperty("extensions", out var ext) && ext.ValueKind == JsonValueKind.Object)
-        {
-            var values = new Dictionary<string, object?>();
-            foreach (var property in ext.EnumerateObject())
-            {
-                values[property.Name] = property.Value.ValueKind == JsonValueKind.String
-                    ? property.Value.GetString()
-                    : property.Value.Clone();
-            }
+        var code = error.ValueKind == JsonValueKind.Object
+            && error.TryGetProperty("extensions", out var ext) && ext.ValueKind == JsonValueKind.Object
+            && ext.TryGetProperty("code", out var c) && c.ValueKind == JsonValueKind.String
+                ? c.GetString()
+                : null;
 
-            extensions = values;
-            code = values.TryGetValue("code", out var c) ? c as string : null;
-        }
-
-        return new ClientError(message, code, extensions);
+        return new ClientError(message, code);
     }
 }

@@ -48,9 +48,6 @@ public interface IClientError
     /// <summary>The <c>extensions.code</c> the server gave the error, if any.</summary>
     string? Code { get; }
 
-    /// <summary>The error's <c>extensions</c> object, if any.</summary>
-    IReadOnlyDictionary<string, object?>? Extensions { get; }
-
     /// <summary>The exception raised on the client side, if the error is one.</summary>
     Exception? Exception { get; }
 }
@@ -61,20 +58,16 @@ public sealed class ClientError : IClientError
     public ClientError(
         string message,
         string? code = null,
-        IReadOnlyDictionary<string, object?>? extensions = null,
         Exception? exception = null)
     {
         Message = message;
         Code = code;
-        Extensions = extensions;
         Exception = exception;
     }
 
     public string Message { get; }
 
     public string? Code { get; }
-
-    public IReadOnlyDictionary<string, object?>? Extensions { get; }
 
     public Exception? Exception { get; }
 }
