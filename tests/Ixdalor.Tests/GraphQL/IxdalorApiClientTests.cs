@@ -14,12 +14,13 @@ public class IxdalorApiClientTests
     /// The client as the app registers it: AddIxdalorApi plus the named HttpClient "IxdalorApi",
     /// whose handler stands in for the server.
     /// </summary>
-    private static IServiceProvider Client(Func<HttpRequestMessage, string, string> server)
+    private static IServiceProvider Client(
+        Func<HttpRequestMessage, string, string> server, HttpStatusCode status = HttpStatusCode.OK)
     {
         var services = new ServiceCollection();
         services.AddIxdalorApi();
         services.AddHttpClient("IxdalorApi", c => c.BaseAddress = Endpoint)
-            .ConfigurePrimaryHttpMessageHandler(() => new Server(server));
+            .ConfigurePrimaryHttpMessageHandler(() => new Server(server, status));
         return services.BuildServiceProvider();
     }
 
@@ -53,6 +54,27 @@ public class IxdalorApiClientTests
     }
 
     [Fact]
+    public async Task An_input_object_variable_is_sent_as_a_JSON_object_of_the_fields_set_on_it()
+    {
+        JsonElement sent = default;
+        var api = Client((_, body) =>
+        {
+            sent = JsonDocument.Parse(body).RootElement.Clone();
+            return """
+                {"data":{"me":{"__typename":"User","jobs":{"__typename":"JobConnection","edges":[],
+                  "pageInfo":{"__typename":"PageInfo","endCursor":null,"hasNextPage":false}}}}}
+                """;
+        }).GetRequiredService<IMyJobIdsQuery>();
+
+        var result = await api.ExecuteAsync(new PaginationParams { Limit = 20 });
+
+        var pagination = sent.GetProperty("variables").GetProperty("pagination");
+        Assert.Equal(20, pagination.GetProperty("limit").GetInt32());
+        Assert.False(pagination.TryGetProperty("cursor", out _));
+        Assert.False(result.Data!.Me.Jobs.PageInfo.HasNextPage);
+    }
+
+    [Fact]
     public async Task A_GraphQL_errors_answer_reaches_the_result_errors_with_its_code()
     {
         var api = Client((_, _) =>
@@ -68,13 +90,28 @@ public class IxdalorApiClientTests
         Assert.Null(error.Exception);
     }
 
-    private sealed class Server(Func<HttpRequestMessage, string, string> answer) : HttpMessageHandler
+    [Fact]
+    public async Task A_failed_HTTP_answer_without_a_GraphQL_body_becomes_an_error_carrying_the_exception()
+    {
+        var api = Client((_, _) => "<html>Bad gateway</html>", HttpStatusCode.BadGateway)
+            .GetRequiredService<IAgentNavQuery>();
+
+        var result = await api.ExecuteAsync(Guid.NewGuid());
+
+        Assert.Null(result.Data);
+        var error = Assert.Single(result.Errors);
+        var exception = Assert.IsType<HttpRequestException>(error.Exception);
+        Assert.Equal(HttpStatusCode.BadGateway, exception.StatusCode);
+    }
+
+    private sealed class Server(Func<HttpRequestMessage, string, string> answer, HttpStatusCode status)
+        : HttpMessageHandler
     {
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken ct)
         {
             Assert.Equal("application/json", request.Content!.Headers.ContentType!.MediaType);
             var reply = answer(request, await request.Content.ReadAsStringAsync(ct));
-            return new HttpResponseMessage(HttpStatusCode.OK)
+            return new HttpResponseMessage(status)
             {
                 Content = new StringContent(reply, Encoding.UTF8, "application/json")
             };
