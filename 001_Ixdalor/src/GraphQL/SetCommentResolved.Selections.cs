@@ -68,10 +68,8 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_Annotations_AnnotationSet
+        : global::Ixdalor.GraphQL.IAnnotationSetFields
     {
-        public int Version { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes> Shapes { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -83,61 +81,40 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_Annotations_Shapes_AnnotationShape
         : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_Annotations_Shapes
+        , global::Ixdalor.GraphQL.IAnnotationShapeFields
     {
-        public global::Ixdalor.GraphQL.AnnotationTool Tool { get; }
-
-        public string Color { get; }
-
-        public double StrokeWidth { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry Geometry { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry
-        : global::Ixdalor.GraphQL.IAnnotationPathGeometryFields
-    {
-    }
-
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
-    public partial interface ISetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry_PathGeometry
-        : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry
     {
         public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_Points> Points { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
+    public partial interface ISetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry_PathGeometry
+        : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_Annotations_Shapes_Geometry
+        , global::Ixdalor.GraphQL.IAnnotationPathGeometryFields
+    {
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_Message
         : global::Ixdalor.GraphQL.State.ISetCommentResolved_Messages_SetResolved
+        , global::Ixdalor.GraphQL.ICommentFields
     {
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_Annotations_Annotations
+        : global::Ixdalor.GraphQL.ICommentTextAnnotations
     {
-        public bool Bold { get; }
-
-        public bool Italic { get; }
-
-        public bool Strikethrough { get; }
-
-        public bool Underline { get; }
-
-        public bool Code { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_AttachmentBlock
+        : global::Ixdalor.GraphQL.ICommentAttachmentBlockFields
     {
-        public global::System.Guid Id { get; }
-
-        public string Filename { get; }
-
-        public string Filetype { get; }
-
-        public long SizeBytes { get; }
-
-        public string S3Key { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
@@ -154,97 +131,59 @@ namespace Ixdalor.GraphQL
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_Items_Annotations_Annotations
         : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items_Annotations
+        , global::Ixdalor.GraphQL.ICommentTextAnnotations
     {
-        public bool Bold { get; }
-
-        public bool Italic { get; }
-
-        public bool Strikethrough { get; }
-
-        public bool Underline { get; }
-
-        public bool Code { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_Items_AttachmentBlock
         : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentAttachmentBlockFields
     {
-        public global::System.Guid Id { get; }
-
-        public string Filename { get; }
-
-        public string Filetype { get; }
-
-        public long SizeBytes { get; }
-
-        public string S3Key { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_Items_MentionBlock
         : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentMentionBlockFields
     {
-        public global::System.Guid UserId { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? User { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_Items_SriReferenceBlock
         : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields
     {
-        public string Sri { get; }
-
-        public string DisplayName { get; }
-
-        public long FileSize { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_Items_TextBlock
         : global::Ixdalor.GraphQL.ISetCommentResolved_Messages_SetResolved_RichText_Items
+        , global::Ixdalor.GraphQL.ICommentTextBlockFields
     {
-        public string Content { get; }
-
-        public string? Href { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? Annotations { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_ListItemBlock
+        : global::Ixdalor.GraphQL.ICommentListItemBlockFields
     {
-        public bool Ordered { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Items> Items { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_MentionBlock
+        : global::Ixdalor.GraphQL.ICommentMentionBlockFields
     {
-        public global::System.Guid UserId { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User User { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_SriReferenceBlock
+        : global::Ixdalor.GraphQL.ICommentSriReferenceBlockFields
     {
-        public string Sri { get; }
-
-        public string DisplayName { get; }
-
-        public long FileSize { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved_RichText_TextBlock
+        : global::Ixdalor.GraphQL.ICommentTextBlockFields
     {
-        public string Content { get; }
-
-        public string? Href { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? Annotations { get; }
     }
 }

@@ -74,10 +74,8 @@ namespace Ixdalor.GraphQL
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface IWorkspacePaymentSummary_Workspace_StripeCustomer_PaymentMethods
+        : global::Ixdalor.GraphQL.IBillingPaymentMethodFields
     {
-        public string Id { get; }
-
-        public global::Ixdalor.GraphQL.ICompleteCardSetup_Billing_CompleteCardSetup_Card Card { get; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]

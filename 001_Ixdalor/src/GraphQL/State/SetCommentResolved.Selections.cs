@@ -68,35 +68,7 @@ namespace Ixdalor.GraphQL.State
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
     public partial interface ISetCommentResolved_Messages_SetResolved
+        : global::Ixdalor.GraphQL.ICommentFields
     {
-        public global::System.Guid Id { get; }
-
-        public global::System.Guid? ParentId { get; }
-
-        public global::System.Guid? ChannelId { get; }
-
-        public global::System.Guid CreatedById { get; }
-
-        public int? StartTimeMs { get; }
-
-        public int? EndTimeMs { get; }
-
-        public global::System.DateTimeOffset CreatedAt { get; }
-
-        public global::System.DateTimeOffset UpdatedAt { get; }
-
-        public global::System.DateTimeOffset? ResolvedAt { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy ResolvedBy { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator Creator { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel Channel { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText> RichText { get; }
-
-        public global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations Annotations { get; }
-
-        public global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> SeenBy { get; }
     }
 }

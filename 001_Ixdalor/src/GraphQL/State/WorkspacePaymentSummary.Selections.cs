@@ -7,6 +7,7 @@ namespace Ixdalor.GraphQL.State
     public partial class WorkspacePaymentSummary_Workspace_StripeCustomer_PaymentMethods_PaymentMethod
         : global::System.IEquatable<WorkspacePaymentSummary_Workspace_StripeCustomer_PaymentMethods_PaymentMethod>
         , global::Ixdalor.GraphQL.IWorkspacePaymentSummary_Workspace_StripeCustomer_PaymentMethods
+        , global::Ixdalor.GraphQL.IBillingPaymentMethodFields
     {
         public WorkspacePaymentSummary_Workspace_StripeCustomer_PaymentMethods_PaymentMethod(string id, global::Ixdalor.GraphQL.ICompleteCardSetup_Billing_CompleteCardSetup_Card card)
         {
