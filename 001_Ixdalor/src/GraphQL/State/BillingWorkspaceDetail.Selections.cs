@@ -65,4 +65,71 @@ namespace Ixdalor.GraphQL.State
             }
         }
     }
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
+    public partial class BillingWorkspaceDetail_Me_User
+        : global::System.IEquatable<BillingWorkspaceDetail_Me_User>
+        , global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me
+    {
+        public BillingWorkspaceDetail_Me_User(global::System.Guid id, global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser workspaceUser)
+        {
+            Id = id;
+            WorkspaceUser = workspaceUser;
+        }
+
+        public global::System.Guid Id { get; }
+
+        public global::Ixdalor.GraphQL.IBillingWorkspaceDetail_Me_WorkspaceUser WorkspaceUser { get; }
+
+        public virtual global::System.Boolean Equals(global::Ixdalor.GraphQL.State.BillingWorkspaceDetail_Me_User? other)
+        {
+            if (ReferenceEquals(null, other))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(this, other))
+            {
+                return true;
+            }
+
+            if (other.GetType() != GetType())
+            {
+                return false;
+            }
+
+            return (Id == other.Id && WorkspaceUser.Equals(other.WorkspaceUser));
+        }
+
+        public override global::System.Boolean Equals(global::System.Object? obj)
+        {
+            if (ReferenceEquals(null, obj))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(this, obj))
+            {
+                return true;
+            }
+
+            if (obj.GetType() != GetType())
+            {
+                return false;
+            }
+
+            return Equals((BillingWorkspaceDetail_Me_User)obj);
+        }
+
+        public override global::System.Int32 GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 5;
+                hash ^= 397 * Id.GetHashCode();
+                hash ^= 397 * WorkspaceUser.GetHashCode();
+                return hash;
+            }
+        }
+    }
 }

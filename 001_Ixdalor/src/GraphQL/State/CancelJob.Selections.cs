@@ -65,4 +65,134 @@ namespace Ixdalor.GraphQL.State
             }
         }
     }
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
+    public partial class CancelJob_Jobs_Cancel_Job
+        : global::System.IEquatable<CancelJob_Jobs_Cancel_Job>
+        , global::Ixdalor.GraphQL.ICancelJob_Jobs_Cancel
+    {
+        public CancelJob_Jobs_Cancel_Job(global::System.Guid id, global::Ixdalor.GraphQL.JobStatus status)
+        {
+            Id = id;
+            Status = status;
+        }
+
+        public global::System.Guid Id { get; }
+
+        public global::Ixdalor.GraphQL.JobStatus Status { get; }
+
+        public virtual global::System.Boolean Equals(global::Ixdalor.GraphQL.State.CancelJob_Jobs_Cancel_Job? other)
+        {
+            if (ReferenceEquals(null, other))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(this, other))
+            {
+                return true;
+            }
+
+            if (other.GetType() != GetType())
+            {
+                return false;
+            }
+
+            return (Id == other.Id && Status == other.Status);
+        }
+
+        public override global::System.Boolean Equals(global::System.Object? obj)
+        {
+            if (ReferenceEquals(null, obj))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(this, obj))
+            {
+                return true;
+            }
+
+            if (obj.GetType() != GetType())
+            {
+                return false;
+            }
+
+            return Equals((CancelJob_Jobs_Cancel_Job)obj);
+        }
+
+        public override global::System.Int32 GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 5;
+                hash ^= 397 * Id.GetHashCode();
+                hash ^= 397 * Status.GetHashCode();
+                return hash;
+            }
+        }
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("StrawberryShake", "11.0.0")]
+    public partial class CancelJob_Jobs_JobMutations
+        : global::System.IEquatable<CancelJob_Jobs_JobMutations>
+        , global::Ixdalor.GraphQL.ICancelJob_Jobs
+    {
+        public CancelJob_Jobs_JobMutations(global::Ixdalor.GraphQL.ICancelJob_Jobs_Cancel cancel)
+        {
+            Cancel = cancel;
+        }
+
+        public global::Ixdalor.GraphQL.ICancelJob_Jobs_Cancel Cancel { get; }
+
+        public virtual global::System.Boolean Equals(global::Ixdalor.GraphQL.State.CancelJob_Jobs_JobMutations? other)
+        {
+            if (ReferenceEquals(null, other))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(this, other))
+            {
+                return true;
+            }
+
+            if (other.GetType() != GetType())
+            {
+                return false;
+            }
+
+            return (Cancel.Equals(other.Cancel));
+        }
+
+        public override global::System.Boolean Equals(global::System.Object? obj)
+        {
+            if (ReferenceEquals(null, obj))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(this, obj))
+            {
+                return true;
+            }
+
+            if (obj.GetType() != GetType())
+            {
+                return false;
+            }
+
+            return Equals((CancelJob_Jobs_JobMutations)obj);
+        }
+
+        public override global::System.Int32 GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 5;
+                hash ^= 397 * Cancel.GetHashCode();
+                return hash;
+            }
+        }
+    }
 }
