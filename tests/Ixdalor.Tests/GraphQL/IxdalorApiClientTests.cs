@@ -6,7 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace Ixdalor.Tests.GraphQL;
 
-public class IxdalorApiClientTests
+public partial class IxdalorApiClientTests
 {
     private static readonly Uri Endpoint = new("http://127.0.0.1/graphql");
 
