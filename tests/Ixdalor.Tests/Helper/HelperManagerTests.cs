@@ -1,0 +1,120 @@
+using Entity.Agent.V1;
+using Grpc.Core;
+using Ixdalor.Services;
+using Ixdalor.Tests.TestSupport;
+
+namespace Ixdalor.Tests.Helper;
+
+/// <summary>HelperManager against a local helper on its pipe, as the app boots it.</summary>
+public class HelperManagerTests
+{
+    private sealed class Helper(string cachePath, string minimumAppVersion = "") : AgentSocketService.AgentSocketServiceBase
+    {
+        public int Streams;
+
+        /// <summary>What each event stream sends before it stays open.</summary>
+        public ServiceEventsResponse? OnStream { get; init; }
+
+        /// <summary>Ends every event stream, open or new: the helper drops its clients.</summary>
+        public CancellationTokenSource Drop { get; } = new();
+
+        public override Task<HealthResponse> Health(HealthRequest request, ServerCallContext context) =>
+            Task.FromResult(new HealthResponse { AgentId = "agent-1", MinimumAppVersion = minimumAppVersion });
+
+        public override Task<GetCurrentSettingsResponse> GetCurrentSettings(GetCurrentSettingsRequest request, ServerCallContext context) =>
+            Task.FromResult(new GetCurrentSettingsResponse { CurrentSettings = new CurrentSettings { VfsCachePath = cachePath } });
+
+        public override async Task ServiceEvents(ServiceEventsRequest request, IServerStreamWriter<ServiceEventsResponse> responseStream, ServerCallContext context)
+        {
+            Interlocked.Increment(ref Streams);
+            if (OnStream is { } first) await responseStream.WriteAsync(first);
+            using var open = CancellationTokenSource.CreateLinkedTokenSource(context.CancellationToken, Drop.Token);
+            try
+            {
+                await Task.Delay(Timeout.Infinite, open.Token);
+            }
+            catch (OperationCanceledException) when (Drop.IsCancellationRequested)
+            {
+            }
+        }
+    }
+
+    private static async Task EventuallyAsync(Func<bool> condition)
+    {
+        var until = DateTime.UtcNow + TimeSpan.FromSeconds(20);
+        while (!condition() && DateTime.UtcNow < until) await Task.Delay(20);
+        Assert.True(condition());
+    }
+
+    [Fact]
+    public async Task Bootstrap_connects_to_the_helper_and_turns_ready()
+    {
+        await using var helper = await FakeHelper.StartAsync(new Helper("/cache"));
+        var manager = new HelperManager(helper.PipeName, true);
+
+        await manager.BootstrapAsync();
+
+        Assert.Equal(HelperPhase.Ready, manager.Phase);
+        Assert.Equal("agent-1", manager.LocalAgentId);
+        Assert.Equal("/cache", manager.SettingsStore.Current?.VfsCachePath);
+        await manager.ShutdownAsync();
+    }
+
+    [Fact]
+    public async Task Settings_from_the_event_stream_land_in_the_settings_store()
+    {
+        var service = new Helper("/cache") { OnStream = new() { CurrentSettings = new CurrentSettings { KeepAwake = true } } };
+        await using var helper = await FakeHelper.StartAsync(service);
+        var manager = new HelperManager(helper.PipeName, true);
+
+        await manager.BootstrapAsync();
+
+        await EventuallyAsync(() => manager.SettingsStore.Current?.KeepAwake == true);
+        await manager.ShutdownAsync();
+    }
+
+    [Fact]
+    public async Task A_dropped_stream_is_reconnected_and_followed_again()
+    {
+        var dropping = new Helper("/before");
+        var first = await FakeHelper.StartAsync(dropping);
+        var manager = new HelperManager(first.PipeName, true);
+        var phases = new List<HelperPhase>();
+        manager.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(HelperManager.Phase)) lock (phases) phases.Add(manager.Phase); };
+        await manager.BootstrapAsync();
+
+        // The helper drops the stream, goes away and comes back on the same pipe.
+        dropping.Drop.Cancel();
+        await first.DisposeAsync();
+        var restarted = new Helper("/after") { OnStream = new() { VfsStatus = VfsStatus.Running } };
+        await using var second = await FakeHelper.StartAsync(restarted, first.PipeName);
+
+        await EventuallyAsync(() => manager.VfsStatus == VfsStatus.Running);
+        Assert.Equal(HelperPhase.Ready, manager.Phase);
+        Assert.Equal("/after", manager.SettingsStore.Current?.VfsCachePath);
+        lock (phases) Assert.Contains(HelperPhase.Reconnecting, phases);
+        await manager.ShutdownAsync();
+    }
+
+    [Fact]
+    public async Task A_helper_that_requires_a_newer_app_stops_at_update_required()
+    {
+        var service = new Helper("/cache", minimumAppVersion: "999.0");
+        await using var helper = await FakeHelper.StartAsync(service);
+        var manager = new HelperManager(helper.PipeName, true) { AppVersion = AppVersionGate.Current, MinimumVersionEvaluator = AppVersionGate.IsBelow };
+
+        await manager.BootstrapAsync();
+
+        Assert.Equal(HelperPhase.UpdateRequired, manager.Phase);
+        Assert.Equal("999.0", manager.MinimumVersion);
+        Assert.Equal(0, service.Streams);
+    }
+
+    [Theory]
+    [InlineData("999.0", true)]
+    [InlineData("0.1", false)]
+    [InlineData("999.0-beta.1", true)]
+    [InlineData("not a version", false)]
+    public void AppVersionGate_blocks_only_below_a_readable_minimum(string minimum, bool below) =>
+        Assert.Equal(below, AppVersionGate.IsBelow(minimum));
+}
