@@ -382,6 +382,8 @@ public sealed partial class HelperManager : ObservableObject
         if (Mode == HelperMode.Background)
             return await StartServiceAsync();
 
+        // The app's own helper from an earlier boot is still serving the pipe.
+        if (_child is { HasExited: false }) return true;
         if (!await ReclaimPipeAsync()) return false;
         Report(HelperPhase.Starting, "Starting the Ixdalor helper…");
         if (_locator!.InstallDir == HelperRuntime.RuntimeDir && !await HelperRuntime.EnsureExtractedAsync())
@@ -430,7 +432,6 @@ public sealed partial class HelperManager : ObservableObject
     private async Task<bool> ReclaimPipeAsync()
     {
         if (!OperatingSystem.IsWindows() || !NamedPipeProbe.HasListener(_pipeName)) return true;
-        if (_child is { HasExited: false }) return true;
 
         Report(HelperPhase.ReclaimingHelper, "Stopping a helper left running…");
         uint? pid = NamedPipeProbe.ServerProcessId(_pipeName);
