@@ -15,9 +15,6 @@ public class HelperManagerTests
         /// <summary>What each event stream sends before it stays open.</summary>
         public ServiceEventsResponse? OnStream { get; init; }
 
-        /// <summary>Ends every event stream, open or new: the helper drops its clients.</summary>
-        public CancellationTokenSource Drop { get; } = new();
-
         public override Task<HealthResponse> Health(HealthRequest request, ServerCallContext context) =>
             Task.FromResult(new HealthResponse { AgentId = "agent-1", MinimumAppVersion = minimumAppVersion });
 
@@ -28,14 +25,7 @@ public class HelperManagerTests
         {
             Interlocked.Increment(ref Streams);
             if (OnStream is { } first) await responseStream.WriteAsync(first);
-            using var open = CancellationTokenSource.CreateLinkedTokenSource(context.CancellationToken, Drop.Token);
-            try
-            {
-                await Task.Delay(Timeout.Infinite, open.Token);
-            }
-            catch (OperationCanceledException) when (Drop.IsCancellationRequested)
-            {
-            }
+            await Task.Delay(Timeout.Infinite, context.CancellationToken);
         }
     }
 
@@ -76,15 +66,13 @@ public class HelperManagerTests
     [Fact]
     public async Task A_dropped_stream_is_reconnected_and_followed_again()
     {
-        var dropping = new Helper("/before");
-        var first = await FakeHelper.StartAsync(dropping);
+        var first = await FakeHelper.StartAsync(new Helper("/before"));
         var manager = new HelperManager(first.PipeName, true);
         var phases = new List<HelperPhase>();
         manager.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(HelperManager.Phase)) lock (phases) phases.Add(manager.Phase); };
         await manager.BootstrapAsync();
 
-        // The helper drops the stream, goes away and comes back on the same pipe.
-        dropping.Drop.Cancel();
+        // The helper goes away, its stream breaks, and it comes back on the same pipe.
         await first.DisposeAsync();
         var restarted = new Helper("/after") { OnStream = new() { VfsStatus = VfsStatus.Running } };
         await using var second = await FakeHelper.StartAsync(restarted, first.PipeName);
