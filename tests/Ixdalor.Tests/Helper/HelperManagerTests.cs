@@ -105,4 +105,12 @@ public class HelperManagerTests
     [InlineData("not a version", false)]
     public void AppVersionGate_blocks_only_below_a_readable_minimum(string minimum, bool below) =>
         Assert.Equal(below, AppVersionGate.IsBelow(minimum));
+
+    [Theory]
+    [InlineData(0, 500)]
+    [InlineData(3, 4_000)]
+    [InlineData(6, 30_000)]
+    [InlineData(int.MaxValue, 30_000)]
+    public void BackoffFor_doubles_from_half_a_second_up_to_thirty(int attempt, int milliseconds) =>
+        Assert.Equal(TimeSpan.FromMilliseconds(milliseconds), HelperManager.BackoffFor(attempt));
 }
