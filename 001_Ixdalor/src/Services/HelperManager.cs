@@ -152,13 +152,16 @@ public sealed partial class HelperManager : ObservableObject
 
     /// <summary>
     /// Starts the helper the current mode calls for (installing prerequisites first), connects,
-    /// and follows its event stream. Runs again from the top after a failure.
+    /// and follows its event stream. Runs again from the top after a failure; a helper already
+    /// connected and followed is left as it is (both the app's start and the end of a migration
+    /// ask for a boot).
     /// </summary>
     public Task BootstrapAsync() => OnContextAsync(async () =>
     {
         await _gate.WaitAsync();
         try
         {
+            if (Phase == HelperPhase.Ready && _streamCts is not null) return;
             await BootstrapCoreAsync();
         }
         finally
