@@ -21,6 +21,14 @@ public class HelperManagerTests
         public override Task<GetCurrentSettingsResponse> GetCurrentSettings(GetCurrentSettingsRequest request, ServerCallContext context) =>
             Task.FromResult(new GetCurrentSettingsResponse { CurrentSettings = new CurrentSettings { VfsCachePath = cachePath } });
 
+        public System.Collections.Concurrent.ConcurrentQueue<TrackEventRequest> Tracked { get; } = new();
+
+        public override Task<TrackEventResponse> TrackEvent(TrackEventRequest request, ServerCallContext context)
+        {
+            Tracked.Enqueue(request);
+            return Task.FromResult(new TrackEventResponse { Accepted = true });
+        }
+
         public override async Task ServiceEvents(ServiceEventsRequest request, IServerStreamWriter<ServiceEventsResponse> responseStream, ServerCallContext context)
         {
             Interlocked.Increment(ref Streams);
@@ -96,6 +104,26 @@ public class HelperManagerTests
         Assert.Equal(HelperPhase.UpdateRequired, manager.Phase);
         Assert.Equal("999.0", manager.MinimumVersion);
         Assert.Equal(0, service.Streams);
+    }
+
+    [Fact]
+    public async Task Analytics_sent_before_the_helper_is_ready_are_delivered_once_it_is()
+    {
+        var service = new Helper("/cache");
+        await using var helper = await FakeHelper.StartAsync(service);
+        var manager = new HelperManager(helper.PipeName, true);
+        var amplitude = new AmplitudeEvents(manager);
+
+        amplitude.Send("link_opened", new Dictionary<string, string> { ["kind"] = "upload" });
+        await Task.Delay(100);
+        Assert.Empty(service.Tracked);
+        await manager.BootstrapAsync();
+
+        await EventuallyAsync(() => !service.Tracked.IsEmpty);
+        Assert.True(service.Tracked.TryPeek(out var tracked));
+        Assert.Equal("link_opened", tracked.EventType);
+        Assert.Equal("upload", tracked.Properties["kind"]);
+        await manager.ShutdownAsync();
     }
 
     [Theory]
