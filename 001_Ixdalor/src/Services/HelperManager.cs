@@ -152,13 +152,16 @@ public sealed partial class HelperManager : ObservableObject
 
     /// <summary>
     /// Starts the helper the current mode calls for (installing prerequisites first), connects,
-    /// and follows its event stream. Runs again from the top after a failure.
+    /// and follows its event stream. Runs again from the top after a failure; a helper already
+    /// connected and followed is left as it is (both the app's start and the end of a migration
+    /// ask for a boot).
     /// </summary>
     public Task BootstrapAsync() => OnContextAsync(async () =>
     {
         await _gate.WaitAsync();
         try
         {
+            if (Phase == HelperPhase.Ready && _streamCts is not null) return;
             await BootstrapCoreAsync();
         }
         finally
@@ -382,6 +385,8 @@ public sealed partial class HelperManager : ObservableObject
         if (Mode == HelperMode.Background)
             return await StartServiceAsync();
 
+        // The app's own helper from an earlier boot is still serving the pipe.
+        if (_child is { HasExited: false }) return true;
         if (!await ReclaimPipeAsync()) return false;
         Report(HelperPhase.Starting, "Starting the Ixdalor helper…");
         if (_locator!.InstallDir == HelperRuntime.RuntimeDir && !await HelperRuntime.EnsureExtractedAsync())
@@ -430,7 +435,6 @@ public sealed partial class HelperManager : ObservableObject
     private async Task<bool> ReclaimPipeAsync()
     {
         if (!OperatingSystem.IsWindows() || !NamedPipeProbe.HasListener(_pipeName)) return true;
-        if (_child is { HasExited: false }) return true;
 
         Report(HelperPhase.ReclaimingHelper, "Stopping a helper left running…");
         uint? pid = NamedPipeProbe.ServerProcessId(_pipeName);
