@@ -163,3 +163,19 @@ public static class DriveLetterInventory
 
 /// <summary>What currently holds a drive letter, for the mount-preflight conflict diagnostics.</summary>
 public sealed record DriveLetterHolder(DriveLetterHolderKind Kind, string? Detail, bool IsIxdalor);
+
+/// <summary>The kind of thing holding a drive letter.</summary>
+public enum DriveLetterHolderKind
+{
+    /// <summary>A mapped network drive (an <c>HKCU\Network</c> entry).</summary>
+    NetworkMapping,
+
+    /// <summary>A DOS device assignment such as a <c>subst</c>.</summary>
+    DosDeviceAssignment,
+
+    /// <summary>A mounted volume.</summary>
+    Volume,
+
+    /// <summary>A leftover registration with nothing mounted behind it.</summary>
+    StaleAssignment,
+}

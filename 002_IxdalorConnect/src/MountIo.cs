@@ -1,3 +1,5 @@
+using System.Diagnostics;
+
 namespace Ixdalor.Connect;
 
 /// <summary>A mount I/O outcome: the three-way classification plus, on
@@ -26,3 +28,109 @@ public sealed record MountIoRequest(
     TimeSpan? SlowAfter = null,
     Action? OnSlow = null,
     MountApartment Apartment = MountApartment.Mta);
+
+/// <summary>How one mount I/O call ended.</summary>
+public enum MountOutcome
+{
+    /// <summary>The delegate completed within the deadline; its result is meaningful.</summary>
+    Ok,
+
+    /// <summary>The deadline passed first: the mount did not answer, so the site is treated as
+    /// unresponsive.</summary>
+    Timeout,
+
+    /// <summary>The delegate threw within the deadline.</summary>
+    Faulted,
+}
+
+/// <summary>The COM apartment a mount I/O thread runs in.</summary>
+public enum MountApartment
+{
+    /// <summary>The multithreaded apartment, for plain filesystem calls.</summary>
+    Mta,
+
+    /// <summary>A single-threaded apartment, for shell calls that require one.</summary>
+    Sta,
+}
+
+/// <summary>
+/// Runs one blocking mount call under a deadline. A hung network or virtual-drive call cannot be
+/// cancelled, so each call gets its own background thread: the caller gets a
+/// <see cref="MountOutcome.Timeout"/> when the deadline passes and the thread is left to finish
+/// (or hang) on its own, never holding a pool thread or the caller.
+/// </summary>
+public static class MountIo
+{
+    private const string LogCategory = nameof(MountIo);
+
+    /// <summary>Observe-only: told <c>(site, outcome, elapsed_ms)</c> for every call that ends
+    /// in an outcome; it never changes one.</summary>
+    public static Action<string, string, double>? MetricSink { get; set; }
+
+    /// <summary>Runs <paramref name="work"/> bounded by <see cref="MountIoRequest.Deadline"/>.</summary>
+    /// <exception cref="OperationCanceledException"><paramref name="ct"/> was cancelled before
+    /// an outcome.</exception>
+    public static async Task<MountResult<T>> RunAsync<T>(Func<T> work, MountIoRequest request,
+        CancellationToken ct = default)
+    {
+        ct.ThrowIfCancellationRequested();
+        var started = Stopwatch.GetTimestamp();
+        var completion = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+        var thread = new Thread(() =>
+        {
+            try
+            {
+                completion.TrySetResult(work());
+            }
+            catch (Exception ex)
+            {
+                completion.TrySetException(ex);
+            }
+        })
+        {
+            IsBackground = true,
+            Name = "mount-io " + request.Site,
+        };
+        // Apartments exist on Windows only; elsewhere every thread is the same.
+        if (OperatingSystem.IsWindows())
+        {
+            thread.SetApartmentState(request.Apartment == MountApartment.Sta ? ApartmentState.STA : ApartmentState.MTA);
+        }
+        thread.Start();
+
+        using var slow = request is { SlowAfter: { } slowAfter, OnSlow: { } onSlow }
+            ? new Timer(_ =>
+            {
+                if (!completion.Task.IsCompleted)
+                {
+                    onSlow();
+                }
+            }, null, slowAfter, System.Threading.Timeout.InfiniteTimeSpan)
+            : null;
+        using var deadline = CancellationTokenSource.CreateLinkedTokenSource(ct);
+        var expiry = Task.Delay(request.Deadline, deadline.Token);
+        var first = await Task.WhenAny(completion.Task, expiry).ConfigureAwait(false);
+        deadline.Cancel();
+
+        MountResult<T> result;
+        if (first != completion.Task)
+        {
+            ct.ThrowIfCancellationRequested();
+            ConnectLog.Warn(LogCategory, $"'{request.Site}' passed its {request.Deadline.TotalMilliseconds:0} ms deadline.");
+            result = new MountResult<T>(MountOutcome.Timeout, default!);
+        }
+        else if (completion.Task.IsCompletedSuccessfully)
+        {
+            result = new MountResult<T>(MountOutcome.Ok, completion.Task.Result);
+        }
+        else
+        {
+            ConnectLog.Warn(LogCategory, $"'{request.Site}' threw: {completion.Task.Exception?.InnerException?.Message}");
+            result = new MountResult<T>(MountOutcome.Faulted, default!);
+        }
+
+        MetricSink?.Invoke(request.Site, result.Outcome.ToString().ToLowerInvariant(),
+            Stopwatch.GetElapsedTime(started).TotalMilliseconds);
+        return result;
+    }
+}
