@@ -116,7 +116,7 @@ public static class MountAccess
             // Checked after the wait, so reads queued behind a read that tripped the breaker
             // return Unresponsive without touching the mount.
             if (HealthState.IsDegraded(key))
-                return new MountResult<MountEntryKind>(MountOutcome.Unresponsive, MountEntryKind.File);
+                return new MountResult<MountEntryKind>(MountOutcome.Timeout, MountEntryKind.File);
             return await ClassifyAsync(path, site, agentId, localAgentId, mountRoot, computerName,
                 onSlow, ct).ConfigureAwait(false);
         }
@@ -156,9 +156,9 @@ public static class MountAccess
     /// link to the mount is treated as broken.
     /// </summary>
     private static MountOutcome Verdict(MountResult<MountEntryKind> result) =>
-        result.Outcome == MountOutcome.Unresponsive ||
-        (result.Outcome == MountOutcome.Success && result.Value == MountEntryKind.Missing)
-            ? MountOutcome.Unresponsive : MountOutcome.Success;
+        result.Outcome == MountOutcome.Timeout ||
+        (result.Outcome == MountOutcome.Ok && result.Value == MountEntryKind.Missing)
+            ? MountOutcome.Timeout : MountOutcome.Ok;
 
     private static async Task<MountOutcome> ProbeAsync(string path, CancellationToken ct)
     {

@@ -409,7 +409,7 @@ public sealed partial class FileBrowserHostView : UserControl
         // A classified mount failure carries its own message and recovery action.
         if (_connect?.MountFailure is { } failure)
         {
-            if (failure.Action == MountRecoveryAction.OpenSettings)
+            if (failure.Action == VfsFailureAction.OpenSettings)
             {
                 ShowConnectBanner(failure.Message, "Open Settings",
                     () => OpenSettingsRequested?.Invoke());
@@ -557,7 +557,7 @@ public sealed partial class FileBrowserHostView : UserControl
             {
                 return ex.NativeErrorCode;
             }
-        }, "open", showOverlay: () => ShowMountToast($"Opening “{entry.Name}”…"));
+        }, "open", onSlow: () => ShowMountToast($"Opening “{entry.Name}”…"));
 
         switch (result.Outcome)
         {
@@ -566,13 +566,13 @@ public sealed partial class FileBrowserHostView : UserControl
                 if (result.Value != 0) await ExplainShellRefusalAsync(entry, path, result.Value);
                 break;
 
-            case MountOutcome.TimedOut:
+            case MountOutcome.Timeout:
                 IxdalorLog.Warn(LogCategory, $"Open timed out handing '{path}' to the shell.");
                 // Reported against the owning computer's share of the mount.
                 if (IsOnMount(entry) && _connect is { } timeoutConnect)
                 {
                     MountAccess.ReportOutcome(entry.AgentId, timeoutConnect.LocalAgentId,
-                        timeoutConnect.MountRoot, _viewModel.CurrentAgentName, MountOutcome.TimedOut);
+                        timeoutConnect.MountRoot, _viewModel.CurrentAgentName, MountOutcome.Timeout);
                 }
                 await VfsAlert.ShowMessageAsync(
                     XamlRoot,
@@ -650,10 +650,10 @@ public sealed partial class FileBrowserHostView : UserControl
         var probe = await MountAccess.ClassifyQueuedAsync(
             path, "open", entry.AgentId, connect.LocalAgentId, connect.MountRoot,
             _viewModel.CurrentAgentName,
-            showOverlay: () => ShowMountToast($"Opening “{entry.Name}”…"));
+            onSlow: () => ShowMountToast($"Opening “{entry.Name}”…"));
 
         // A timed-out or unavailable probe means the computer sharing the file isn't responding.
-        if (probe.Outcome == MountOutcome.TimedOut || probe.Value == MountEntryKind.Unavailable)
+        if (probe.Outcome == MountOutcome.Timeout || probe.Value == MountEntryKind.Unavailable)
         {
             await VfsAlert.ShowAsync(XamlRoot, IxdalorConnectGate.BlockReason.Unresponsive,
                 () => OpenSettingsRequested?.Invoke());
@@ -727,15 +727,15 @@ public sealed partial class FileBrowserHostView : UserControl
         var result = await MountAccess.RunShellAsync(
             () => ExplorerReveal.SelectItems(paths),
             "reveal",
-            showOverlay: () => ShowMountToast("Opening Explorer…"));
+            onSlow: () => ShowMountToast("Opening Explorer…"));
 
-        if (result.Outcome == MountOutcome.TimedOut)
+        if (result.Outcome == MountOutcome.Timeout)
         {
             IxdalorLog.Warn(LogCategory, $"Reveal timed out for {paths.Count} path(s).");
             if (remote is not null && connect is not null)
             {
                 MountAccess.ReportOutcome(remote.AgentId, connect.LocalAgentId,
-                    connect.MountRoot, _viewModel.CurrentAgentName, MountOutcome.TimedOut);
+                    connect.MountRoot, _viewModel.CurrentAgentName, MountOutcome.Timeout);
             }
             await VfsAlert.ShowAsync(
                 XamlRoot,
