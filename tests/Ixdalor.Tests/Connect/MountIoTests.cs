@@ -13,9 +13,9 @@ public class MountIoTests
         MountIo.MetricSink = (site, outcome, _) => { lock (metrics) metrics.Add((site, outcome)); };
         try
         {
-            var result = await MountIo.RunAsync(() => { hung.Wait(); return 42; },
-                new MountIoRequest("test.hang", TimeSpan.FromMilliseconds(300),
-                    TimeSpan.FromMilliseconds(50), () => Interlocked.Increment(ref slow)));
+            var result = await MountIo.RunAsync(() => { hung.Wait(TimeSpan.FromSeconds(30)); return 42; },
+                new MountIoRequest("test.hang", TimeSpan.FromMilliseconds(500),
+                    TimeSpan.FromMilliseconds(20), () => Interlocked.Increment(ref slow)));
 
             Assert.Equal(new MountResult<int>(MountOutcome.Timeout, 0), result);
             Assert.False(result.IsOk);
