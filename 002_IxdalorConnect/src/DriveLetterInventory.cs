@@ -176,6 +176,6 @@ public enum DriveLetterHolderKind
     /// <summary>A mounted volume.</summary>
     Volume,
 
-    /// <summary>A leftover registration with nothing mounted behind it.</summary>
+    /// <summary>A leftover registration with nothing mounted behind it: our own stale claim.</summary>
     StaleAssignment,
 }
