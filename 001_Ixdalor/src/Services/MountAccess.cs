@@ -114,7 +114,7 @@ public static class MountAccess
         try
         {
             // Checked after the wait, so reads queued behind a read that tripped the breaker
-            // return Unresponsive without touching the mount.
+            // return Timeout without touching the mount.
             if (HealthState.IsDegraded(key))
                 return new MountResult<MountEntryKind>(MountOutcome.Timeout, MountEntryKind.File);
             return await ClassifyAsync(path, site, agentId, localAgentId, mountRoot, computerName,
