@@ -39,9 +39,9 @@ public sealed record FolderEntry
 	// The SRI that addresses the entry's bytes: the source file's when known, otherwise the row's own.
 	public string? AddressableSri => SourceFileSri ?? Sri;
 
-	public bool IsPendingProxy => ProxyRole == ProxyRole.PendingProxy;
+	public bool IsPendingProxy => ProxyRole == Models.ProxyRole.PendingProxy;
 
-	public bool IsInventedFolder => ProxyRole is ProxyRole.Synthetic or ProxyRole.PendingProxy;
+	public bool IsInventedFolder => ProxyRole is Models.ProxyRole.SyntheticDirectory or Models.ProxyRole.PendingProxy;
 
 	// Pending proxies are shown faded.
 	public double ListingOpacity => IsPendingProxy ? 0.45 : 1.0;

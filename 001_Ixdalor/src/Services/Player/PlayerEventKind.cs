@@ -1,11 +1,15 @@
 namespace Ixdalor.Services.Player;
 
 /// <summary>
-/// Kind tells which of status, track or error a PlayerEvent carries.
+/// Kinds of player event, in the native core's order; AssetUnavailable is reported separately from Error.
 /// </summary>
 public enum PlayerEventKind
 {
-    Status, Track, Error
+    Error,
+
+    Warning,
+
+    AssetUnavailable
 }
 
 /// <summary>

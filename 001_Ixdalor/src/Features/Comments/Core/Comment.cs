@@ -22,4 +22,9 @@ public sealed partial record Comment(
     /// user still count as seen once.
     /// </summary>
     public bool IsSeenBy(Guid userId) => SeenBy.Any(r => r.UserId == userId);
+
+    public bool IsResolved => ResolvedAt is not null;
+
+    /// <summary>A comment in a channel goes to its members only (a DM).</summary>
+    public bool IsPrivate => ChannelId is not null;
 }

@@ -1,4 +1,3 @@
-using Ixdalor.Contracts.Collaboration;
 using System;
 using System.Runtime.Versioning;
 

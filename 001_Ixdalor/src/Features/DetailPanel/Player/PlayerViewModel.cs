@@ -637,7 +637,7 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
         // A zero rate, meaning paused, leaves the shown rate as it was, so the label does not read
         // "0x".
         if (rate > 0 && Math.Abs(rate - PlaybackRate) > 0.0001) PlaybackRate = rate;
-        var direction = s.PlaybackRate < 0 ? PlayDirection.Backward : PlayDirection.Forward;
+        var direction = s.PlaybackRate < 0 ? PlayDirection.Reverse : PlayDirection.Forward;
         if (direction != PlayDirection) PlayDirection = direction;
 
         // Route and ping only mean something on a remote session.
