@@ -138,7 +138,7 @@ public sealed partial class CommentComposerViewModel : ObservableObject
         Session.ClearCommentSelection();
         // BeginCompose returning true appears to mean playback may keep running; only a false
         // result pauses it.
-        if (!Session.BeginCompose(isAnnotation: false))
+        if (!Session.BeginCompose(returnsFocusToPlayer: false))
         {
             _pausePlayback();
         }
@@ -161,13 +161,13 @@ public sealed partial class CommentComposerViewModel : ObservableObject
 
         Session.BeginAnnotationDraft();
         Session.SetComposerInputFocused(true);
-        bool ownsCompose = Session.BeginCompose(isAnnotation: false);
+        bool ownsCompose = Session.BeginCompose(returnsFocusToPlayer: false);
         // The marker is dropped only once per composition, and only while the player shows the
         // selected file; without a playhead the draft opens with no marker.
         if (Session.ComposingMarker == null
             && CurrentPlayheadMilliseconds() is int milliseconds)
         {
-            Session.DropComposingMarker(milliseconds, flashing: false);
+            Session.DropComposingMarker(milliseconds, tracksPlayback: false);
         }
         if (!ownsCompose)
         {
@@ -214,7 +214,7 @@ public sealed partial class CommentComposerViewModel : ObservableObject
     /// <summary>The draft text changed: keeps the post-it, the mention typeahead, and the Send gate in step.</summary>
     public void DraftChanged()
     {
-        if (!Session.BeginCompose(isAnnotation: false))
+        if (!Session.BeginCompose(returnsFocusToPlayer: false))
         {
             _pausePlayback();
         }
@@ -229,7 +229,7 @@ public sealed partial class CommentComposerViewModel : ObservableObject
         {
             // First keystroke drops the post-it; followed annotation and
             // playhead changes don't recapture it.
-            Session.DropComposingMarker(milliseconds, flashing: false);
+            Session.DropComposingMarker(milliseconds, tracksPlayback: false);
         }
 
         MentionQueryChanged();

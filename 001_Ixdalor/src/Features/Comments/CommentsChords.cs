@@ -39,7 +39,7 @@ internal static class CommentsChords
         context.Session.ClearCommentSelection();
         // Playback is paused only when BeginCompose reports false; a true result leaves playback
         // as it is.
-        if (!context.Session.BeginCompose(restoreScrubber: true))
+        if (!context.Session.BeginCompose(returnsFocusToPlayer: true))
         {
             context.PausePlayback();
         }
@@ -67,7 +67,7 @@ internal static class CommentsChords
         }
         else
         {
-            context.Session.DropComposingMarker(millis, minFromContext: true);
+            context.Session.DropComposingMarker(millis, tracksPlayback: true);
         }
 
         return true;
@@ -84,7 +84,7 @@ internal static class CommentsChords
 
         if (context.Session.ComposingMarker is null)
         {
-            context.Session.DropComposingMarker(millis, minFromContext: false);
+            context.Session.DropComposingMarker(millis, tracksPlayback: false);
         }
         else
         {
@@ -95,7 +95,7 @@ internal static class CommentsChords
         context.PausePlayback();
         context.RevealPanel();
         context.Session.ClearCommentSelection();
-        context.Session.BeginCompose(restoreScrubber: true);
+        context.Session.BeginCompose(returnsFocusToPlayer: true);
         context.FocusComposer();
         return true;
     }

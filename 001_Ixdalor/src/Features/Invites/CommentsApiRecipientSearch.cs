@@ -35,7 +35,7 @@ public sealed class CommentsApiRecipientSearch : IRecipientSearch
         catch (CommentsApiException e) when (e.TypedCode == NoUserCode)
         {
             // The no-user answer is an expected outcome, flagged for the caller.
-            throw new RecipientSearchException(e.Message, isNoUser: true, e);
+            throw new RecipientSearchException(e.Message, noUserWithEmail: true, e);
         }
         catch (System.Exception e)
         {

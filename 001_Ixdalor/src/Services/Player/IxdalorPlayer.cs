@@ -142,6 +142,20 @@ public sealed partial class IxdalorPlayer : IDisposable
         Invoke();
     }
 
+    // Points the shared runner queue at this player's dispatcher and hands the engine the static
+    // callback, once per player; a failed registration is logged and leaves events inline.
+    private unsafe void RegisterUiThreadRunner()
+    {
+        var handle = _handle;
+        if (_runnerRegistered || handle is null || handle.IsInvalid) return;
+
+        s_runnerQueue = _dispatcherQueue;
+        var status = NativePlayer.ixdalor_player_register_ui_thread_runner(handle.Raw, &UiThreadRunnerCallback, null);
+        _runnerRegistered = status == NativePlayer.IxdalorStatus.Ok;
+        if (!_runnerRegistered)
+            IxdalorLog.Warn(LogCategory, $"register_ui_thread_runner → {status}.");
+    }
+
     #endregion
 
     #region High-level operations

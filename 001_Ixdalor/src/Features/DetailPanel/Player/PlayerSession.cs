@@ -1,7 +1,4 @@
-using Ixdalor.Foundation.Ipc;
-using Ixdalor.Generated.State;
 using Ixdalor.Services;
-using Ixdalor.Services.Abstractions;
 using System.Collections.Concurrent;
 
 namespace Ixdalor.Features.DetailPanel.Player;
