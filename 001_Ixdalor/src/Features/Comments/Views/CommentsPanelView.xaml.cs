@@ -125,7 +125,7 @@ public sealed partial class CommentsPanelView : UserControl
             _renderedSort = _sort;
             _renderedFilter = filter;
             _renderedPending = _pendingComments;
-            ThreadList.Render(snapshot, _sort, filter, animateNewComment: false,
+            ThreadList.Render(snapshot, _sort, filter, scrollToTop: false,
                 pendingComments: _pendingComments);
         }
     }
@@ -147,7 +147,7 @@ public sealed partial class CommentsPanelView : UserControl
             _renderedSort = _sort;
             _renderedFilter = CurrentFilter;
             _renderedPending = _pendingComments;
-            ThreadList.Render(snapshot, _sort, _renderedFilter, animateNewComment: true,
+            ThreadList.Render(snapshot, _sort, _renderedFilter, scrollToTop: true,
                 pendingComments: _pendingComments);
         }
     }
