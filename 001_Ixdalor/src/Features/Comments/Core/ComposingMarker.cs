@@ -46,6 +46,9 @@ public sealed class ComposingMarker
     /// <summary>The later of start and end; the start while the marker is open.</summary>
     public int DisplayEndMilliseconds => Math.Max(StartMilliseconds, EndMilliseconds ?? StartMilliseconds);
 
+    /// <summary>True when the marker spans a range: it has an end apart from its start.</summary>
+    public bool IsRange => EndMilliseconds is { } end && end != StartMilliseconds;
+
     /// <summary>The start time submitted with the comment.</summary>
     public int SubmitStartTimeMs => DisplayStartMilliseconds;
 

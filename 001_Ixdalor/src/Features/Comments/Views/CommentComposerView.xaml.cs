@@ -6,7 +6,6 @@ using Ixdalor.Core.Components;
 using Microsoft.UI.Xaml;
 using Ixdalor.Core.Subscription;
 using Ixdalor.Features.Comments.Core;
-using Ixdalor.IdentityAppGraphql;
 using Windows.System;
 using Application = Microsoft.UI.Xaml.Application;
 using PointerRoutedEventArgs = Microsoft.UI.Xaml.Input.PointerRoutedEventArgs;

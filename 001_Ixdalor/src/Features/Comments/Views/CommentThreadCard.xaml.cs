@@ -582,6 +582,17 @@ public sealed partial class CommentThreadCard : UserControl
 
     // ── Rich text rendering ──
 
+    private RichTextBlock BuildRichText(Ixdalor.Features.Comments.Core.Comment comment)
+    {
+        // Text and mentions flow in the first paragraph; each list follows as paragraphs of its own.
+        var rtb = new RichTextBlock { TextWrapping = TextWrapping.Wrap, IsTextSelectionEnabled = true, FontFamily = rtbFont };
+        var para = new Microsoft.UI.Xaml.Documents.Paragraph();
+        AppendInlineFlow(para, comment.RichText);
+        rtb.Blocks.Add(para);
+        AppendListParagraphs(rtb, comment.RichText);
+        return rtb;
+    }
+
     private void AppendInlineFlow(Microsoft.UI.Xaml.Documents.Paragraph para, IReadOnlyList<CommentBlock> blocks)
     {
         CommentBlock prev = null;
