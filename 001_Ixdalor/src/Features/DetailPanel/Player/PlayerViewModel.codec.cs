@@ -2,6 +2,7 @@ using System.Collections.Immutable;
 using CodecRequirements.V1;
 using CommunityToolkit.Mvvm.Input;
 using Ixdalor.Core.Logging;
+using Ixdalor.Core.Models;
 using Ixdalor.Features.CodecRequirements;
 using Ixdalor.Services;
 using Ixdalor.Services.Player;
@@ -31,7 +32,7 @@ public sealed partial class PlayerViewModel
 
     /// <summary>Open setup steps while playback is expected, otherwise <c>null</c>.</summary>
     public StepList? CodecSteps =>
-        _setupPresentation?.Next is Next.Recheck or Next.NoAutoReturn ? _setupPresentation.Steps : null;
+        _setupPresentation?.Next is Next.Recheck or Next.Blocked ? _setupPresentation.Steps : null;
 
     [RelayCommand]
     private async Task NotifyCodecSourceAsync()

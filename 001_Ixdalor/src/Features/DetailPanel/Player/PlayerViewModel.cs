@@ -237,8 +237,8 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
                 PlayerFailureAction.ContactSupport => PlayerFailureButton.ContactSupport,
                 _ => PlayerFailureButton.None,
             },
+            Detail = _shownSourceOffline ? IxdalorPlayer.PeerOfflineSentence() : null,
         };
-        failure.Detail = _shownSourceOffline ? IxdalorPlayer.PeerOfflineSentence() : null;
         return failure;
     }
 
@@ -970,7 +970,7 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
         && c.BitDepth is null && c.ChannelLayout is null;
 
     private static void RecordNotice(string kind) =>
-        Metric.Counter("ixdalor.player.notice", 1, new("kind", kind));
+        Metric.Counter("ixdalor.player.notice", 1, [new("kind", kind)]);
 
     private void SetHostFailure(string reason, bool isSuspend = false)
     {
