@@ -156,9 +156,9 @@ namespace Ixdalor.Features.Sidebar
         {
             if (_viewModel?.MachineNameConflict is { } conflictingName)
             {
-                // The dialog is shown with isSelf set to false, passing the name reported as
+                // The dialog is shown for a computer (isMobile false), passing the name reported as
                 // conflicting. Nothing happens when no conflict is set.
-                await NameConflictDialog.ShowAsync(XamlRoot, isSelf: false, conflictingName: conflictingName);
+                await NameConflictDialog.ShowAsync(XamlRoot, isMobile: false, name: conflictingName);
             }
         }
 
