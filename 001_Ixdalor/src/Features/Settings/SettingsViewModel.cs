@@ -137,7 +137,7 @@ public sealed partial class SettingsViewModel : ObservableObject
     /// With no pending change, any firewall state other than NeedsSetup reads as enabled.
     /// </summary>
     public bool FirewallEnabled => _pendingFirewallEnabled ?? (_helper.FirewallStatus != FirewallStatus.NeedsSetup);
-    public bool FirewallToggleEnabled => _helper.FirewallStatus != FirewallStatus.Unavailable;
+    public bool FirewallToggleEnabled => _helper.FirewallStatus != FirewallStatus.Unspecified;
     public bool SettingsReady => _helper.SettingsStore.HasLoaded;
     public string VfsStatusLabel => _helper.VfsStatus switch
     {
