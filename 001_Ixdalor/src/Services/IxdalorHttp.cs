@@ -7,14 +7,15 @@ namespace Ixdalor.Services;
 /// </summary>
 public static class IxdalorHttp
 {
-    public static HttpClient Client { get; } = new(Authorized(new HttpClientHandler()));
+    /// <summary>Declared before <see cref="Client"/>, whose initializer reads it.</summary>
+    private static readonly IRequestHeaderProvider Session = new CurrentSession();
 
-    /// <summary>The token and session headers of <see cref="AuthManager.Current"/>, in front of <paramref name="inner"/>.</summary>
-    internal static DelegatingHandler Authorized(HttpMessageHandler? inner = null) =>
-        new DeviceTokenHandler(() => AuthManager.Current?.Token, new CurrentSession())
-        {
-            InnerHandler = inner,
-        };
+    public static HttpClient Client { get; } = new(new DeviceTokenHandler(Token, Session) { InnerHandler = new HttpClientHandler() });
+
+    /// <summary>The token and session headers of <see cref="AuthManager.Current"/>, for the GraphQL client's handlers.</summary>
+    internal static DelegatingHandler Authorized() => new DeviceTokenHandler(Token, Session);
+
+    private static string? Token() => AuthManager.Current?.Token;
 
     /// <summary>The session headers of whichever manager is current when a request goes out.</summary>
     private sealed class CurrentSession : IRequestHeaderProvider

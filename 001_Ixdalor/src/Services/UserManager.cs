@@ -115,7 +115,7 @@ public sealed partial class UserManager : ObservableObject
             {
                 // A present acceptance timestamp means accepted; an absent one means pending,
                 // never failed.
-                return me.TermsOfUseAcceptedAt.HasValue ? TermsAcceptance.Accepted : TermsAcceptance.Required;
+                return me.TermsOfUseAcceptedAt is not null ? TermsAcceptance.Accepted : TermsAcceptance.Required;
             }
             else
             {
