@@ -98,8 +98,17 @@ public sealed partial class AuthManager : ObservableObject, ISessionProvider
     /// <summary>Opens the sign-in page of the sign-in in progress again.</summary>
     public void ReopenBrowser()
     {
-        if (_authorizeUrl is { } url)
+        if (_authorizeUrl is not { } url)
+            return;
+        try
+        {
             OpenBrowser(url);
+        }
+        catch (Exception e)
+        {
+            // Called straight from the login screen's button: a browser that won't open is logged.
+            IxdalorLog.Warn(LogCategory, "Couldn't open the browser: " + e.Message);
+        }
     }
 
     /// <summary>Hands the <c>ixdalor://auth/callback</c> URL to the helper, which ends the sign-in.</summary>
