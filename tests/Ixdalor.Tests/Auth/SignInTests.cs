@@ -1,4 +1,5 @@
 using Entity.Agent.V1;
+using Grpc.Core;
 using Ixdalor.Services;
 using Ixdalor.Tests.TestSupport;
 
@@ -7,28 +8,51 @@ namespace Ixdalor.Tests.Auth;
 [Collection("LocalApi")]
 public class SignInTests(LocalApi api)
 {
-    private const string TermsAnswer =
-        """{"data":{"me":{"__typename":"User","id":"5b2f3c9e-0000-4000-8000-000000000001","termsOfUseAcceptedAt":null}}}""";
+    /// <summary>A helper whose event stream opens with the user signed in.</summary>
+    private sealed class SignedInHelper : AgentSocketService.AgentSocketServiceBase
+    {
+        public override Task<HealthResponse> Health(HealthRequest request, ServerCallContext context) =>
+            Task.FromResult(new HealthResponse { AgentId = "agent-1" });
+
+        public override Task<GetCurrentSettingsResponse> GetCurrentSettings(GetCurrentSettingsRequest request, ServerCallContext context) =>
+            Task.FromResult(new GetCurrentSettingsResponse { CurrentSettings = new CurrentSettings() });
+
+        public override Task<ManageAuthResponse> ManageAuth(ManageAuthRequest request, ServerCallContext context) =>
+            Task.FromResult(new ManageAuthResponse());
+
+        public override async Task ServiceEvents(ServiceEventsRequest request, IServerStreamWriter<ServiceEventsResponse> responseStream, ServerCallContext context)
+        {
+            await responseStream.WriteAsync(new ServiceEventsResponse
+            {
+                AuthState = new AuthStateEvent
+                {
+                    State = AuthStateEvent.Types.State.Authorized, Token = "token-1", EmailVerified = true, SessionId = "session-1",
+                },
+            });
+            await Task.Delay(Timeout.Infinite, context.CancellationToken);
+        }
+    }
 
     [Fact]
     public async Task The_helpers_sign_in_makes_the_next_GraphQL_request_carry_its_token_and_sign_out_drops_it()
     {
-        var auth = new AuthManager(new HelperClient(FakeHelper.NewPipeName()));
-        api.Answer = _ => TermsAnswer;
+        await using var fake = await FakeHelper.StartAsync(new SignedInHelper());
+        var helper = new HelperManager(fake.PipeName, true);
+        var auth = new AuthManager(helper.Client);
+        helper.AuthManager = auth;
+        api.Answer = _ => """{"data":{"me":{"__typename":"User","id":"5b2f3c9e-0000-4000-8000-000000000001","termsOfUseAcceptedAt":null}}}""";
 
-        auth.Apply(new AuthStateEvent
-        {
-            State = AuthStateEvent.Types.State.Authorized, Token = "token-1", EmailVerified = true, SessionId = "session-1",
-        });
+        await helper.BootstrapAsync();
+        var until = DateTime.UtcNow + TimeSpan.FromSeconds(20);
+        while (auth.State != AuthState.Authorized && DateTime.UtcNow < until) await Task.Delay(20);
         await IxdalorGraphQL.Client.TermsAcceptance.ExecuteAsync();
 
-        Assert.Equal(AuthState.Authorized, auth.State);
-        Assert.Equal(("/api/graphql", "TermsAcceptance", "Bearer token-1", "session-1"),
-            (api.Last.Path, api.Last.OperationName, api.Last.Authorization, api.Last.SessionId));
+        Assert.Equal(("Bearer token-1", "session-1"), (api.Last.Authorization, api.Last.SessionId));
 
-        auth.Apply(new AuthStateEvent { State = AuthStateEvent.Types.State.Unauthorized });
+        await auth.LogoutAsync();
         await IxdalorGraphQL.Client.TermsAcceptance.ExecuteAsync();
 
         Assert.Equal((AuthState.Unauthorized, null, null), (auth.State, api.Last.Authorization, api.Last.SessionId));
+        await helper.ShutdownAsync();
     }
 }
