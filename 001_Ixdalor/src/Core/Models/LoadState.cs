@@ -24,5 +24,5 @@ public sealed class LoadState<T> where T : class
 	/// <summary>
 	/// Stale may be null when no earlier load succeeded; Error is set only in this phase.
 	/// </summary>
-	public static LoadState<T> Failure(string error, T? stale) => new(LoadPhase.Failure, stale, error);
+	public static LoadState<T> Failure(string error, T? stale = null) => new(LoadPhase.Failure, stale, error);
 }

@@ -63,7 +63,7 @@ public static class InviteRoleExtensions
     };
 
     /// <summary>Maps a wire role to the local role; anything else maps to Viewer.</summary>
-    public static InviteRole FromGraphQL(IxdalorRole role) => role switch
+    public static InviteRole FromGraphQL(this IxdalorRole role) => role switch
     {
         IxdalorRole.Admin => InviteRole.Admin,
         IxdalorRole.Editor => InviteRole.Editor,

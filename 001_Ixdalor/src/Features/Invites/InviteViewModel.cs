@@ -256,8 +256,8 @@ public sealed partial class InviteViewModel : ObservableObject, IEmailPillHost, 
             var availableRoles = new List<AvailableRole>
             {
                 new(InviteRole.Viewer, hasEnhanced),
-                new(InviteRole.Downloader, isDefault: true),
-                new(InviteRole.Editor, isDefault: false),
+                new(InviteRole.Downloader, IsAvailable: true, IsDefault: true),
+                new(InviteRole.Editor, IsAvailable: true, IsDefault: false),
                 new(InviteRole.Admin, hasEnhanced),
             };
 

@@ -112,8 +112,8 @@ internal static class InviteViewerRows
                 // Picking the current role again sends no update.
                 if (role != user.Role) _ = vm.UpdateRoleAsync(user.Id, role);
             },
-            onUpgradeRequested: () => UpgradeRouter.OpenBilling(UpgradeRouter.Source.EnhancedPermissions),
-            onChangeRemove: () => vm.ConfirmingRemovalId = user.Id);
+            onUpgrade: () => UpgradeRouter.OpenBilling(UpgradeRouter.Source.EnhancedPermissions),
+            onRemove: () => vm.ConfirmingRemovalId = user.Id);
 
         var trigger = new Button
         {
