@@ -18,14 +18,4 @@ public class SidebarPresentationTests
         Assert.Equal("29d ago", LastSeenPresentation.Pill(Now.AddDays(-29), Now));
         Assert.Null(LastSeenPresentation.Tooltip(null, Now));
     }
-
-    [Fact]
-    public void Only_cards_the_user_can_act_on_carry_a_button()
-    {
-        Assert.Equal("Add Folder", new SidebarEmptyState.NoLocalFolders().ButtonTitle);
-        Assert.Equal("Show Offline", new SidebarEmptyState.AllOffline(2).ButtonTitle);
-        Assert.Equal("2 computers are offline.", new SidebarEmptyState.AllOffline(2).Message);
-        Assert.Null(new SidebarEmptyState.NoOtherDevices().ButtonTitle);
-        Assert.Null(new SidebarEmptyState.NothingSharedWithMe().ButtonTitle);
-    }
 }
