@@ -302,9 +302,9 @@ public sealed partial class ShellView : UserControl
         BillingSection.Bind(
             billing,
             subscription,
-            currentMemberId: () => _user?.CurrentUser?.Id ?? 0,
-            currentMemberName: () => _user?.CurrentUser?.Name,
-            openSupport: OpenSupport);
+            computerCount: () => _sidebarViewModel.OwnComputerCount,
+            ownerDisplayName: () => _user?.CurrentUser?.Name ?? "",
+            contactSupport: OpenSupport);
         // UpgradeRouter is static, so this guard keeps exactly one subscription across repeated
         // Update calls. Detach clears the guard.
         if (!_listensForBillingRequests)
@@ -326,12 +326,12 @@ public sealed partial class ShellView : UserControl
             helper.Client,
             _localAgentId,
             _ownerHwnd,
-            resolveNodeId: _sidebarViewModel.ResolveNodeId,
-            playerCodecContext: new PlayerCodecContext(
+            nodeIdResolver: _sidebarViewModel.ResolveNodeId,
+            codecContext: new PlayerCodecContext(
                 _sidebarViewModel.ResolveName,
                 () => _user?.CurrentUser?.Name is { Length: > 0 } name ? name : null,
                 () => _sidebarViewModel.MachineName),
-            resolveAgentOnline: _sidebarViewModel.ResolveIsOnline);
+            onlineResolver: _sidebarViewModel.ResolveIsOnline);
 
         _sidebarViewModel.EnsureLoadedAsync(helper.Client, helper.LocalAgentId);
         user.EnsureLoadedAsync(helper.Client);
@@ -1081,7 +1081,7 @@ public sealed partial class ShellView : UserControl
 
         // Only playables and images open in the detail panel; a linked folder or other file just
         // selects.
-        if (entry.IsPlayable || entry.Type == EntryType.Image)
+        if (entry.IsPlayable || entry.Type == Ixdalor.Core.Models.EntryType.Image)
         {
             // Reveal it only when it isn't already on screen, and never autoplay.
             if (changed || DetailPane.Visibility != Visibility.Visible)

@@ -56,6 +56,9 @@ public sealed partial class SidebarViewModel : ObservableObject
 
     public IEnumerable<ComputerViewModel> VisibleSharedWithMe => Filter(_sharedWithMe);
 
+    /// <summary>The user's own computers, this one included, whatever the filter shows.</summary>
+    public int OwnComputerCount => _myDevices.Count + 1;
+
     public SidebarEmptyState? MyDevicesEmptyState => EmptyState(_myDevices, new SidebarEmptyState.NoOtherDevices());
 
     public SidebarEmptyState? SharedWithMeEmptyState => EmptyState(_sharedWithMe, new SidebarEmptyState.NothingSharedWithMe());
