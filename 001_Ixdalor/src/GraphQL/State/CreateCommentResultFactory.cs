@@ -26,9 +26,9 @@ namespace Ixdalor.GraphQL.State
             }
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages MapNonNullableICreateComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages MapNonNullableICreateComment_Messages(global::Ixdalor.GraphQL.State.MessageMutationsData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages return_value = default!;
             if (data.__typename.Equals("MessageMutations", global::System.StringComparison.Ordinal))
             {
                 global::Ixdalor.GraphQL.State.MessageData? __createComment = data.CreateComment;
@@ -46,9 +46,9 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment MapNonNullableICreateComment_Messages_CreateComment(global::Ixdalor.GraphQL.State.MessageData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment MapNonNullableICreateComment_Messages_CreateComment(global::Ixdalor.GraphQL.State.MessageData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment return_value = default!;
             if (data.__typename.Equals("Message", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -84,28 +84,28 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy? __resolvedBy = MapICreateComment_Messages_CreateComment_ResolvedBy(data.ResolvedBy);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? __resolvedBy = MapICreateComment_Messages_CreateComment_ResolvedBy(data.ResolvedBy);
                 global::Ixdalor.GraphQL.State.PublicUserData? __creator = data.Creator;
 
                 if (__creator == null)
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel? __channel = MapICreateComment_Messages_CreateComment_Channel(data.Channel);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? __channel = MapICreateComment_Messages_CreateComment_Channel(data.Channel);
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IRichTextBlockData>? __richText = data.RichText;
 
                 if (__richText == null)
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations? __annotations = MapICreateComment_Messages_CreateComment_Annotations(data.Annotations);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? __annotations = MapICreateComment_Messages_CreateComment_Annotations(data.Annotations);
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData>? __seenBy = data.SeenBy;
 
                 if (__seenBy == null)
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Message(__id.Value, __parentId, __channelId, __createdById.Value, __startTimeMs, __endTimeMs, __createdAt.GetValueOrDefault(), __updatedAt.GetValueOrDefault(), data.ResolvedAt, __resolvedBy, MapNonNullableICreateComment_Messages_CreateComment_Creator(__creator), __channel, MapNonNullableICreateComment_Messages_CreateComment_RichTextNonNullableArray(__richText), __annotations, MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(__seenBy));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Message(__id.Value, __parentId, __channelId, __createdById.Value, __startTimeMs, __endTimeMs, __createdAt.GetValueOrDefault(), __updatedAt.GetValueOrDefault(), data.ResolvedAt, __resolvedBy, MapNonNullableICreateComment_Messages_CreateComment_Creator(__creator), __channel, MapNonNullableICreateComment_Messages_CreateComment_RichTextNonNullableArray(__richText), __annotations, MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(__seenBy));
             }
             else
             {
@@ -114,14 +114,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy? MapICreateComment_Messages_CreateComment_ResolvedBy(global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_ResolvedBy return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_ResolvedBy return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -147,9 +147,9 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator MapNonNullableICreateComment_Messages_CreateComment_Creator(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Creator return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Creator return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -175,14 +175,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel? MapICreateComment_Messages_CreateComment_Channel(global::Ixdalor.GraphQL.State.ChannelData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Channel return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Channel return_value = default!;
             if (data.__typename.Equals("Channel", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -280,8 +280,8 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 string? __href = __gqltag_0.Href;
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_TextBlock(__content, __href, __annotations);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_TextBlock(__content, __href, __annotations);
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData __gqltag_1)
             {
@@ -319,7 +319,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
             }
             else if (data is global::Ixdalor.GraphQL.State.ListItemBlockData __gqltag_2)
             {
@@ -330,7 +330,7 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.IRichTextBlockData>? __items = __gqltag_2.Items;
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_ListItemBlock(__ordered.Value, MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(__items));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_ListItemBlock(__ordered.Value, MapNonNullableICreateComment_Messages_CreateComment_RichText_ItemsNonNullableArray(__items));
             }
             else if (data is global::Ixdalor.GraphQL.State.MentionBlockData __gqltag_3)
             {
@@ -340,8 +340,8 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_MentionBlock(__userId.Value, __user);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_MentionBlock(__userId.Value, __user);
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData __gqltag_4)
             {
@@ -365,7 +365,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
             }
             else
             {
@@ -374,14 +374,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? MapICreateComment_Messages_CreateComment_RichText_Annotations(global::Ixdalor.GraphQL.State.AnnotationsData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations return_value = default!;
             if (data.__typename.Equals("Annotations", global::System.StringComparison.Ordinal))
             {
                 bool? __bold = data.Bold;
@@ -418,7 +418,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(__bold.GetValueOrDefault(), __italic.GetValueOrDefault(), __strikethrough.GetValueOrDefault(), __underline.GetValueOrDefault(), __code.Value);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Annotations_Annotations(__bold.GetValueOrDefault(), __italic.GetValueOrDefault(), __strikethrough.GetValueOrDefault(), __underline.GetValueOrDefault(), __code.Value);
             }
             else
             {
@@ -456,8 +456,8 @@ namespace Ixdalor.GraphQL.State
                     throw new global::System.ArgumentNullException();
                 }
                 string? __href = __gqltag_0.Href;
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(__content, __href, __annotations);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_Annotations? __annotations = MapICreateComment_Messages_CreateComment_RichText_Annotations(__gqltag_0.Annotations);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_TextBlock(__content, __href, __annotations);
             }
             else if (data is global::Ixdalor.GraphQL.State.AttachmentBlockData __gqltag_1)
             {
@@ -495,7 +495,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_AttachmentBlock(__id.Value, __filename, __filetype, __sizeBytes.Value, __s3Key);
             }
             else if (data is global::Ixdalor.GraphQL.State.ListItemBlockData __gqltag_2)
             {
@@ -509,8 +509,8 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(__userId.Value, __user);
+                global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? __user = MapICreateComment_Messages_CreateComment_RichText_User(__gqltag_3.User);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_MentionBlock(__userId.Value, __user);
             }
             else if (data is global::Ixdalor.GraphQL.State.SriReferenceBlockData __gqltag_4)
             {
@@ -534,7 +534,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_RichText_Items_SriReferenceBlock(__sri, __displayName, __fileSize.Value);
             }
             else
             {
@@ -543,14 +543,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User? MapICreateComment_Messages_CreateComment_RichText_User(global::Ixdalor.GraphQL.State.PublicUserData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_RichText_User return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_RichText_User return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
@@ -576,14 +576,14 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData? data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations? MapICreateComment_Messages_CreateComment_Annotations(global::Ixdalor.GraphQL.State.AnnotationSetData? data)
         {
             if (data == null)
             {
                 return null;
             }
 
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations return_value = default!;
             if (data.__typename.Equals("AnnotationSet", global::System.StringComparison.Ordinal))
             {
                 int? __version = data.Version;
@@ -598,7 +598,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(__version.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(__shapes));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_AnnotationSet(__version.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_ShapesNonNullableArray(__shapes));
             }
             else
             {
@@ -629,7 +629,7 @@ namespace Ixdalor.GraphQL.State
             global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes return_value = default!;
             if (data.__typename.Equals("AnnotationShape", global::System.StringComparison.Ordinal))
             {
-                global::Ixdalor.GraphQL.State.AnnotationTool? __tool = data.Tool;
+                global::Ixdalor.GraphQL.AnnotationTool? __tool = data.Tool;
 
                 if (__tool == null)
                 {
@@ -655,7 +655,7 @@ namespace Ixdalor.GraphQL.State
                 {
                     throw new global::System.ArgumentNullException();
                 }
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(__tool.GetValueOrDefault(), __color, __strokeWidth.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(__geometry));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_AnnotationShape(__tool.GetValueOrDefault(), __color, __strokeWidth.GetValueOrDefault(), MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(__geometry));
             }
             else
             {
@@ -664,13 +664,13 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry(global::Ixdalor.GraphQL.State.IAnnotationGeometryData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry return_value = default!;
             if (data is global::Ixdalor.GraphQL.State.PathGeometryData __gqltag_0)
             {
                 global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.AnnotationPointData>? __points = __gqltag_0.Points;
-                return_value = new global::Ixdalor.GraphQL.State.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(__points));
+                return_value = new global::Ixdalor.GraphQL.CreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PathGeometry(MapNonNullableICreateComment_Messages_CreateComment_Annotations_Shapes_Geometry_PointsNonNullableArray(__points));
             }
             else if (data is global::Ixdalor.GraphQL.State.SegmentGeometryData __gqltag_1)
             {
@@ -814,7 +814,7 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> MapNonNullableICreateComment_Messages_CreateComment_SeenByNonNullableArray(
             global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.MessageSeenReceiptData>? list)
         {
             if (list == null)
@@ -822,7 +822,7 @@ namespace Ixdalor.GraphQL.State
                 throw new global::System.ArgumentNullException();
             }
 
-            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy> new_list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy>();
+            global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy> new_list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy>();
 
             foreach (var item in list)
             {
@@ -831,9 +831,9 @@ namespace Ixdalor.GraphQL.State
             return new_list;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy MapNonNullableICreateComment_Messages_CreateComment_SeenBy(global::Ixdalor.GraphQL.State.MessageSeenReceiptData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy return_value = default!;
             if (data.__typename.Equals("MessageSeenReceipt", global::System.StringComparison.Ordinal))
             {
                 global::System.DateTimeOffset? __seenAt = data.SeenAt;
@@ -857,9 +857,9 @@ namespace Ixdalor.GraphQL.State
             return return_value;
         }
 
-        private global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
+        private global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User MapNonNullableICreateComment_Messages_CreateComment_SeenBy_User(global::Ixdalor.GraphQL.State.PublicUserData data)
         {
-            global::Ixdalor.GraphQL.State.ICreateComment_Messages_CreateComment_SeenBy_User return_value = default!;
+            global::Ixdalor.GraphQL.ICreateComment_Messages_CreateComment_SeenBy_User return_value = default!;
             if (data.__typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
             {
                 global::System.Guid? __id = data.Id;
