@@ -237,8 +237,8 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
                 PlayerFailureAction.ContactSupport => PlayerFailureButton.ContactSupport,
                 _ => PlayerFailureButton.None,
             },
+            Detail = _shownSourceOffline ? IxdalorPlayer.PeerOfflineSentence() : null,
         };
-        failure.Detail = _shownSourceOffline ? IxdalorPlayer.PeerOfflineSentence() : null;
         return failure;
     }
 
@@ -637,7 +637,7 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
         // A zero rate, meaning paused, leaves the shown rate as it was, so the label does not read
         // "0x".
         if (rate > 0 && Math.Abs(rate - PlaybackRate) > 0.0001) PlaybackRate = rate;
-        var direction = s.PlaybackRate < 0 ? PlayDirection.Backward : PlayDirection.Forward;
+        var direction = s.PlaybackRate < 0 ? PlayDirection.Reverse : PlayDirection.Forward;
         if (direction != PlayDirection) PlayDirection = direction;
 
         // Route and ping only mean something on a remote session.
@@ -970,7 +970,7 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
         && c.BitDepth is null && c.ChannelLayout is null;
 
     private static void RecordNotice(string kind) =>
-        Metric.Counter("ixdalor.player.notice", 1, new("kind", kind));
+        Metric.Counter("ixdalor.player.notice", 1, [new("kind", kind)]);
 
     private void SetHostFailure(string reason, bool isSuspend = false)
     {
