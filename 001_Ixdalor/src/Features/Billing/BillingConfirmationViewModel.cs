@@ -252,6 +252,16 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
         && (HasCardOnFile == false || (HasCardOnFile is null && !IsCheckingCard));
     public bool CouldNotCheckForCard => Change.QuotesACharge && HasCardOnFile is null && !IsCheckingCard;
 
+    /// <summary>
+    /// The confirm gate: nothing in flight and nothing already half done; a cancellation has its
+    /// reason; a change that is priced commits only on the quote now on screen, and a charge only
+    /// with a card to take it.
+    /// </summary>
+    public bool CanCommit => !IsCommitting && !IsQuoting && !IsCheckingCode && !IsHalfDone
+        && (Change is not BillingChange.CancelPlan || Reason is not null)
+        && (PreviewIntent() is null || HasQuoteForCommit)
+        && !NeedsCard;
+
     public string? DiscountSummary => Quote?.Discount is { } d ? BillingCopy.DiscountSummary(d) : null;
 
     /// <summary>Checks the workspace's card, then prices the change.</summary>
@@ -537,8 +547,8 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
     /// <summary>How a change came out, per change and outcome (IXDALOR-5362).</summary>
     private void RecordCommit(string outcome) => Metric.Counter(
         "langohr.billing.commit", 1,
-        new("change", Change.MetricName),
-        new("outcome", outcome));
+        [new("change", Change.MetricName),
+        new("outcome", outcome)]);
 
     private async Task PerformAsync(string key)
     {

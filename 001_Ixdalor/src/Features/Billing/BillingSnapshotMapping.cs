@@ -18,6 +18,21 @@ internal static partial class BillingSnapshotMapping
     public static BillingMembership Selection(IBillingWorkspaceDetail_Me_WorkspaceUser workspaceUser, Guid viewerId) =>
         Membership(workspaceUser, viewerId, Detail(workspaceUser.WorkspaceBilling));
 
+    /// <summary>
+    /// The viewer's row in one workspace. A licence stands only where the server names a
+    /// subscription for it; whether it works is the server's own answer.
+    /// </summary>
+    private static BillingMembership Membership(
+        IBillingMembershipFields fields, Guid viewerId, WorkspaceBillingDetail? detail) =>
+        new(Id(fields.Id), Role(fields.Role), fields.UnsubscribedAt is not null,
+            fields.UserAckUnsubscribedAt is not null,
+            fields.Subscription is { } subscription
+                ? new BillingLicense(subscription.Id, Status(subscription.Status), fields.LicenseWorks,
+                    fields.LicenseWorksUntil, Epoch(subscription.TrialEnd),
+                    fields.Price is { } price ? Price(price) : null!)
+                : null,
+            Workspace(fields.Workspace, viewerId, detail));
+
     private static BillingWorkspace Workspace(
         IBillingWorkspaceFields fields, Guid viewerId, WorkspaceBillingDetail? detail) =>
         new(Id(fields.Id), fields.DisplayName, fields.IsEnterprise, fields.IsPurchaseOrder,
@@ -214,11 +229,11 @@ internal static partial class BillingSnapshotMapping
         _ => WorkspaceRole.Member,
     };
 
-    private static Core.Subscription.SubscriptionStatus Status(SubscriptionStatusType status) =>
-        Core.Subscription.SubscriptionWireMapping.Status(status);
+    private static global::Ixdalor.Core.Subscription.SubscriptionStatus Status(SubscriptionStatusType status) =>
+        global::Ixdalor.Core.Subscription.SubscriptionWireMapping.Status(status);
 
-    private static Core.Subscription.SubscriptionProductType Tier(ProductType type) =>
-        Core.Subscription.SubscriptionWireMapping.Tier(type);
+    private static global::Ixdalor.Core.Subscription.SubscriptionProductType Tier(ProductType type) =>
+        global::Ixdalor.Core.Subscription.SubscriptionWireMapping.Tier(type);
 
     /// <summary>
     /// An interval value not listed here maps to null, the same as a one-off price.

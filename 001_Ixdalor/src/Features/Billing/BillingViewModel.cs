@@ -238,7 +238,7 @@ public sealed partial class BillingViewModel : ObservableObject
         {
             if (Selection is not { } membership || LicenseCard is not { } phase) return LicenseCardAction.None;
             // With no selection or no resolved card, nothing is offered.
-            return phase.ActionFor(membership, hasCardOnFile: DefaultCard is not null);
+            return phase.ActionFor(membership, hasDefaultCard: DefaultCard is not null);
         }
     }
 
@@ -276,7 +276,7 @@ public sealed partial class BillingViewModel : ObservableObject
     /// A refresh counts as loading here, unlike State, so the plan catalog shows busy even while
     /// older plans are still cached.
     /// </summary>
-    public bool IsCatalogLoading => StateFor(_store.Plans)?.Phase is LoadPhase.Loading or LoadPhase.Refreshing;
+    public bool IsCatalogLoading => StateFor(_store.Plans)?.Phase is LoadPhase.Loading or LoadPhase.Refetching;
 
     public BillingPlanSection? PlanSection
     {
@@ -779,7 +779,7 @@ public sealed partial class BillingViewModel : ObservableObject
                 await RefreshAfterChangeAsync();
                 RebuildAddPeople(settled.Change, settled.Failure);
                 break;
-            case BillingConfirmationViewModel.Outcome.Done:
+            case BillingConfirmationViewModel.Outcome.Committed:
                 // A finished change closes its modals before the refresh, so nothing of the old
                 // change is shown while the page re-reads.
                 Confirmation = null;

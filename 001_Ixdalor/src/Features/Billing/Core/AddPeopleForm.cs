@@ -160,7 +160,7 @@ public sealed class AddPeopleForm
 	/// tier is offered or the choice needs buying.
 	/// </summary>
 	private IReadOnlyList<BillingPerson> AdminsToAskNow(LicenseHandout.Blocker? blocker) =>
-		!CanBuy && MoreComesFrom == MoreComesFrom.Nothing && (Offers.Count == 0 || blocker is LicenseHandout.Blocker.NeedsBuying)
+		!CanBuy && MoreComesFrom == MoreComesFrom.Admins && (Offers.Count == 0 || blocker is LicenseHandout.Blocker.NeedsBuying)
 			? AdminsToAsk
 			: [];
 

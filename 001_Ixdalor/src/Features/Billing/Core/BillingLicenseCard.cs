@@ -1,3 +1,4 @@
+using AllocationStatus = Ixdalor.Core.Subscription.SubscriptionStatus;
 namespace Ixdalor.Features.Billing.Core;
 
 /// <summary>

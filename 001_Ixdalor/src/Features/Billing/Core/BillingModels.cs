@@ -144,7 +144,7 @@ public static class BillingCopy
         BillingPaymentMethod? card, WorkspaceSubscription subscription,
         DateTimeOffset now, TimeZoneInfo? timeZone = null) => card?.Expiry(now, timeZone) switch
         {
-            null or CardExpiry.None => null,
+            null or CardExpiry.Valid => null,
             var expiry =>
                 $"{card!.DisplayName} {(expiry == CardExpiry.Expired ? "has expired" : "expires " + card.DisplayExpiry)}. " +
                 (subscription?.UpcomingChargeAt is not { } at

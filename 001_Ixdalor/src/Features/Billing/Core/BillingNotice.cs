@@ -6,7 +6,7 @@ namespace Ixdalor.Features.Billing.Core;
 
 /// <summary>One action a notice offers.</summary>
 public sealed record BillingNoticeAction(
-    BillingNoticeActionKind Kind, string Title, bool IsPrimary, string? Email = null);
+    BillingNoticeActionKind Kind, string Title, bool IsPrimary = true, string? Email = null);
 
 /// <summary>A Ixdalor server error, already taken apart into its message and its machine code.</summary>
 public sealed record BillingServerError(string Message, string Code);

@@ -28,7 +28,7 @@ public abstract record BillingPlanSection
         IReadOnlyList<BillingPlan>? catalog,
         BillingInterval interval,
         bool catalogFailed = false,
-        bool isPickingNewPlan = false)
+        bool managing = false)
     {
         // Members who cannot change the bill see no plan section at all, whatever the catalog
         // holds.
@@ -47,7 +47,7 @@ public abstract record BillingPlanSection
         {
             // A missing catalog shows the notice only after a failed request and only when a plan
             // is wanted or being picked; otherwise the section collapses.
-            return catalogFailed && (wantsAPlan || isPickingNewPlan)
+            return catalogFailed && (wantsAPlan || managing)
                 ? new BillingPlanSection.Unavailable()
                 : null;
         }
@@ -58,7 +58,7 @@ public abstract record BillingPlanSection
             return new BillingPlanSection.ArrangedWithIxdalor();
         }
 
-        if (!wantsAPlan && !isPickingNewPlan)
+        if (!wantsAPlan && !managing)
         {
             return null;
         }
@@ -74,9 +74,9 @@ public abstract record BillingPlanSection
             isTrialing ? highlight?.ProductId : null,
             highlight?.Id,
             isTrialing ? membership.License?.TrialEnd : null,
-            isOnAPlan: membership.Workspace.IsOnAPlan,
-            trialIsOpen: membership.Workspace.Subscription?.IsTrialing == true,
-            trialConvertsAtEnd: card.TrialConvertsAtEnd);
+            IsWorkspaceOnAPlan: membership.Workspace.IsOnAPlan,
+            IsWorkspaceTrialing: membership.Workspace.Subscription?.IsTrialing == true,
+            TrialConvertsAtEnd: card.TrialConvertsAtEnd);
         return new BillingPlanSection.Board(board);
     }
 

@@ -76,8 +76,8 @@ public sealed record LicenseRoster(
                 return (LicenseRow)new LicenseRow.Assigned(
                     holder,
                     IsOwner: holder.UserId == ownerUserId,
-                    IsYou: isYou,
-                    CanRelease: isYou && !isEnterprise);
+                    IsViewer: isYou,
+                    IsBuyersOwn: isYou && !isEnterprise);
             }));
         rows.AddRange(members
             .Where(member => member.Price is null)

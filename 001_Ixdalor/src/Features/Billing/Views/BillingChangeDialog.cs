@@ -252,7 +252,7 @@ internal sealed class BillingChangeDialog
 
         var header = BillingUi.WithColumns(new Grid { ColumnSpacing = 10 }, BillingUi.Star, BillingUi.Auto);
         header.Children.Add(BillingUi.Heading("Change your plan", "You'll see what it costs before anything is charged."));
-        var close = BillingUi.Button("Close", primary: false, onClick: viewModel.EndModal);
+        var close = BillingUi.Button("Close", isPrimary: false, onClick: viewModel.EndModal);
         Grid.SetColumn(close, 1);
         header.Children.Add(close);
         panel.Children.Add(header);

@@ -74,7 +74,7 @@ internal static class BillingAddCardRow
         }
         else
         {
-            var button = BillingUi.Button("Add a card", primary: true, onClick: onAddCard!);
+            var button = BillingUi.Button("Add a card", isPrimary: true, onClick: onAddCard!);
             var stack = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 6 };
             stack.Children.Add(BillingUi.Text("Add a card", "IxdalorLabelMdBold", "IxdalorNeutral0Brush"));
             stack.Children.Add(BillingUi.Icon(ExternalGlyph, "IxdalorNeutral0Brush", 12));
@@ -168,7 +168,7 @@ internal static class ArrangedPlanView
         panel.Children.Add(BillingUi.Text(
             "To add, change or remove licenses, talk to your account manager.",
             "IxdalorBodyMd", "IxdalorTextSecondaryBrush", wrap: true));
-        panel.Children.Add(BillingUi.Button("Contact support", primary: true, onClick: onContactSupport));
+        panel.Children.Add(BillingUi.Button("Contact support", isPrimary: true, onClick: onContactSupport));
 
         return BillingUi.Group("Your plan", panel);
     }

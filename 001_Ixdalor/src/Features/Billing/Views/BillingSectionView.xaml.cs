@@ -452,10 +452,10 @@ public sealed partial class BillingSectionView : UserControl
         if (viewModel.Notice is { } notice)
         {
             Page.Children.Add(BillingNoticeView.Build(notice, new BillingNoticeView.Actions(
-                OpenPaymentMethod: viewModel.ShowsPaymentMethod ? () => viewModel.AddCardAsync() : null,
+                UpdateCard: viewModel.ShowsPaymentMethod ? () => viewModel.AddCardAsync() : null,
                 KeepPlan: viewModel.KeepPlanAction,
                 CopyEmail: CopyEmail,
-                ScrollToPlans: viewModel.PlanSection is BillingPlanSection.Board ? ScrollToPlans : null,
+                SeePlans: viewModel.PlanSection is BillingPlanSection.Board ? ScrollToPlans : null,
                 ContactSupport: ContactSupport)));
         }
 
@@ -512,7 +512,7 @@ public sealed partial class BillingSectionView : UserControl
             {
                 TeamLicensesRow.Open open => BillingNavigationRow.Build("Team licenses", open.Detail, "\uE72E", () => viewModel.Open(BillingViewModel.Destination.TeamLicenses)),
                 TeamLicensesRow.Locked { Unlock: TeamLicensesUnlock.AddCard } locked
-                    => BillingAddCardRow.Build("Team licenses", locked.Detail, "\uE72E", () => viewModel.AddCardAsync(), busy: viewModel.IsCardSetupBusy),
+                    => BillingAddCardRow.Build("Team licenses", locked.Detail, "\uE72E", () => viewModel.AddCardAsync(), isBusy: viewModel.IsCardSetupBusy),
                 TeamLicensesRow.Locked { Unlock: TeamLicensesUnlock.Upgrade } lockedUpgrade
                     => BillingUpgradeRow.Build("Team licenses", lockedUpgrade.Detail, "\uE72E", viewModel.ChangePlanAction),
                 var other => BillingUpgradeRow.Build("Team licenses", other.Detail, "\uE72E", null),

@@ -74,7 +74,7 @@ internal static class BillingUi
     };
 
     public static FontIcon Icon(string glyph, string brush = "IxdalorTextSecondaryBrush",
-        double size = 14) => new() { Glyph = glyph, FontSize = size, Foreground = Brush(brush) };
+        double fontSize = 14) => new() { Glyph = glyph, FontSize = fontSize, Foreground = Brush(brush) };
 
     public static Microsoft.UI.Xaml.Controls.Border Card(UIElement child) => new()
     {
@@ -193,7 +193,7 @@ internal static class BillingUi
     }
 
     public static Button Button(string title, bool isPrimary, Action onClick, bool isEnabled = true,
-        bool stretch = false)
+        bool selfOnly = true)
     {
         var button = new Button
         {
@@ -208,7 +208,7 @@ internal static class BillingUi
             IsEnabled = isEnabled,
             Opacity = isEnabled ? 1 : 0.6,
             VerticalAlignment = VerticalAlignment.Center,
-            HorizontalAlignment = stretch ? HorizontalAlignment.Stretch : HorizontalAlignment.Left,
+            HorizontalAlignment = selfOnly ? HorizontalAlignment.Left : HorizontalAlignment.Stretch,
         };
         // The accessible name is the visible title, because the content is a TextBlock rather than
         // a plain string.
@@ -301,9 +301,9 @@ internal static class BillingUi
     // A full-width warning notice with up to two trailing actions; while the
     // primary action is busy it shows a spinner and the secondary is disabled.
     public static Microsoft.UI.Xaml.Controls.Border NoticeRow(string text,
-        string? actionTitle = null, Action? action = null, bool isActionBusy = false,
+        string? actionTitle = null, Action? action = null, bool isWorking = false,
         string? secondaryActionTitle = null, Action? secondaryAction = null,
-        string glyph = "\uE7BA")
+        string iconGlyph = "\uE7BA")
     {
         var actions = new StackPanel
         {
@@ -317,16 +317,16 @@ internal static class BillingUi
         {
             // While busy, the primary action is replaced by a spinner, so it cannot be clicked
             // twice. The secondary action stays visible but is disabled until the work ends.
-            actions.Children.Add(isActionBusy
+            actions.Children.Add(isWorking
                 ? Spinner()
                 : LinkButton(actionTitle, action, isEnabled: true));
         }
         if (secondaryActionTitle is not null && secondaryAction is not null)
         {
             actions.Children.Add(LinkButton(secondaryActionTitle, secondaryAction,
-                brush: "IxdalorTextSecondaryBrush", isEnabled: !isActionBusy));
+                brush: "IxdalorTextSecondaryBrush", isEnabled: !isWorking));
         }
-        return Notice(BillingTone.Warning, glyph,
+        return Notice(BillingTone.Warning, iconGlyph,
             Text(text, "IxdalorBodyMd", "IxdalorNeutral0Brush", wrap: true), actions, glyphSize: 14);
     }
 

@@ -75,7 +75,7 @@ internal static class ManagedLicenseView
 
         // Copies this admin's email as shown in the row, so the copied text matches what is
         // displayed.
-        var copy = BillingUi.Button("Copy email", filled: false, () => onCopyEmail(admin.Email));
+        var copy = BillingUi.Button("Copy email", isPrimary: false, () => onCopyEmail(admin.Email));
         Grid.SetColumn(copy, 2);
         row.Children.Add(copy);
 

@@ -21,7 +21,7 @@ internal static class PaymentMethodView
 
         if (viewModel.ExpiringCardNotice is { } warning)
         {
-            stack.Children.Add(BillingUi.NoticeRow(warning, icon: "\uE7BA"));
+            stack.Children.Add(BillingUi.NoticeRow(warning, iconGlyph: "\uE7BA"));
         }
 
         foreach (var notice in CardSetupNotices.Build(viewModel))
@@ -109,14 +109,14 @@ internal static class PaymentMethodView
         }
         else
         {
-            badge.Children.Add(BillingUi.LinkButton("Make default", () => viewModel.MakeDefaultAsync(card), enabled: busy));
+            badge.Children.Add(BillingUi.LinkButton("Make default", () => viewModel.MakeDefaultAsync(card), isEnabled: busy));
         }
 
         // A non-null refusal both disables "Remove" and is shown as a third line under the expiry,
         // so the disabled link is always explained. The subscription is null when nothing is
         // selected.
         var removalRefusal = card.RemovalRefusal(viewModel.Selection?.Workspace.Subscription);
-        badge.Children.Add(BillingUi.LinkButton("Remove", () => onRemove(card), foreground: "IxdalorTextSecondaryBrush", enabled: busy && removalRefusal is null));
+        badge.Children.Add(BillingUi.LinkButton("Remove", () => onRemove(card), brush: "IxdalorTextSecondaryBrush", isEnabled: busy && removalRefusal is null));
 
         return removalRefusal is null
             ? BillingUi.Row(card.DisplayName, ExpirySubtitle(card), badge)
@@ -154,7 +154,7 @@ internal static class PaymentMethodView
         // be started from this row.
         UIElement action = viewModel.IsCardSetupBusy
             ? BillingUi.Spinner()
-            : BillingUi.Button("Add a card", filled: true, () => viewModel.AddCardAsync());
+            : BillingUi.Button("Add a card", isPrimary: true, () => viewModel.AddCardAsync());
 
         return BillingUi.Row(BillingUi.Text(
             "Ixdalor never sees your card number — Stripe collects it.",
@@ -177,7 +177,7 @@ internal static class CardSetupNotices
         // The last card-setup failure, as a warning.
         if (viewModel.PaymentMethodError is { } error)
         {
-            yield return BillingUi.NoticeRow(error, icon: "\uE783");
+            yield return BillingUi.NoticeRow(error, iconGlyph: "\uE783");
         }
 
         // While a browser handoff is out: "Reopen" brings the handoff back to the
@@ -186,12 +186,12 @@ internal static class CardSetupNotices
         {
             yield return BillingUi.NoticeRow(
                 "Finish adding your card in your browser. It'll appear here when you're done.",
-                actionLabel: "Reopen",
-                onAction: viewModel.ResumeCardSetup,
-                actionEnabled: viewModel.IsCardSetupBusy,
-                secondaryLabel: "Done",
+                actionTitle: "Reopen",
+                action: viewModel.ResumeCardSetup,
+                isWorking: viewModel.IsCardSetupBusy,
+                secondaryActionTitle: "Done",
                 secondaryAction: () => viewModel.DismissCardSetupAsync(),
-                icon: BrowserGlyph);
+                iconGlyph: BrowserGlyph);
         }
     }
 }

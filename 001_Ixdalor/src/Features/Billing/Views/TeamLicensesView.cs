@@ -141,14 +141,14 @@ internal static class TeamLicensesView
 
         if (viewModel.InviteLeadAction is { } inviteLead)
         {
-            Button invite = BillingUi.Button("Add admin or manager", filled: false, inviteLead,
+            Button invite = BillingUi.Button("Add admin or manager", isPrimary: false, inviteLead,
                 selfOnly: true);
             Grid.SetColumn(invite, 1);
             grid.Children.Add(invite);
         }
         if (viewModel.AddPeopleAction is { } addPeople)
         {
-            Button add = BillingUi.Button("Add people", filled: true, addPeople, selfOnly: true);
+            Button add = BillingUi.Button("Add people", isPrimary: true, addPeople, selfOnly: true);
             Grid.SetColumn(add, 2);
             grid.Children.Add(add);
         }

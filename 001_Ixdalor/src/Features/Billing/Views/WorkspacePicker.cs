@@ -251,7 +251,7 @@ internal static class WorkspacePicker
         Grid.SetColumn(copy, 1);
         grid.Children.Add(copy);
 
-        var link = BillingUi.LinkButton("Contact support", onContactSupport, brushKey: "IxdalorBlue300Brush");
+        var link = BillingUi.LinkButton("Contact support", onContactSupport, brush: "IxdalorBlue300Brush");
         link.VerticalAlignment = VerticalAlignment.Center;
         Grid.SetColumn(link, 2);
         grid.Children.Add(link);

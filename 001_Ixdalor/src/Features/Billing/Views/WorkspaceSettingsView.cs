@@ -24,7 +24,7 @@ internal static class WorkspaceSettingsView
 
         if (renameFailure != null)
         {
-            panel.Children.Add(BillingUi.NoticeRow(renameFailure, icon: "\uE783"));
+            panel.Children.Add(BillingUi.NoticeRow(renameFailure, iconGlyph: "\uE783"));
         }
 
         var rows = new List<UIElement>
@@ -57,7 +57,7 @@ internal static class WorkspaceSettingsView
             panel.Children.Add(BillingUi.Group("Danger zone", new[]
             {
                 BillingUi.Row("Delete this workspace",
-                    trailing: BillingUi.LinkButton("Contact support", onContactSupport, brushKey: "IxdalorStatusErrorTextBrush")),
+                    trailing: BillingUi.LinkButton("Contact support", onContactSupport, brush: "IxdalorStatusErrorTextBrush")),
             }));
         }
 

@@ -14,7 +14,7 @@ namespace Ixdalor.Features.Billing.Views;
 /// </remarks>
 internal static class WorkspaceTile
 {
-    public static UIElement Build(string name, Uri? logoUrl, double size = 36)
+    public static FrameworkElement Build(string name, Uri? logoUrl, double size = 36)
     {
         // Corner radius and initials size scale with the tile; at 36 that is a radius of about 7.9
         // and a font size of 14.4.
