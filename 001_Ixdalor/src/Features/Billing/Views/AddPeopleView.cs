@@ -83,6 +83,9 @@ internal sealed class AddPeopleView
         if (choice.StatusLine is { } line)
             _status.Children.Add(BillingUi.Text(line.Text, "IxdalorBodyMd",
                 line.IsProblem ? "IxdalorStatusErrorTextBrush" : "IxdalorTextSecondaryBrush", wrap: true));
+        // Someone not yet on Ixdalor gets the licence when they sign up with that address.
+        if (choice.Change is not null && choice.Handout!.Recipients.Any(recipient => recipient is LicenseRecipient.Email))
+            _status.Children.Add(BillingUi.Text(AddPeopleForm.NewToIxdalorNote, "IxdalorCaptionMd", "IxdalorTextSecondaryBrush", wrap: true));
         foreach (var admin in choice.AdminsToAskNow)
             _status.Children.Add(BillingUi.Row(admin.DisplayName, admin.Email,
                 _copyEmail is null ? null : BillingUi.LinkButton("Copy email", () => _copyEmail(admin.Email))));
