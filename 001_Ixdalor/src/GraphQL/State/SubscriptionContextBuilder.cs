@@ -11,11 +11,11 @@ namespace Ixdalor.GraphQL.State
     public class SubscriptionContextBuilder
         : OperationResultBuilder<ISubscriptionContextResult>
     {
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.FeatureEntitlement> _featureEntitlementParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.FeatureEntitlement> _featureEntitlementParser;
 
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.SubscriptionStatusType> _subscriptionStatusTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.SubscriptionStatusType> _subscriptionStatusTypeParser;
 
-        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.State.ProductType> _productTypeParser;
+        private readonly ILeafValueParser<string, global::Ixdalor.GraphQL.ProductType> _productTypeParser;
 
         private readonly ILeafValueParser<string, global::System.Guid> _uUIDParser;
 
@@ -33,13 +33,13 @@ namespace Ixdalor.GraphQL.State
         {
             ResultDataFactory = resultDataFactory ??
                 throw new ArgumentNullException(nameof(resultDataFactory));
-            _featureEntitlementParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.FeatureEntitlement>("FeatureEntitlement") ??
+            _featureEntitlementParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.FeatureEntitlement>("FeatureEntitlement") ??
                 throw new ArgumentException(
                     "No serializer for type `FeatureEntitlement` found.");
-            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.SubscriptionStatusType>("SubscriptionStatusType") ??
+            _subscriptionStatusTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.SubscriptionStatusType>("SubscriptionStatusType") ??
                 throw new ArgumentException(
                     "No serializer for type `SubscriptionStatusType` found.");
-            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.State.ProductType>("ProductType") ??
+            _productTypeParser = serializerResolver.GetLeafValueParser<string, global::Ixdalor.GraphQL.ProductType>("ProductType") ??
                 throw new ArgumentException(
                     "No serializer for type `ProductType` found.");
             _uUIDParser = serializerResolver.GetLeafValueParser<string, global::System.Guid>("UUID") ??
@@ -85,7 +85,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "User" => new global::Ixdalor.GraphQL.State.UserData(
-                    typename: "User"!,
+                    __typename: "User"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     entitlements: Deserialize_NonNullableISubscriptionContext_Me_EntitlementsNonNullableArray(
@@ -152,7 +152,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Entitlement" => new global::Ixdalor.GraphQL.State.EntitlementData(
-                    typename: "Entitlement"!,
+                    __typename: "Entitlement"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     feature: Deserialize_NonNullableFeatureEntitlement(
@@ -163,7 +163,7 @@ namespace Ixdalor.GraphQL.State
             };
         }
 
-        private global::Ixdalor.GraphQL.State.FeatureEntitlement Deserialize_NonNullableFeatureEntitlement(
+        private global::Ixdalor.GraphQL.FeatureEntitlement Deserialize_NonNullableFeatureEntitlement(
             JsonElement? obj)
         {
             if (obj == null)
@@ -176,7 +176,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            global::Ixdalor.GraphQL.State.FeatureEntitlement result;
+            global::Ixdalor.GraphQL.FeatureEntitlement result;
             result = _featureEntitlementParser.Parse(obj.Value.GetString()!);
             return result;
         }
@@ -237,7 +237,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "WorkspaceUser" => new global::Ixdalor.GraphQL.State.WorkspaceUserData(
-                    typename: "WorkspaceUser"!,
+                    __typename: "WorkspaceUser"!,
                     id: Deserialize_NonNullableGuid(
                         obj.GetPropertyOrNull("id")),
                     unsubscribedAt: Deserialize_DateTimeOffset(
@@ -310,7 +310,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Workspace" => new global::Ixdalor.GraphQL.State.WorkspaceData(
-                    typename: "Workspace"!,
+                    __typename: "Workspace"!,
                     displayName: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("displayName"))),
                 _ => throw new NotSupportedException()
@@ -351,7 +351,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Subscription" => new global::Ixdalor.GraphQL.State.SubscriptionData(
-                    typename: "Subscription"!,
+                    __typename: "Subscription"!,
                     id: Deserialize_NonNullableString(
                         obj.GetPropertyOrNull("id")),
                     status: Deserialize_NonNullableSubscriptionStatusType(
@@ -362,7 +362,7 @@ namespace Ixdalor.GraphQL.State
             };
         }
 
-        private global::Ixdalor.GraphQL.State.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(
+        private global::Ixdalor.GraphQL.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(
             JsonElement? obj)
         {
             if (obj == null)
@@ -375,7 +375,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            global::Ixdalor.GraphQL.State.SubscriptionStatusType result;
+            global::Ixdalor.GraphQL.SubscriptionStatusType result;
             result = _subscriptionStatusTypeParser.Parse(obj.Value.GetString()!);
             return result;
         }
@@ -396,7 +396,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Price" => new global::Ixdalor.GraphQL.State.PriceData(
-                    typename: "Price"!,
+                    __typename: "Price"!,
                     product: Deserialize_NonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product(
                         obj.GetPropertyOrNull("product"))),
                 _ => throw new NotSupportedException()
@@ -419,7 +419,7 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "Product" => new global::Ixdalor.GraphQL.State.ProductData(
-                    typename: "Product"!,
+                    __typename: "Product"!,
                     metadata: Deserialize_NonNullableISubscriptionContext_Me_WorkspaceUsers_Price_Product_Metadata(
                         obj.GetPropertyOrNull("metadata"))),
                 _ => throw new NotSupportedException()
@@ -442,14 +442,14 @@ namespace Ixdalor.GraphQL.State
             return obj.Value.GetProperty("__typename").GetString() switch
             {
                 "ProductMetadata" => new global::Ixdalor.GraphQL.State.ProductMetadataData(
-                    typename: "ProductMetadata"!,
+                    __typename: "ProductMetadata"!,
                     productType: Deserialize_NonNullableProductType(
                         obj.GetPropertyOrNull("productType"))),
                 _ => throw new NotSupportedException()
             };
         }
 
-        private global::Ixdalor.GraphQL.State.ProductType Deserialize_NonNullableProductType(
+        private global::Ixdalor.GraphQL.ProductType Deserialize_NonNullableProductType(
             JsonElement? obj)
         {
             if (obj == null)
@@ -462,7 +462,7 @@ namespace Ixdalor.GraphQL.State
                 throw new ArgumentNullException();
             }
 
-            global::Ixdalor.GraphQL.State.ProductType result;
+            global::Ixdalor.GraphQL.ProductType result;
             result = _productTypeParser.Parse(obj.Value.GetString()!);
             return result;
         }
