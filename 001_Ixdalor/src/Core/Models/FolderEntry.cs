@@ -70,6 +70,12 @@ public sealed record FolderEntry
 
 	public bool IsNavigableFolder => IsDirectory && !IsPlayable;
 
+	/// <summary>
+	/// True when the entry lives on another computer, so this one reaches its bytes through the
+	/// Ixdalor Connect mount; local entries (no agent, or this computer's own) are not on it.
+	/// </summary>
+	public bool IsOnMount(Guid? localAgentId) => AgentId is { } agent && agent != localAgentId;
+
 	public FolderEntry()
 	{
 	}

@@ -1062,7 +1062,7 @@ public sealed partial class FileBrowserViewModel : ObservableObject
             ? [LocalEntry(new DirectoryInfo(parent), localAgentId)]
             : [];
 
-        return new ResolvedEntry(LocalEntry(info, localAgentId), breadcrumbs, MountPlace: null);
+        return new ResolvedEntry(LocalEntry(info, localAgentId), breadcrumbs, Place: null);
     }
 
     private static async Task<ResolvedEntry> ResolveRemoteAsync(Guid agentId, string path)

@@ -292,7 +292,7 @@ public sealed partial class GridBrowserView : UserControl
         // Full is the full drag contract; the other permissions withhold local
         // file materialization.
         DragPermission mode = _viewModel?.CurrentDragPermission ?? DragPermission.Full;
-        if (mode == DragPermission.ViewOnly)
+        if (mode == DragPermission.None)
         {
             e.Cancel = true;
             if (XamlRoot != null)
@@ -476,7 +476,7 @@ public sealed partial class GridBrowserView : UserControl
 
         // Folder navigation drops any in-flight rename and the prior folder's
         // selection.
-        if (state.Phase == LoadPhase.Folder)
+        if (state.Phase == LoadPhase.Loading)
         {
             EndRename();
             if (EntriesGrid.SelectedItems.Count > 0)

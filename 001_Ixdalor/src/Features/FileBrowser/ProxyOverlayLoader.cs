@@ -87,7 +87,7 @@ public static class ProxyOverlayLoader
                     IxdalorLog.Warn(LogCategory, $"Could not work out which mirrored jobs reach '{path}'.");
                     // Without the mirror set the folder's own job may still be shown, but the
                     // overall set is marked unknown.
-                    return new FolderProxies(Sorted(jobs), known: false);
+                    return new FolderProxies(Sorted(jobs), Known: false);
                 }
                 mirrorRootSris = reaching.JobRootSris;
             }

@@ -14,7 +14,7 @@ public static class ChecksumColumns
     /// path, or is NOT a storage SRI.
     /// </summary>
     public static string Source(string? sourceSri, string displayName)
-        => Sri.TryParseAny(sourceSri) is { Kind: Sri.Kind.Storage, Path: { } path } ? path : displayName;
+        => Sri.TryParseAny(sourceSri) is { Kind: Sri.Kind.Path, Path: { } path } ? path : displayName;
 
     /// <summary>
     /// The row's DEST column: the destination SRI's parsed "path", or null

@@ -223,7 +223,7 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
 
             // Files are dropped. Only directories can be entered or chosen as destinations.
             var rows = result.Data!.Entry.Children.Edges
-                .Where(edge => edge.EntryType == EntryType.Directory)
+                .Where(edge => edge.EntryType == Ixdalor.GraphQL.EntryType.Directory)
                 .Select(edge => new PickerRow
                 {
                     Name = edge.DisplayName,

@@ -110,7 +110,7 @@ public sealed partial class InFlightTransfersStore : ObservableObject
             // Only queued and running jobs count toward the badge and cap. Finished or failed jobs
             // in the same page are ignored.
             InFlightCount = result.Data!.Me.Jobs.Edges
-                .Count(e => e.Status == JobStatus.Queued || e.Status == JobStatus.Running);
+                .Count(e => e.Status == JobStatus.Pending || e.Status == JobStatus.Running);
         }
         catch (Exception ex)
         {

@@ -62,8 +62,9 @@ public sealed partial class JobCardViewModel : ObservableObject
     /// </summary>
     public DeviceConnection? RelayedConnection(JobRow row)
     {
-        // A missing monitor or any non-relaying display state returns null before the peer lookup.
-        if (DeviceConnections is null || row.DisplayState != JobDisplayState.Relaying)
+        // A missing monitor or a job not in flight returns null before the peer lookup; whether it
+        // is relaying is the peer connection's to say.
+        if (DeviceConnections is null || row.DisplayState != JobDisplayState.InFlight)
         {
             return null;
         }
@@ -395,7 +396,7 @@ public sealed partial class JobCardViewModel : ObservableObject
     /// </summary>
     private static bool MayStillChange(JobRow row) => row.Status switch
     {
-        JobStatus.Pending or JobStatus.InProgress => true,
+        JobStatus.Pending or JobStatus.Running => true,
         JobStatus.Completed => row.AwaitingVerification,
         _ => false,
     };

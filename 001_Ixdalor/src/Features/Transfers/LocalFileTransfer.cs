@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
-using Ixdalor.Core.Models.Sri;
+using static Ixdalor.Core.Models.Sri;
 
 namespace Ixdalor.Features.Transfers;
 

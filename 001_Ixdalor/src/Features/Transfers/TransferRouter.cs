@@ -851,7 +851,7 @@ public sealed class TransferRouter
                 allowed,
                 reason == JobFailureReason.RelayTransferLimitExceeded
                     ? TransferLimitKind.Relay
-                    : TransferLimitKind.Quota);
+                    : TransferLimitKind.Plan);
         }
         // The message is preferred and the error tag is the fallback. The tag is assumed to be
         // present whenever the message is missing.
