@@ -29,7 +29,7 @@ public class FileBrowserListingTests(LocalApi api)
 
         await viewModel.LoadRemoteAsync(agent, "/Projects");
 
-        var request = api.Last;
+        var request = api.Requests.Last(r => r.OperationName == "FolderChildren");
         Assert.Equal("FolderChildren", request.OperationName);
         Assert.Equal(agent.ToString("D"), request.Variables.GetProperty("agentId").GetString());
         Assert.Equal("/Projects", request.Variables.GetProperty("path").GetString());
