@@ -26,11 +26,11 @@ public sealed record LinkCommentRecord(
     /// reads "Former member". The text always becomes one plain block, even when it is null.
     /// </summary>
     public Comment ToComment() => new(
-        Id, ParentId, JobId: null, TrackingId: Id,
+        Id, ParentId, ChannelId: null, CreatedById: Id,
         Author: new(Id, AuthorName ?? "Former member", AuthorPictureUrl),
         CreatedAt, UpdatedAt, StartTimeMs, EndTimeMs, ResolvedAt,
-        Submit: null,
-        Blocks: new CommentBlock[] { new CommentBlock.Text(Text, null, CommentTextStyle.Plain) },
+        ResolvedBy: null,
+        RichText: new CommentBlock[] { new CommentBlock.Text(Text, null, CommentTextStyle.Plain) },
         null, EquatableArray<CommentSeenReceipt>.Empty, EquatableArray<CommentAuthor>.Empty);
 
     /// <summary>

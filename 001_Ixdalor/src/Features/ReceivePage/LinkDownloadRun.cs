@@ -57,7 +57,7 @@ public sealed partial class LinkDownloadRun : ObservableObject
     private readonly IReadOnlyDictionary<string, string> _resumeHints;
     private readonly UploadLinkGraphQL _graphQL;
     private readonly ILinkFileDownloader _downloader;
-    private readonly DownloadThroughput _throughput = new();
+    private readonly UploadThroughput _throughput = new();
     private DateTimeOffset? _lastRateSampleAt;
     private double? _bytesPerSecond;
     private CancellationTokenSource? _cts;
@@ -496,7 +496,7 @@ public sealed partial class LinkDownloadRun : ObservableObject
         {
             _lastRateSampleAt = now;
             _throughput.Record(Progress.BytesReceived, now);
-            _bytesPerSecond = _throughput.BytesPerSecond(now);
+            _bytesPerSecond = _throughput.BytesPerSecondAt(now);
         }
         ProgressVersion++;
     }

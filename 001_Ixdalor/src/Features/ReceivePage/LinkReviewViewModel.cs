@@ -122,9 +122,11 @@ public sealed partial class LinkReviewViewModel : ObservableObject
         _graphQL = graphQL;
         _canPost = canPost;
         _onDownload = onDownload;
-        ComposerViewModel = new CommentComposerViewModel(commentsService);
-        CommentsSession = new CommentsSession(commentsService);
-        CommentsService = new CommentsService(commentsService);
+        // A link's reviewer has no user id here: the comments are the link's, not an account's.
+        CommentsService = new CommentsService(commentsService, () => null);
+        CommentsSession = CommentsService.MakeSession();
+        ComposerViewModel = new CommentComposerViewModel(CommentsSession, commentsService,
+            CommentsService.PendingStore, () => false, () => null, () => { });
     }
 
     /// <summary>The first load of the current path.</summary>
@@ -387,7 +389,7 @@ public sealed partial class LinkReviewViewModel : ObservableObject
             Search,
             ChosenView ?? _openedView,
             SelectedName,
-            hasMore: NextCursor != null,
+            moreToRead: NextCursor != null,
             moreFailed: MoreFailed,
             oneFile: OneFile);
         Presentation = presentation;
@@ -411,7 +413,7 @@ public sealed partial class LinkReviewViewModel : ObservableObject
     /// </summary>
     private FolderEntry? Commentable(Presentation? presentation)
     {
-        if (presentation is not { Comments: CommentsMode.Inline or CommentsMode.CurrentDetail } ||
+        if (presentation is not { Comments: CommentsMode.Post or CommentsMode.ReadOnly } ||
             SelectedEntry is not { } entry)
         {
             return null;

@@ -114,8 +114,8 @@ public sealed partial class ReceiveLinkPageViewModel : ObservableObject
         // in between picks the matching flavor.
         _opens = new LinkOpenRecord(password =>
             _graphQL.RecordLinkOpenAsync(Request.Id, password, _opener() == LinkOpener.Account
-                ? UploadLinkGraphQL.Flavor.Account
-                : UploadLinkGraphQL.Flavor.Public));
+                ? UploadLinkGraphQL.Flavor.Authorized
+                : UploadLinkGraphQL.Flavor.PublicSchema));
     }
 
     /// <summary>The link's state, given the clock; null until the link's loaded.</summary>
@@ -255,7 +255,7 @@ public sealed partial class ReceiveLinkPageViewModel : ObservableObject
     /// </summary>
     public void CountOpen()
     {
-        if (Link is { } link && _opener() != LinkOpener.None)
+        if (Link is { } link && _opener() != LinkOpener.Settling)
         {
             // Fire-and-forget: CountOpenAsync logs its own failures, so nothing awaits or observes
             // the task.
@@ -346,7 +346,7 @@ public sealed partial class ReceiveLinkPageViewModel : ObservableObject
             link.Id,
             link.LinkKind == ReceivedLink.Kind.Review
                 ? Ixdalor.Features.RecentLinks.RecentLink.Kind.Review
-                : Ixdalor.Features.RecentLinks.RecentLink.Kind.Send,
+                : Ixdalor.Features.RecentLinks.RecentLink.Kind.Download,
             link.Name,
             link.CreatorName,
             link.CreatorPictureUrl,
@@ -360,7 +360,7 @@ public sealed partial class ReceiveLinkPageViewModel : ObservableObject
         var link = Link;
         // Items are fetched only for the default screen in the Ready state; review screens and
         // every other state keep the items phase untouched.
-        if (link is null || link.Screen != ReceiveScreen.Default || link.State(_now()) != ReceiveState.Ready)
+        if (link is null || link.Screen != ReceiveScreen.Download || link.State(_now()) != ReceiveState.Ready)
         {
             return;
         }
@@ -432,14 +432,15 @@ public sealed partial class ReceiveLinkPageViewModel : ObservableObject
     {
         // Only review screens in the Ready state get a section; a send link, or a review link past
         // its wall, returns null.
-        if (Link is not ({ Screen: ReceiveScreen.Review or ReceiveScreen.AccountReview } and var link) ||
+        if (Link is not ({ Screen: ReceiveScreen.FolderReview or ReceiveScreen.SingleAssetReview } and var link) ||
             State != ReceiveState.Ready)
         {
             return null;
         }
 
         return new LinkReviewViewModel(link, VerifiedPassword, _graphQL,
-            () => CanPostComments, DownloadReviewed);
+            () => CanPostComments, DownloadReviewed,
+            new LinkCommentsApi(link.Id, VerifiedPassword, _graphQL, () => CanPostComments));
     }
 
     /// <summary>Download All - every item in the link, into the current destination.</summary>
@@ -486,7 +487,7 @@ public sealed partial class ReceiveLinkPageViewModel : ObservableObject
         // On the default screen the default waits for the items, because the name it builds
         // depends on them; review screens get one straight from the link.
         Destination = _pickedDestination ?? (Link is { } link &&
-            (link.Screen != ReceiveScreen.Default || CurrentItemsPhase == ItemsPhase.Loaded)
+            (link.Screen != ReceiveScreen.Download || CurrentItemsPhase == ItemsPhase.Loaded)
                 ? LinkDownload.DefaultDestination(_downloadsDirectory, link.Name, Items)
                 : null);
     }

@@ -16,7 +16,7 @@ public sealed record ReceivedLink(
     Guid Id,
     ReceivedLink.Kind LinkKind,
     string Name,
-    string CreatorName,
+    string? CreatorName,
     string ComputerName,
     DateTimeOffset? ExpiresAt,
     bool IsRemoved,
@@ -48,8 +48,8 @@ public sealed record ReceivedLink(
     /// <summary>Which presentation this link draws.</summary>
     public ReceiveScreen Screen =>
         LinkKind == Kind.Download ? ReceiveScreen.Download :
-        HoldsOneFile == true ? ReceiveScreen.SingleReview :
-        ReceiveScreen.MultiReview;
+        HoldsOneFile == true ? ReceiveScreen.SingleAssetReview :
+        ReceiveScreen.FolderReview;
 
     /// <summary>
     /// What the link is, seen from today: gone beyond reach (removed, or pointing at something that is not there
@@ -71,7 +71,7 @@ public sealed record ReceivedLink(
         {
             Destination.ComputerOffline => ReceiveState.ComputerOffline,
             Destination.NotFound => ReceiveState.Gone,
-            _ => PasswordRequired ? ReceiveState.Locked : ReceiveState.Live,
+            _ => PasswordRequired ? ReceiveState.PasswordRequired : ReceiveState.Ready,
         };
     }
 }

@@ -8,10 +8,10 @@ using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Ixdalor.Core.Components;
-using Ixdalor.Core.DeepLink;
+using static Ixdalor.Core.DeepLink;
 using Ixdalor.Core.Logging;
 using Ixdalor.Features.ReceivePage;
-using Ixdalor.Features.UploadLinks.LinkFunnel;
+using static Ixdalor.Features.UploadLinks.LinkFunnel;
 using Windows.System;
 using Windows.UI;
 

@@ -119,14 +119,14 @@ public sealed class LinkScope
     public LinkTypeCard Card(LinkType type) => type switch
     {
         LinkType.Upload => new LinkTypeCard(type,
-            Summary: Scope switch
+            Pitch: Scope switch
             {
                 Kind.Folder => null,
                 Kind.File => "Upload links point at a folder. Start from a folder to collect files.",
                 _ => "Upload links point at one folder. Select a single folder to collect files.",
             } ?? "Collect files. People send files into this folder without seeing what’s in it.",
-            Availability: Scope == Kind.Folder ? "Upload only" : "Available for a single folder",
-            Guidance: Scope switch
+            Capabilities: Scope == Kind.Folder ? "Upload only" : "Available for a single folder",
+            DisabledReason: Scope switch
             {
                 Kind.Folder => null,
                 Kind.File => "Upload links point at a folder. Start from a folder to collect files.",

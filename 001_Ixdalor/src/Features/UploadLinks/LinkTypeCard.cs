@@ -10,7 +10,7 @@ namespace Ixdalor.Features.UploadLinks;
 /// won't carry") are deliberately absent: the spec leaves them under Known discrepancies →
 /// Product. There is no toggle and no API field behind them.
 /// </summary>
-public sealed record LinkTypeCard(LinkType Type, string Pitch, string Capabilities, string? DisabledReason)
+public sealed record LinkTypeCard(LinkType Type, string Pitch, string Capabilities, string? DisabledReason = null)
 {
     /// <summary>
     /// A card is available exactly when it carries no reason; an empty string still counts as a

@@ -261,12 +261,12 @@ public sealed class UploadLinkGraphQL
             Id: Guid.Parse(RequiredString(link, "id")),
             LinkKind: kind,
             Name: RequiredString(link, "name"),
-            CreatorDisplayName: link["creator"]?["displayName"]?.GetValue<string>(),
-            AgentDisplayName: RequiredString(link["agent"] ?? throw Malformed("agent missing"), "displayName"),
+            CreatorName: link["creator"]?["displayName"]?.GetValue<string>(),
+            ComputerName: RequiredString(link["agent"] ?? throw Malformed("agent missing"), "displayName"),
             ExpiresAt: ParseDate(link["expiresAt"]),
-            IsSoftDeleted: link["softDeletedAt"] is not null,
+            IsRemoved: link["softDeletedAt"] is not null,
             PasswordRequired: link["passwordRequired"]?.GetValue<bool>() ?? throw Malformed("passwordRequired missing"),
-            Destination: destination,
+            Target: destination,
             HoldsOneFile: null,   // resolved just below
             CreatorPictureUrl: link["creator"]?["profilePictureUrl"]?.GetValue<string>(),
             CanDownload: link["canDownload"]?.GetValue<bool>() ?? throw Malformed("canDownload missing"),
@@ -275,7 +275,7 @@ public sealed class UploadLinkGraphQL
         // A single-file review link downloads into the viewer itself; a folder
         // review link's button downloads to disk. Download links never show the
         // button, so they skip this.
-        if (kind == ReceivedLink.Kind.Review && received.State(DateTimeOffset.UtcNow) == ReceivedLink.LiveState.Usable)
+        if (kind == ReceivedLink.Kind.Review && received.State(DateTimeOffset.UtcNow) == ReceiveState.Ready)
             received = received with { HoldsOneFile = await ReceivedLinkHoldsOneFileAsync(id, null, ct) };
 
         return received;

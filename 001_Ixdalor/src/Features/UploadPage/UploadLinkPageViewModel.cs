@@ -664,7 +664,7 @@ public sealed partial class UploadLinkPageViewModel : ObservableObject
             if (item.Status == UploadRowState.Done) sent += item.Size;
             else
             {
-                long latest = item.ReadLatest().Sent;
+                long latest = item.ReadLatest().BytesSent;
                 // Sent bytes are capped at the item's size. Summed over all items, the total
                 // therefore never exceeds _uploadTotalBytes.
                 if (latest != 0) sent += Math.Min(latest, item.Size);
