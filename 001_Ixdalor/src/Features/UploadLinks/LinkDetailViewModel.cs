@@ -309,7 +309,7 @@ public sealed partial class LinkDetailViewModel : ObservableObject
       if (link.Entries.Count > 1)
         Settings = Settings with { HoldsFolder = true };
       else if (link.Destination.Entry is { } entry)
-        Settings = Settings with { HoldsFolder = entry.EntryType == EntryType.Directory };
+        Settings = Settings with { HoldsFolder = entry.EntryType == Ixdalor.GraphQL.EntryType.Directory };
     }
     catch (System.OperationCanceledException) { }
     catch (System.Exception ex)

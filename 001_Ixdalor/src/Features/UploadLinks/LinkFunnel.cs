@@ -78,6 +78,24 @@ public static class LinkFunnel
         Event("link_type_chosen", LinkTypes.Slug(type), new() {["scope"] = Name(scope)});
 
     /// <summary>
+    /// A link made: the <c>link_created</c> event, with which of its settings were set. A switch the
+    /// link's type has no use for is left out.
+    /// </summary>
+    public static LinkFunnelEvent Created(LinkCreateRequest request, LinkScope.Kind scope)
+    {
+        var properties = new Dictionary<string, string>
+        {
+            ["scope"] = Name(scope),
+            ["password"] = Flag(!string.IsNullOrEmpty(request.Password)),
+            ["expires"] = Flag(request.ExpiresAt is not null),
+        };
+        if (request.AllowComments is { } comments) properties["allow_comments"] = Flag(comments);
+        if (request.AllowDownloads is { } downloads) properties["allow_downloads"] = Flag(downloads);
+        if (request.AllowUploads is { } uploads) properties["allow_uploads"] = Flag(uploads);
+        return Event("link_created", LinkTypes.Slug(request.Type), properties);
+    }
+
+    /// <summary>
     /// A share action: the <c>link_shared</c> event, with the recipient count when one is given.
     /// </summary>
     public static LinkFunnelEvent Shared(LinkType type, ShareMethod method, int? recipientCount = null)

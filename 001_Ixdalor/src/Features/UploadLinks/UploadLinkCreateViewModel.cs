@@ -48,17 +48,17 @@ public sealed partial class UploadLinkCreateViewModel : ObservableObject, IEmail
     public UploadLinkCreateViewModel(
         LinkScope scope,
         string servedFrom,
-        Func<Task<LinkScopeStats?>>? loadScopeStats = null,
+        Func<Task<LinkScopeStats?>>? countFolder = null,
         Func<FolderEntry, Task<IReadOnlyList<FolderEntry>?>>? listFolder = null,
-        Func<FolderEntry, Task<BitmapImage?>>? thumbnail = null,
+        Func<FolderEntry, Task<BitmapImage?>>? loadThumbnail = null,
         bool offersTypes = true,
         Action<LinkFunnelEvent>? funnel = null)
     {
         _scope = scope;
-        _loadScopeStats = loadScopeStats;
+        _loadScopeStats = countFolder;
         _listFolder = listFolder;
         // Without a thumbnail source, every entry shows no thumbnail instead of failing.
-        Thumbnail = thumbnail ?? (_ => Task.FromResult<BitmapImage?>(null));
+        Thumbnail = loadThumbnail ?? (_ => Task.FromResult<BitmapImage?>(null));
         ServedFrom = servedFrom;
         OffersTypes = offersTypes;
         // Without an injected sink, events go to the production funnel.
@@ -117,6 +117,9 @@ public sealed partial class UploadLinkCreateViewModel : ObservableObject, IEmail
             PickedType = type;
         }
     }
+
+    /// <summary>Whether Continue leads on: a type has been picked.</summary>
+    public bool CanContinue => PickedType is not null;
 
     public void ContinueToSettings()
     {
@@ -339,7 +342,7 @@ public sealed partial class UploadLinkCreateViewModel : ObservableObject, IEmail
             {
                 // The saved cover goes to the front and the list is capped at 5. For example, 5
                 // candidates plus a new cover gives the cover followed by the first 4.
-                CoverCandidates = [entry, .. CoverCandidates].Take(5).ToList();
+                CoverCandidates = CoverCandidates.Prepend(entry).Take(5).ToList();
             }
         }
         catch (Exception ex)

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Ixdalor.Core.Components;
-using Ixdalor.Core.Domain;
 using Ixdalor.Core.Logging;
 using Ixdalor.Core.Models;
 using Ixdalor.Features.Invites;

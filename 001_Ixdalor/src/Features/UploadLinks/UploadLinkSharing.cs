@@ -1,7 +1,7 @@
 using Ixdalor.Core;
 using Ixdalor.Core.Logging;
 using Ixdalor.GraphQL;
-using Ixdalor.Services.IxdalorGraphQL;
+using Ixdalor.Services;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
