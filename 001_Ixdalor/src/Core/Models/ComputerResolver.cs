@@ -13,7 +13,7 @@ public static class ComputerResolver
 	/// The mount root the helper's settings name; a bare drive ("Z:") gets its separator, so paths
 	/// combine under the drive's root rather than its current directory.
 	/// </summary>
-	public static string MountRoot(CurrentSettings settings)
+	public static string MountRoot(CurrentSettings? settings)
 	{
 		var root = settings?.VfsMountPath ?? string.Empty;
 		return root.Length == 2 && root[1] == ':' ? root + "\\" : root;
