@@ -128,12 +128,12 @@ public sealed partial class UploadLinkDetailViewModel : ObservableObject, IEmail
 
     private bool _filesLoading;
 
-    public UploadLinkDetailViewModel(Guid linkId, string url)
+    public UploadLinkDetailViewModel(UploadLinkRow row)
     {
-        LinkId = linkId;
-        Url = url;
-        QrCode = new QrCodeViewModel(url);
-        Files = LoadState<IReadOnlyList<UploadLinkFileEntry>>.NotLoaded;
+        LinkId = row.Id;
+        Url = row.Url;
+        QrCode = UploadLinkQrCodeNaming.CreateForLink(row.Url, row.Name, row.LinkType, 0);
+        Files = LoadState<IReadOnlyList<UploadLinkFileEntry>>.Loading();
     }
 
     /// <summary>
@@ -341,15 +341,15 @@ public sealed partial class UploadLinkDetailViewModel : ObservableObject, IEmail
         // throws, later calls return early.
         if (_filesLoading) return;
         _filesLoading = true;
-        var op = await Ixdalor.Services.IxdalorGraphQL.Client.UploadLinkDetails.ExecuteAsync(LinkId.ToString());
+        var op = await Ixdalor.Services.IxdalorGraphQL.Client.UploadLinkDetails.ExecuteAsync(LinkId);
         var details = op.Data?.UploadLink;
-        // Missing data or jobs become Flopped. Otherwise only Processed or Completed entries are
+        // Missing data or jobs become a failure. Otherwise only Verified or Completed entries are
         // shown, a blank name shows "Untitled file", and a missing size shows 0.
         Files = details?.Jobs is not { } jobs
-            ? LoadState<IReadOnlyList<UploadLinkFileEntry>>.Flopped
-            : LoadState<IReadOnlyList<UploadLinkFileEntry>>.From(jobs
+            ? LoadState<IReadOnlyList<UploadLinkFileEntry>>.Failure("no files in the answer")
+            : LoadState<IReadOnlyList<UploadLinkFileEntry>>.Success(jobs
                 .SelectMany(j => j.Entries)
-                .Where(e => e.Status is JobStatus.Processed or JobStatus.Completed)
+                .Where(e => e.Status is JobStatus.Verified or JobStatus.Completed)
                 .Select(e => new UploadLinkFileEntry
                 {
                     Id = e.Id,
