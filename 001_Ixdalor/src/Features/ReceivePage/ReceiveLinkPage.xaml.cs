@@ -12,6 +12,7 @@ using Windows.Storage;
 using Windows.Storage.Pickers;
 using Windows.System;
 using WinRT.Interop;
+using LinkKind = Ixdalor.Features.ReceivePage.ReceivedLink.Kind;
 
 namespace Ixdalor.Features.ReceivePage;
 
@@ -214,22 +215,20 @@ public sealed partial class ReceiveLinkPage : UserControl
             var handedOver = services.RecentLinks.TakeDownload(request.Id);
             _viewModel = new ReceiveLinkPageViewModel(
                 request: request,
-                graphQl: new UploadLinkGraphQL(new Uri(AppEnvironment.ApiUrl), IxdalorHttp.Client),
-                linkDownloader: new HelperLinkDownloader(services.Helper.Client),
-                getOpenMode: () => services.Auth.State switch
+                graphQL: new UploadLinkGraphQL(new Uri(AppEnvironment.ApiUrl), IxdalorHttp.Client),
+                downloader: new HelperLinkDownloader(services.Helper.Client),
+                opener: () => services.Auth.State switch
                 {
                     AuthState.Determining => LinkOpener.Settling,
                     AuthState.Authorized when services.Auth.EmailVerified => LinkOpener.Account,
                     _ => LinkOpener.Anonymous,
                 },
-                defaultDestinationRoot: KnownDownloadsFolder(),
-                reviewViewModel: null,
+                downloadsDirectory: KnownDownloadsFolder(),
                 recentLinks: services.RecentLinks,
                 isSignedOut: () => services.Auth.State == AuthState.Unauthorized,
-                inheritedDownload: handedOver?.Run,
-                inheritedPassword: handedOver?.Password,
-                inheritedFailures: null,
-                accountOpen: () => services.Auth.LinkFunnelSignedIn);
+                run: handedOver?.Run,
+                carriedPassword: handedOver?.Password,
+                signedIn: () => services.Auth.LinkFunnelSignedIn);
             _viewModel.PropertyChanged += OnViewModelPropertyChanged;
             // Watched before LoadAsync so an inherited run's progress is followed from the start.
             WatchRun(_viewModel.Run);
@@ -401,7 +400,7 @@ public sealed partial class ReceiveLinkPage : UserControl
 
         LoadingState.Visibility = vm.CurrentPhase == ReceiveLinkPageViewModel.Phase.Loading ? Visibility.Visible : Visibility.Collapsed;
         RetryLoadButton.Visibility = vm.CurrentPhase == ReceiveLinkPageViewModel.Phase.LoadFailed ? Visibility.Visible : Visibility.Collapsed;
-        PasswordState.Visibility = vm.CurrentPhase == ReceiveLinkPageViewModel.Phase.Loaded && state == Ixdalor.Core.Models.ReceiveState.PasswordRequired
+        PasswordState.Visibility = vm.CurrentPhase == ReceiveLinkPageViewModel.Phase.Loaded && state == ReceiveState.PasswordRequired
             ? Visibility.Visible
             : Visibility.Collapsed;
 
@@ -424,17 +423,17 @@ public sealed partial class ReceiveLinkPage : UserControl
                 ShowMessage("This link is no longer available");
                 break;
             case ReceiveLinkPageViewModel.Phase.Loaded:
-                if (state == Ixdalor.Core.Models.ReceiveState.PasswordRequired)
+                if (state == ReceiveState.PasswordRequired)
                 {
                     MessageState.Visibility = Visibility.Collapsed;
                 }
-                else if (link is not null && state == Ixdalor.Core.Models.ReceiveState.Ready
-                    && link.Screen is ReceiveScreen.Chat or ReceiveScreen.Upload)
+                else if (link is not null && state == ReceiveState.Ready
+                    && link.Screen is ReceiveScreen.FolderReview or ReceiveScreen.SingleAssetReview)
                 {
                     MessageState.Visibility = Visibility.Collapsed;
                     ShowReview(vm);
                 }
-                else if (link is not null && state == Ixdalor.Core.Models.ReceiveState.Ready && link.Screen == ReceiveScreen.Download)
+                else if (link is not null && state == ReceiveState.Ready && link.Screen == ReceiveScreen.Download)
                 {
                     MessageState.Visibility = Visibility.Collapsed;
                     RenderDownload(vm, link);
@@ -455,7 +454,7 @@ public sealed partial class ReceiveLinkPage : UserControl
     /// from the listed files once they arrive. The plain header stays with the
     /// screens that end in a different way: review opens its own review screen,
     /// and the kinds with nothing to fetch keep their single status line.
-    private void RenderHeader(ReceivedLink? link, Ixdalor.Core.Models.ReceiveState? state, bool isDownloadScreen)
+    private void RenderHeader(ReceivedLink? link, ReceiveState? state, bool isDownloadScreen)
     {
         PlainHeader.Visibility = isDownloadScreen ? Visibility.Collapsed : Visibility.Visible;
         CoverHeader.Visibility = isDownloadScreen ? Visibility.Visible : Visibility.Collapsed;
@@ -466,7 +465,7 @@ public sealed partial class ReceiveLinkPage : UserControl
 
         // A link that cannot be opened has no expiry the user did anything
         // about; only a loaded one is allowed for.
-        var expiresAt = link.ExpiresAt is { } expires && state == Ixdalor.Core.Models.ReceiveState.Ready
+        var expiresAt = link.ExpiresAt is { } expires && state == ReceiveState.Ready
             ? expires.LocalDateTime.ToString("MMM d, yyyy")
             : null;
 
@@ -653,11 +652,11 @@ public sealed partial class ReceiveLinkPage : UserControl
         }
     }
 
-    private static string MessageFor(ReceivedLink link, Ixdalor.Core.Models.ReceiveState state) => state switch
+    private static string MessageFor(ReceivedLink link, ReceiveState state) => state switch
     {
-        Ixdalor.Core.Models.ReceiveState.Expired => "This link has expired",
-        Ixdalor.Core.Models.ReceiveState.ComputerOffline => $"{link.ComputerName} is offline",
-        Ixdalor.Core.Models.ReceiveState.Gone => "This link is no longer available",
+        ReceiveState.Expired => "This link has expired",
+        ReceiveState.ComputerOffline => $"{link.ComputerName} is offline",
+        ReceiveState.Gone => "This link is no longer available",
         _ => "This link can't be opened here",
     };
 

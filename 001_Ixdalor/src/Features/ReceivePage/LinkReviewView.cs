@@ -1,0 +1,171 @@
+using System.ComponentModel;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+
+namespace Ixdalor.Features.ReceivePage;
+
+/// <summary>
+/// A review link's own screen: the way back, the folder path and search, the listing the
+/// presentation orders, and the selected entry's detail with its download.
+/// Everything it shows is read off <see cref="LinkReviewViewModel"/>; every click goes back to it.
+/// </summary>
+public sealed partial class LinkReviewView : UserControl
+{
+    private readonly LinkReviewViewModel _review;
+    private readonly ReceiveLinkPageViewModel _page;
+    private readonly StackPanel _crumbs = new() { Orientation = Orientation.Horizontal, Spacing = 4, VerticalAlignment = VerticalAlignment.Center };
+    private readonly StackPanel _rows = new() { Spacing = 2 };
+    private readonly TextBlock _status = new() { Opacity = 0.6, TextWrapping = TextWrapping.Wrap };
+    private readonly Button _retry = new() { Content = "Try again" };
+    private readonly StackPanel _detail = new() { Spacing = 8, Width = 280, Padding = new Thickness(12, 0, 0, 0) };
+
+    public LinkReviewView(LinkReviewViewModel review, ReceiveLinkPageViewModel page)
+    {
+        _review = review;
+        _page = page;
+
+        var back = new Button { Content = new FontIcon { Glyph = "\uE72B", FontSize = 14 } };
+        back.Click += (_, _) => BackRequested?.Invoke();
+        var search = new TextBox { PlaceholderText = "Search", Width = 200 };
+        search.TextChanged += (_, _) => _review.SetSearch(search.Text);
+        var top = new Grid { ColumnSpacing = 8, Padding = new Thickness(12) };
+        top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+        top.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+        top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+        top.Children.Add(back);
+        Grid.SetColumn(_crumbs, 1);
+        top.Children.Add(_crumbs);
+        Grid.SetColumn(search, 2);
+        top.Children.Add(search);
+
+        _retry.Click += async (_, _) =>
+        {
+            if (_review.Folder == LinkReviewViewModel.FolderPhase.Failed) await _review.RetryAsync();
+            else await _review.RetryMoreAsync();
+        };
+        var list = new StackPanel { Spacing = 8, Children = { _rows, _status, _retry } };
+        var body = new Grid { Padding = new Thickness(12, 0, 12, 12) };
+        body.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+        body.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+        body.Children.Add(new ScrollViewer { Content = list });
+        Grid.SetColumn(_detail, 1);
+        body.Children.Add(_detail);
+
+        var root = new Grid();
+        root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+        root.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
+        root.Children.Add(top);
+        Grid.SetRow(body, 1);
+        root.Children.Add(body);
+        Content = root;
+
+        _review.PropertyChanged += OnReviewChanged;
+        _page.PropertyChanged += OnReviewChanged;
+        Render();
+    }
+
+    /// <summary>The screen's own way back out of the review.</summary>
+    public event Action? BackRequested;
+
+    /// <summary>Lets go of the view models, so a page that has gone no longer follows them.</summary>
+    public void Detach()
+    {
+        _review.PropertyChanged -= OnReviewChanged;
+        _page.PropertyChanged -= OnReviewChanged;
+    }
+
+    private void OnReviewChanged(object? sender, PropertyChangedEventArgs e) => Render();
+
+    private void Render()
+    {
+        RenderCrumbs();
+        RenderRows();
+        RenderDetail();
+    }
+
+    private void RenderCrumbs()
+    {
+        _crumbs.Children.Clear();
+        var names = new[] { _review.Link.Name }.Concat(_review.Path).ToList();
+        for (var depth = 0; depth < names.Count; depth++)
+        {
+            if (depth > 0) _crumbs.Children.Add(new TextBlock { Text = "/", Opacity = 0.5, VerticalAlignment = VerticalAlignment.Center });
+            var target = depth;
+            var crumb = new HyperlinkButton { Content = names[depth], IsEnabled = depth < names.Count - 1 };
+            crumb.Click += (_, _) => _review.GoTo(target);
+            _crumbs.Children.Add(crumb);
+        }
+    }
+
+    private void RenderRows()
+    {
+        _rows.Children.Clear();
+        var presentation = _review.Presentation;
+        // Without the presenter's answer the listing shows in the order it was read.
+        var entries = presentation is { } p
+            ? p.Rows.Where(row => row.Index < _review.Entries.Count).Select(row => _review.Entries[(int)row.Index])
+            : _review.Entries;
+        foreach (var entry in entries)
+        {
+            var row = new Button
+            {
+                HorizontalAlignment = HorizontalAlignment.Stretch,
+                HorizontalContentAlignment = HorizontalAlignment.Left,
+                Content = new StackPanel
+                {
+                    Orientation = Orientation.Horizontal,
+                    Spacing = 10,
+                    Children =
+                    {
+                        new FontIcon { Glyph = Glyph(entry.Kind), FontSize = 14 },
+                        new TextBlock { Text = entry.Name, TextTrimming = TextTrimming.CharacterEllipsis },
+                    },
+                },
+            };
+            if (entry.Name == _review.SelectedName) row.Style = (Style)Application.Current.Resources["AccentButtonStyle"];
+            row.Click += (_, _) =>
+            {
+                if (entry.Kind == LinkEntryKind.Folder) _review.Open(entry);
+                else _review.Select(entry);
+            };
+            _rows.Children.Add(row);
+        }
+
+        _status.Text = _review.Folder switch
+        {
+            LinkReviewViewModel.FolderPhase.Loading => "Loading…",
+            LinkReviewViewModel.FolderPhase.Failed => "Couldn't open this folder.",
+            _ when _review.MoreFailed => "Couldn't load the rest of this folder.",
+            _ when _review.Entries.Count == 0 => "This folder is empty.",
+            _ => "",
+        };
+        _retry.Visibility = _review.Folder == LinkReviewViewModel.FolderPhase.Failed || _review.MoreFailed
+            ? Visibility.Visible
+            : Visibility.Collapsed;
+    }
+
+    private void RenderDetail()
+    {
+        _detail.Children.Clear();
+        _detail.Visibility = _review.DetailShown && _review.SelectedEntry is not null ? Visibility.Visible : Visibility.Collapsed;
+        if (_review.SelectedEntry is not { } entry) return;
+
+        _detail.Children.Add(new TextBlock { Text = entry.Name, TextWrapping = TextWrapping.Wrap, FontWeight = Microsoft.UI.Text.FontWeights.SemiBold });
+        _detail.Children.Add(new TextBlock { Text = ReceivedLinkItem.Label(entry.ItemKind) + " · " + LinkDownload.Size(entry.Size), Opacity = 0.6 });
+        if (_review.Presentation is { CanDownloadSelection: true })
+        {
+            var download = new Button { Content = "Download", IsEnabled = _page.Run?.IsActive != true };
+            download.Click += (_, _) => _review.DownloadSelection();
+            _detail.Children.Add(download);
+        }
+    }
+
+    private static string Glyph(LinkEntryKind kind) => kind switch
+    {
+        LinkEntryKind.Folder => "\uE8B7",
+        LinkEntryKind.Video => "\uE714",
+        LinkEntryKind.Audio => "\uE8D6",
+        LinkEntryKind.Image => "\uEB9F",
+        _ => "\uE8A5",
+    };
+}
