@@ -598,8 +598,7 @@ public sealed partial class ShellView : UserControl
                 machineName,
                 countFolder: folder is null ? null : () => browser.CountFolderAsync(folder),
                 listFolder: browser.ListFolderPageAsync,
-                loadThumbnail: entry => EntryThumbnail.LoadAsync(entry, 256, helperClient),
-                includeOffline: true);
+                loadThumbnail: entry => EntryThumbnail.LoadAsync(entry, 256, helperClient));
             dialog = new UploadLinkCreateDialog(model, _ownerHwnd) { XamlRoot = XamlRoot };
         }
         catch (Exception ex)
