@@ -1,12 +1,16 @@
 using System.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using LinkReview.V1;
+using Ixdalor.Core.Models;
+using Ixdalor.Features.Comments.Core;
+using Ixdalor.Features.Comments.Views;
 
 namespace Ixdalor.Features.ReceivePage;
 
 /// <summary>
 /// A review link's own screen: the way back, the folder path and search, the listing the
-/// presentation orders, and the selected entry's detail with its download.
+/// presentation orders, the selected entry's detail with its download, and the comments on it.
 /// Everything it shows is read off <see cref="LinkReviewViewModel"/>; every click goes back to it.
 /// </summary>
 public sealed partial class LinkReviewView : UserControl
@@ -18,6 +22,7 @@ public sealed partial class LinkReviewView : UserControl
     private readonly TextBlock _status = new() { Opacity = 0.6, TextWrapping = TextWrapping.Wrap };
     private readonly Button _retry = new() { Content = "Try again" };
     private readonly StackPanel _detail = new() { Spacing = 8, Width = 280, Padding = new Thickness(12, 0, 0, 0) };
+    private readonly CommentsPanelView _comments = new() { Width = 320 };
 
     public LinkReviewView(LinkReviewViewModel review, ReceiveLinkPageViewModel page)
     {
@@ -50,6 +55,9 @@ public sealed partial class LinkReviewView : UserControl
         body.Children.Add(new ScrollViewer { Content = list });
         Grid.SetColumn(_detail, 1);
         body.Children.Add(_detail);
+        body.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+        Grid.SetColumn(_comments, 2);
+        body.Children.Add(_comments);
 
         var root = new Grid();
         root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
@@ -60,6 +68,7 @@ public sealed partial class LinkReviewView : UserControl
         Content = root;
 
         _review.PropertyChanged += OnReviewChanged;
+        _review.CommentsSession.PropertyChanged += OnCommentsChanged;
         _page.PropertyChanged += OnReviewChanged;
         Render();
     }
@@ -71,16 +80,20 @@ public sealed partial class LinkReviewView : UserControl
     public void Detach()
     {
         _review.PropertyChanged -= OnReviewChanged;
+        _review.CommentsSession.PropertyChanged -= OnCommentsChanged;
         _page.PropertyChanged -= OnReviewChanged;
     }
 
     private void OnReviewChanged(object? sender, PropertyChangedEventArgs e) => Render();
+
+    private void OnCommentsChanged(object? sender, PropertyChangedEventArgs e) => RenderComments();
 
     private void Render()
     {
         RenderCrumbs();
         RenderRows();
         RenderDetail();
+        RenderComments();
     }
 
     private void RenderCrumbs()
@@ -158,6 +171,34 @@ public sealed partial class LinkReviewView : UserControl
             download.Click += (_, _) => _review.DownloadSelection();
             _detail.Children.Add(download);
         }
+    }
+
+    /// <summary>
+    /// The comments show where the presentation has them on a file; the post field only where
+    /// this holder may post.
+    /// </summary>
+    private void RenderComments()
+    {
+        var shown = _review.Presentation is { Comments: CommentsMode.Post or CommentsMode.ReadOnly } p
+            && (!p.ShowsCommentsToggle || _review.ShowsComments);
+        _comments.Visibility = shown ? Visibility.Visible : Visibility.Collapsed;
+        if (!shown || _review.Presentation is not { } presentation) return;
+
+        var posts = presentation.Comments == CommentsMode.Post && _page.CanPostComments;
+        if (posts && _comments.Composer.Content is null)
+        {
+            var composer = new CommentComposerView();
+            composer.Bind(_review.ComposerViewModel);
+            _comments.Composer.Content = composer;
+        }
+        else if (!posts)
+        {
+            _comments.Composer.Content = null;
+        }
+        _comments.Apply(
+            LinkFileAddress.SriOf(_review.Link.Id, presentation.SelectionPath.ToArray()),
+            true,
+            _review.CommentsSession.State ?? LoadState<EntryCommentsSnapshot>.Loading());
     }
 
     private static string Glyph(LinkEntryKind kind) => kind switch

@@ -126,7 +126,7 @@ public sealed partial class UploadLinksView : UserControl
     /// <summary>
     /// Runs for every Visibility change while unbound too, but does nothing until a VM is bound.
     /// </summary>
-    private void OnVisibilityChanged(DependencyObject _, DependencyProperty __)
+    private void OnVisibilityChanged(DependencyObject sender, DependencyProperty property)
     {
         if (_vm is null)
         {
@@ -248,9 +248,9 @@ public sealed partial class UploadLinksView : UserControl
         }
 
         var row = _vm.SelectedLinkId is { } id ? _vm.Row(id) : null;
-        // Rows of unknown type fall back to the generic Detail view; with no selection Detail
+        // Rows of an unknown type are never listed (MapRow skips them); with no selection Detail
         // stays visible with no data.
-        var open = row is not null && row.LinkType != LinkType.Unknown;
+        var open = row is not null;
         // Both detail views stay in the tree; only their visibility swaps.
         LinkDetail.Visibility = open ? Visibility.Visible : Visibility.Collapsed;
         Detail.Visibility = open ? Visibility.Collapsed : Visibility.Visible;
