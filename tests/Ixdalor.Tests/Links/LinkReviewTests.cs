@@ -1,0 +1,35 @@
+using Ixdalor.Features.ReceivePage;
+using Ixdalor.Features.UploadPage;
+
+namespace Ixdalor.Tests.Links;
+
+public class LinkReviewTests
+{
+    [Theory]
+    [InlineData(true, "offset:2")]
+    [InlineData(false, null)]
+    public async Task A_review_links_folder_page_reads_its_entries_and_a_cursor_only_while_more_is_left(bool hasNextPage, string? cursor)
+    {
+        var answers = new LinkGraphQLAnswers(new()
+        {
+            ["LinkFolder"] = """
+                {"link":{"id":"x","entries":{"edges":[
+                  {"name":"Selects","kind":"FOLDER","size":0,"modifiedAt":null},
+                  {"name":"cut.mov","kind":"VIDEO","size":42,"modifiedAt":"2026-03-04T10:00:00Z"},
+                  {"name":"notes.numbers","kind":"SPREADSHEET","size":7,"modifiedAt":null}],
+                  "pageInfo":{"endCursor":"offset:2","hasNextPage":MORE}}}}
+                """.Replace("MORE", hasNextPage ? "true" : "false"),
+        });
+        var graphQL = new UploadLinkGraphQL(new Uri("http://localhost/"), new HttpClient(answers));
+
+        var page = await graphQL.FetchLinkFolderPageAsync(Guid.NewGuid(), "pw", ["Dailies"], null);
+
+        Assert.Equal(cursor, page.NextCursor);
+        Assert.Equal([LinkEntryKind.Folder, LinkEntryKind.Video, LinkEntryKind.File], page.Entries.Select(entry => entry.Kind));
+        Assert.Equal(new DateTimeOffset(2026, 3, 4, 10, 0, 0, TimeSpan.Zero), page.Entries[1].ModifiedAt);
+        Assert.Equal(ReceivedLinkItem.ItemKind.Video, page.Entries[1].ItemKind);
+        var variables = Assert.Single(answers.Requests).Variables;
+        Assert.Equal("Dailies", variables["path"]![0]!.GetValue<string>());
+        Assert.Equal("offset:0", variables["pagination"]!["cursor"]!.GetValue<string>());
+    }
+}
