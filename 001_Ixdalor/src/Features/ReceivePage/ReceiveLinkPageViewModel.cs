@@ -440,7 +440,7 @@ public sealed partial class ReceiveLinkPageViewModel : ObservableObject
 
         return new LinkReviewViewModel(link, VerifiedPassword, _graphQL,
             () => CanPostComments, DownloadReviewed,
-            new LinkCommentsApi(link.Id, VerifiedPassword, _graphQL, () => CanPostComments));
+            new LinkCommentsApi(link.Id, VerifiedPassword, _graphQL, () => CanPostComments && link.CanComment));
     }
 
     /// <summary>Download All - every item in the link, into the current destination.</summary>
