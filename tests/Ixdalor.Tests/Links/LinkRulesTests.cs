@@ -1,4 +1,7 @@
+using Ixdalor.Core;
 using Ixdalor.Features.ReceivePage;
+using Ixdalor.Features.RecentLinks;
+using Ixdalor.Services;
 
 namespace Ixdalor.Tests.Links;
 
@@ -61,5 +64,21 @@ public class LinkRulesTests
         Assert.Equal(50, progress.Listing([b]).BytesTotal);
         Assert.Equal("10 B of 50 B · 5 B/s", LinkDownloadProgress.StatusLine(10, 50, 0.2, 5));
         Assert.Equal("3 min left", LinkDownloadProgress.Remaining(150));
+    }
+
+    [Fact]
+    public void A_pasted_link_opens_only_when_it_is_a_link_page_of_this_app()
+    {
+        var id = Guid.NewGuid();
+
+        Assert.Equal(new DeepLink.Destination.ReviewLink(id),
+            RecentLinksViewModel.PastedDestination($"  {AppEnvironment.WebAppUrl}/review/{id}/ ", out var webError));
+        Assert.Equal(new DeepLink.Destination.DownloadLink(id),
+            RecentLinksViewModel.PastedDestination($"{DeepLink.Scheme}://download?id={id}", out _));
+        Assert.Null(webError);
+        Assert.Null(RecentLinksViewModel.PastedDestination($"{DeepLink.Scheme}://billing", out var billingError));
+        Assert.Equal(RecentLink.NotALinkMessage, billingError);
+        Assert.Null(RecentLinksViewModel.PastedDestination("   ", out var blankError));
+        Assert.Null(blankError);
     }
 }
