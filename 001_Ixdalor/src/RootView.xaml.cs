@@ -1035,8 +1035,8 @@ namespace Ixdalor
             }
 
             // Click fires after the toggle, so IsChecked is already the requested mode. Unchecked
-            // maps to Windows11Compatible.
-            var mode = RunInBackgroundBox.IsChecked == true ? HelperMode.Background : HelperMode.Windows11Compatible;
+            // maps to AppManaged.
+            var mode = RunInBackgroundBox.IsChecked == true ? HelperMode.Background : HelperMode.AppManaged;
             // The in-flight flag is set before the first await. SyncSupportFooter then disables
             // the box and stops it being overwritten from _helper.Mode until the switch ends,
             // whether it succeeds or fails.

@@ -8,10 +8,4 @@ public enum HelperMode
     AppManaged,
 
     Background,
-
-    /// <summary>The settings screen's name for <see cref="AppManaged"/>.</summary>
-    Connected = AppManaged,
-
-    /// <summary>The support footer's name for <see cref="AppManaged"/>.</summary>
-    Windows11Compatible = AppManaged,
 }

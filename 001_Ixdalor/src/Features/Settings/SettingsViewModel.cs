@@ -452,7 +452,7 @@ public sealed partial class SettingsViewModel : ObservableObject
     {
         // Background mode is unavailable in development builds, matching RunInBackgroundEnabled.
         if (_helper.IsDevelopment) return;
-        var target = value ? HelperMode.Background : HelperMode.Connected;
+        var target = value ? HelperMode.Background : HelperMode.AppManaged;
         RunSettingTask("helper_mode",
             start: () => _pendingRunInBackground = value,
             body: () => _helper.SetModeAsync(target),
