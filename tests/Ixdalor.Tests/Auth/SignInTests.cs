@@ -43,8 +43,7 @@ public class SignInTests(LocalApi api)
         api.Answer = _ => """{"data":{"me":{"__typename":"User","id":"5b2f3c9e-0000-4000-8000-000000000001","termsOfUseAcceptedAt":null}}}""";
 
         await helper.BootstrapAsync();
-        var until = DateTime.UtcNow + TimeSpan.FromSeconds(20);
-        while (auth.State != AuthState.Authorized && DateTime.UtcNow < until) await Task.Delay(20);
+        await Eventually.True(() => auth.State == AuthState.Authorized, 20_000);
         await IxdalorGraphQL.Client.TermsAcceptance.ExecuteAsync();
 
         Assert.Equal(("Bearer token-1", "session-1"), (api.Last.Authorization, api.Last.SessionId));

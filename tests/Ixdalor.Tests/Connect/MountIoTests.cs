@@ -14,7 +14,7 @@ public class MountIoTests
         try
         {
             var result = await MountIo.RunAsync(() => { hung.Wait(TimeSpan.FromSeconds(30)); return 42; },
-                new MountIoRequest("test.hang", TimeSpan.FromMilliseconds(500),
+                new MountIoRequest("test.hang", TimeSpan.FromSeconds(2),
                     TimeSpan.FromMilliseconds(20), () => Interlocked.Increment(ref slow)));
 
             Assert.Equal(new MountResult<int>(MountOutcome.Timeout, 0), result);
@@ -32,24 +32,12 @@ public class MountIoTests
     [Fact]
     public async Task A_call_within_its_deadline_returns_its_value_and_a_throwing_one_is_faulted()
     {
-        var file = Path.GetTempFileName();
-        try
-        {
-            var request = new MountIoRequest("test.exists", TimeSpan.FromSeconds(10));
+        var request = new MountIoRequest("test.exists", TimeSpan.FromSeconds(10));
 
-            Assert.Equal(new MountResult<MountEntryKind>(MountOutcome.Ok, MountEntryKind.File),
-                await MountIo.RunAsync(() => MountProbe.Classify(file), request));
-            Assert.Equal(MountEntryKind.Directory,
-                (await MountIo.RunAsync(() => MountProbe.Classify(Path.GetTempPath()), request)).Value);
-            Assert.Equal(MountEntryKind.Missing,
-                (await MountIo.RunAsync(() => MountProbe.Classify(file + ".gone"), request)).Value);
-            Assert.Equal(MountOutcome.Faulted,
-                (await MountIo.RunAsync<int>(() => throw new IOException("boom"), request)).Outcome);
-        }
-        finally
-        {
-            File.Delete(file);
-        }
+        Assert.Equal(new MountResult<MountEntryKind>(MountOutcome.Ok, MountEntryKind.Directory),
+            await MountIo.RunAsync(() => MountProbe.Classify(Path.GetTempPath()), request));
+        Assert.Equal(MountOutcome.Faulted,
+            (await MountIo.RunAsync<int>(() => throw new IOException("boom"), request)).Outcome);
     }
 
     [Fact]

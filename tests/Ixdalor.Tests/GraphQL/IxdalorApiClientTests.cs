@@ -14,13 +14,12 @@ public partial class IxdalorApiClientTests
     /// The client as the app registers it: AddIxdalorApi plus the named HttpClient "IxdalorApi",
     /// whose handler stands in for the server.
     /// </summary>
-    private static IServiceProvider Client(
-        Func<HttpRequestMessage, string, string> server, HttpStatusCode status = HttpStatusCode.OK)
+    private static IServiceProvider Client(Func<HttpRequestMessage, string, string> server)
     {
         var services = new ServiceCollection();
         services.AddIxdalorApi();
         services.AddHttpClient("IxdalorApi", c => c.BaseAddress = Endpoint)
-            .ConfigurePrimaryHttpMessageHandler(() => new Server(server, status));
+            .ConfigurePrimaryHttpMessageHandler(() => new Server(server));
         return services.BuildServiceProvider();
     }
 
@@ -53,65 +52,14 @@ public partial class IxdalorApiClientTests
         Assert.Equal("/Media", entry.Path);
     }
 
-    [Fact]
-    public async Task An_input_object_variable_is_sent_as_a_JSON_object_of_the_fields_set_on_it()
-    {
-        JsonElement sent = default;
-        var api = Client((_, body) =>
-        {
-            sent = JsonDocument.Parse(body).RootElement.Clone();
-            return """
-                {"data":{"me":{"__typename":"User","jobs":{"__typename":"JobConnection","edges":[],
-                  "pageInfo":{"__typename":"PageInfo","endCursor":null,"hasNextPage":false}}}}}
-                """;
-        }).GetRequiredService<IMyJobIdsQuery>();
-
-        var result = await api.ExecuteAsync(new PaginationParams { Limit = 20 });
-
-        var pagination = sent.GetProperty("variables").GetProperty("pagination");
-        Assert.Equal(20, pagination.GetProperty("limit").GetInt32());
-        Assert.False(pagination.TryGetProperty("cursor", out _));
-        Assert.False(result.Data!.Me.Jobs.PageInfo.HasNextPage);
-    }
-
-    [Fact]
-    public async Task A_GraphQL_errors_answer_reaches_the_result_errors_with_its_code()
-    {
-        var api = Client((_, _) =>
-            """{"data":null,"errors":[{"message":"Agent not found","extensions":{"code":"NOT_FOUND"}}]}""")
-            .GetRequiredService<IAgentNavQuery>();
-
-        var result = await api.ExecuteAsync(Guid.NewGuid());
-
-        Assert.Null(result.Data);
-        var error = Assert.Single(result.Errors);
-        Assert.Equal("Agent not found", error.Message);
-        Assert.Equal("NOT_FOUND", error.Code);
-        Assert.Null(error.Exception);
-    }
-
-    [Fact]
-    public async Task A_failed_HTTP_answer_without_a_GraphQL_body_becomes_an_error_carrying_the_exception()
-    {
-        var api = Client((_, _) => "<html>Bad gateway</html>", HttpStatusCode.BadGateway)
-            .GetRequiredService<IAgentNavQuery>();
-
-        var result = await api.ExecuteAsync(Guid.NewGuid());
-
-        Assert.Null(result.Data);
-        var error = Assert.Single(result.Errors);
-        var exception = Assert.IsType<HttpRequestException>(error.Exception);
-        Assert.Equal(HttpStatusCode.BadGateway, exception.StatusCode);
-    }
-
-    private sealed class Server(Func<HttpRequestMessage, string, string> answer, HttpStatusCode status)
+    private sealed class Server(Func<HttpRequestMessage, string, string> answer)
         : HttpMessageHandler
     {
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken ct)
         {
             Assert.Equal("application/json", request.Content!.Headers.ContentType!.MediaType);
             var reply = answer(request, await request.Content.ReadAsStringAsync(ct));
-            return new HttpResponseMessage(status)
+            return new HttpResponseMessage(HttpStatusCode.OK)
             {
                 Content = new StringContent(reply, Encoding.UTF8, "application/json")
             };

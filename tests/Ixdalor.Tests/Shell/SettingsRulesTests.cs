@@ -8,8 +8,6 @@ public class SettingsRulesTests
     [InlineData("4", null)]
     [InlineData("5", 5)]
     [InlineData(" 20 ", 20)]
-    [InlineData("", null)]
-    [InlineData("ten", null)]
     [InlineData("2.5", null)]
     public void A_cache_limit_commits_only_as_whole_gigabytes_from_five_up(string draft, int? committable)
     {

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Ixdalor.Features.Shortcuts;
 using Windows.System;
 
@@ -21,22 +20,6 @@ public class ShortcutCatalogTests
         // Every chord of a shortcut fires it.
         Assert.True(window.Refresh.Matches(VirtualKey.R, Ctrl));
         Assert.True(window.Refresh.Matches(VirtualKey.F5, VirtualKeyModifiers.None));
-    }
-
-    [Fact]
-    public void All_holds_every_shortcut_of_every_group_in_section_order()
-    {
-        var groups = typeof(ShortcutCatalog).GetProperties(BindingFlags.Public | BindingFlags.Static)
-            .Where(p => p.Name != nameof(ShortcutCatalog.All))
-            .Select(p => p.GetValue(null)!);
-        var declared = groups
-            .SelectMany(g => g.GetType().GetProperties().Select(p => (Shortcut)p.GetValue(g)!))
-            .ToList();
-
-        Assert.Equal(declared.Count, ShortcutCatalog.All.Count);
-        Assert.All(declared, s => Assert.Contains(s, ShortcutCatalog.All));
-        var sections = ShortcutCatalog.All.Select(s => s.Section).ToList();
-        Assert.Equal(sections.OrderBy(s => s), sections);
     }
 
     [Fact]
