@@ -30,7 +30,6 @@ public class FileBrowserListingTests(LocalApi api)
         await viewModel.LoadRemoteAsync(agent, "/Projects");
 
         var request = api.Requests.Last(r => r.OperationName == "FolderChildren");
-        Assert.Equal("FolderChildren", request.OperationName);
         Assert.Equal(agent.ToString("D"), request.Variables.GetProperty("agentId").GetString());
         Assert.Equal("/Projects", request.Variables.GetProperty("path").GetString());
         Assert.Equal("offset:0", request.Variables.GetProperty("pagination").GetProperty("cursor").GetString());

@@ -37,7 +37,7 @@ public sealed class FakeHelper : IAsyncDisposable
     /// Serves <paramref name="service"/> on <paramref name="pipeName"/> (a new name when null; the
     /// same name again after a stop stands for a restarted helper).
     /// </summary>
-    public static async Task<FakeHelper> StartAsync<TService>(TService service, string? pipeName = null, bool tls = true)
+    public static async Task<FakeHelper> StartAsync<TService>(TService service, string? pipeName = null)
         where TService : AgentSocketService.AgentSocketServiceBase
     {
         pipeName ??= NewPipeName();
@@ -51,10 +51,7 @@ public sealed class FakeHelper : IAsyncDisposable
         void Listen(ListenOptions listen)
         {
             listen.Protocols = HttpProtocols.Http2;
-            if (tls)
-            {
-                listen.UseHttps(ServerCertificate());
-            }
+            listen.UseHttps(ServerCertificate());
         }
         builder.WebHost.ConfigureKestrel(kestrel =>
         {
