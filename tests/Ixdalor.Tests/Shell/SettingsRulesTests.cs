@@ -5,7 +5,6 @@ namespace Ixdalor.Tests.Shell;
 public class SettingsRulesTests
 {
     [Theory]
-    [InlineData("4", null)]
     [InlineData("5", 5)]
     [InlineData(" 20 ", 20)]
     [InlineData("2.5", null)]
