@@ -7,6 +7,21 @@ namespace Ixdalor.Tests.GraphQL;
 public partial class IxdalorApiClientTests
 {
     [Fact]
+    public void Every_operation_of_the_api_resolves_from_the_service_collection()
+    {
+        var services = Client((_, _) => "{}");
+        var api = services.GetRequiredService<IIxdalorApi>();
+
+        var operations = typeof(IIxdalorApi).GetProperties();
+        Assert.Equal(82, operations.Length);
+        foreach (var operation in operations)
+        {
+            Assert.IsAssignableFrom(operation.PropertyType, services.GetRequiredService(operation.PropertyType));
+            Assert.NotNull(operation.GetValue(api));
+        }
+    }
+
+    [Fact]
     public async Task WorkspaceLicenses_sends_its_written_document_and_reads_the_typed_pools_back()
     {
         var workspaceId = Guid.NewGuid();

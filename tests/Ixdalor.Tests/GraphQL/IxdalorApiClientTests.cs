@@ -52,6 +52,22 @@ public partial class IxdalorApiClientTests
         Assert.Equal("/Media", entry.Path);
     }
 
+    [Fact]
+    public async Task A_GraphQL_errors_answer_reaches_the_result_errors_with_its_code()
+    {
+        var api = Client((_, _) =>
+            """{"data":null,"errors":[{"message":"Agent not found","extensions":{"code":"NOT_FOUND"}}]}""")
+            .GetRequiredService<IAgentNavQuery>();
+
+        var result = await api.ExecuteAsync(Guid.NewGuid());
+
+        Assert.Null(result.Data);
+        var error = Assert.Single(result.Errors);
+        Assert.Equal("Agent not found", error.Message);
+        Assert.Equal("NOT_FOUND", error.Code);
+        Assert.Null(error.Exception);
+    }
+
     private sealed class Server(Func<HttpRequestMessage, string, string> answer)
         : HttpMessageHandler
     {
