@@ -42,15 +42,11 @@ public sealed class DocumentHash
 }
 
 /// <summary>
-/// A generated operation document: its kind, UTF-8 query text and hash.
+/// A generated operation document; the connection sends its UTF-8 query text.
 /// </summary>
 public interface IDocument
 {
-    OperationKind Kind { get; }
-
     ReadOnlySpan<byte> Body { get; }
-
-    DocumentHash Hash { get; }
 }
 
 /// <summary>
@@ -75,8 +71,8 @@ public sealed class OperationRequest
         IReadOnlyDictionary<string, Upload?>? files = null,
         RequestStrategy strategy = RequestStrategy.Default)
     {
-        Name = name ?? throw new ArgumentNullException(nameof(name));
-        Document = document ?? throw new ArgumentNullException(nameof(document));
+        Name = name;
+        Document = document;
         Variables = variables ?? new Dictionary<string, object?>();
     }
 

@@ -34,15 +34,14 @@ public sealed class StorelessOperationExecutor<TResultData> : IOperationExecutor
         HttpConnection connection,
         Func<OperationResultBuilder<TResultData>> resultBuilder)
     {
-        _connection = connection ?? throw new ArgumentNullException(nameof(connection));
-        _resultBuilder = resultBuilder ?? throw new ArgumentNullException(nameof(resultBuilder));
+        _connection = connection;
+        _resultBuilder = resultBuilder;
     }
 
     public async Task<IOperationResult<TResultData>> ExecuteAsync(
         OperationRequest request,
         CancellationToken cancellationToken = default)
     {
-        ArgumentNullException.ThrowIfNull(request);
         using Response<JsonDocument> response =
             await _connection.ExecuteAsync(request, cancellationToken).ConfigureAwait(false);
         return _resultBuilder().Build(response);

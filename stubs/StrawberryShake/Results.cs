@@ -18,11 +18,6 @@ public interface IOperationRequestFactory
 /// </summary>
 public interface IOperationResultDataInfo
 {
-    IReadOnlyCollection<EntityId> EntityIds { get; }
-
-    ulong Version { get; }
-
-    IOperationResultDataInfo WithVersion(ulong version);
 }
 
 /// <summary>Maps raw result data to the typed result.</summary>
@@ -72,19 +67,18 @@ public sealed class ClientError : IClientError
     public Exception? Exception { get; }
 }
 
-/// <summary>The outcome of one operation: its data, if any, and its errors.</summary>
+/// <summary>Named by a using alias in some generated files.</summary>
 public interface IOperationResult
 {
-    object? Data { get; }
-
-    IReadOnlyList<IClientError> Errors { get; }
 }
 
 /// <summary>The outcome of one operation: its typed data, if any, and its errors.</summary>
 public interface IOperationResult<out TResultData> : IOperationResult
     where TResultData : class
 {
-    new TResultData? Data { get; }
+    TResultData? Data { get; }
+
+    IReadOnlyList<IClientError> Errors { get; }
 }
 
 /// <inheritdoc />
@@ -98,8 +92,6 @@ public sealed class OperationResult<TResultData> : IOperationResult<TResultData>
     }
 
     public TResultData? Data { get; }
-
-    object? IOperationResult.Data => Data;
 
     public IReadOnlyList<IClientError> Errors { get; }
 }

@@ -52,7 +52,6 @@ public sealed class SerializerResolver : ISerializerResolver
 
     public SerializerResolver(IEnumerable<ISerializer> serializers)
     {
-        ArgumentNullException.ThrowIfNull(serializers);
         foreach (var serializer in serializers)
         {
             _serializers[serializer.TypeName] = serializer;
@@ -86,7 +85,7 @@ public abstract class ScalarSerializer<TSerialized, TRuntime>
 {
     protected ScalarSerializer(string typeName)
     {
-        TypeName = typeName ?? throw new ArgumentNullException(nameof(typeName));
+        TypeName = typeName;
     }
 
     public string TypeName { get; }

@@ -30,17 +30,8 @@ public interface IOperationStore
 
 /// <summary>
 /// The client's access to its stores and factories; the generated store-less accessor throws on
-/// every member.
+/// every member, and nothing calls them.
 /// </summary>
 public interface IStoreAccessor
 {
-    IOperationStore OperationStore { get; }
-
-    IEntityStore EntityStore { get; }
-
-    IEntityIdSerializer EntityIdSerializer { get; }
-
-    IOperationRequestFactory GetOperationRequestFactory(Type resultType);
-
-    IOperationResultDataFactory GetOperationResultDataFactory(Type resultType);
 }

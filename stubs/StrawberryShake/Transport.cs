@@ -46,7 +46,7 @@ namespace StrawberryShake.Transport.Http
 
         public HttpConnection(Func<System.Net.Http.HttpClient> createClient)
         {
-            _createClient = createClient ?? throw new ArgumentNullException(nameof(createClient));
+            _createClient = createClient;
         }
 
         public async Task<Response<JsonDocument>> ExecuteAsync(
