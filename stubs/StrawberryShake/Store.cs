@@ -1,5 +1,5 @@
 // Stands in for the StrawberryShake client runtime (entity store contracts), which NuGet does not
-// serve here. The generated client runs store-less: these are only named, never implemented.
+// serve here. The generated client runs store-less: these are only named, and nothing calls into them.
 
 namespace StrawberryShake;
 
