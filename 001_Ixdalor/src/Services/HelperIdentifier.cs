@@ -4,7 +4,7 @@ namespace Ixdalor.Services;
 
 /// <summary>
 /// The names this install goes by: the helper's pipe, its Windows service, the app name used for
-/// install folders and registry keys, and the environment the build (or IXDALOR_ENV) selects.
+/// install folders and registry keys, and the environment the build selects.
 /// A non-production environment suffixes every name, so a dev and a prod install on one machine
 /// never share a pipe, a service or a preferences key.
 /// </summary>
@@ -14,16 +14,10 @@ public static class HelperIdentifier
     private const string DebugLoggingValueName = "DebugLogging";
 
     /// <summary>
-    /// The environment: IXDALOR_ENV when set, else the baked <see cref="BuildConfig.Env"/>.
-    /// Production is null, so callers treat null, "" and "prod" alike.
+    /// The baked <see cref="BuildConfig.Env"/>; production is null, so callers treat null and "prod"
+    /// alike.
     /// </summary>
-    public static string? ResolveEnv()
-    {
-        var env = Environment.GetEnvironmentVariable("IXDALOR_ENV") is { Length: > 0 } fromEnv
-            ? fromEnv
-            : BuildConfig.Env;
-        return env is "" or "prod" ? null : env;
-    }
+    public static string? ResolveEnv() => BuildConfig.Env is "prod" ? null : BuildConfig.Env;
 
     /// <summary>"" in production, otherwise "-{env}".</summary>
     private static string Suffix => ResolveEnv() is { } env ? "-" + env : "";
@@ -35,13 +29,9 @@ public static class HelperIdentifier
     public static string AppName { get; } = "Ixdalor" + Suffix;
 
     /// <summary>
-    /// The helper's named pipe; IXDALOR_PIPE_NAME overrides it (a helper run by hand on another
-    /// pipe). Also the single-instance key, so one app runs per pipe.
+    /// The helper's named pipe. Also the single-instance key, so one app runs per pipe.
     /// </summary>
-    public static string PipeName { get; } =
-        Environment.GetEnvironmentVariable("IXDALOR_PIPE_NAME") is { Length: > 0 } pipe
-            ? pipe
-            : "ixdalor-agent" + Suffix;
+    public static string PipeName { get; } = "ixdalor-agent" + Suffix;
 
     /// <summary>The helper's Windows service name (Background mode).</summary>
     public static string ServiceName { get; } = "IxdalorAgent" + Suffix;

@@ -476,7 +476,6 @@ public sealed partial class HelperManager : ObservableObject
                 WorkingDirectory = _locator.InstallDir,
             };
             start.Environment["IXDALOR_LOG"] = HelperIdentifier.DesiredIxdalorLog;
-            start.Environment["IXDALOR_PIPE_NAME"] = _pipeName;
             _child = Process.Start(start);
             IxdalorLog.Info(LogCategory, $"started helper pid {_child?.Id} from {_locator.HelperPath}");
             return _child is not null;
