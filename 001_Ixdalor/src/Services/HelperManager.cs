@@ -73,6 +73,9 @@ public sealed partial class HelperManager : ObservableObject
 
     public DegradedCacheCoordinator DegradedCache { get; }
 
+    /// <summary>The sign-in manager that follows the helper's auth state (set once at start).</summary>
+    public AuthManager? AuthManager { get; set; }
+
     [ObservableProperty]
     public partial HelperPhase Phase { get; private set; }
 
@@ -673,7 +676,7 @@ public sealed partial class HelperManager : ObservableObject
         switch (serviceEvent.ServiceEventCase)
         {
             case ServiceEventsResponse.ServiceEventOneofCase.AuthState:
-                OnAuthState(serviceEvent.AuthState);
+                AuthManager?.Apply(serviceEvent.AuthState);
                 break;
             case ServiceEventsResponse.ServiceEventOneofCase.CurrentSettings:
                 SettingsStore.Apply(serviceEvent.CurrentSettings);
@@ -720,9 +723,6 @@ public sealed partial class HelperManager : ObservableObject
                 break;
         }
     }
-
-    /// <summary>The helper's auth state, for the sign-in manager (HelperManager.Auth.cs).</summary>
-    partial void OnAuthState(AuthStateEvent state);
 
     private void Report(HelperPhase phase, string message)
     {
