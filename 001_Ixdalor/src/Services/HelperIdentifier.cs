@@ -50,14 +50,11 @@ public static class HelperIdentifier
     public static string DesiredIxdalorLog => ReadDebugLoggingEnabled() ? "debug" : "info";
 
     /// <summary>
-    /// Debug logging is on when IXDALOR_LOG asks for debug or the DebugLogging preference is 1.
-    /// An unreadable registry counts as off.
+    /// Debug logging is on when the DebugLogging preference is 1. An unreadable registry counts as
+    /// off.
     /// </summary>
     public static bool ReadDebugLoggingEnabled()
     {
-        if (Environment.GetEnvironmentVariable("IXDALOR_LOG") is { } log &&
-            (log.Equals("debug", StringComparison.OrdinalIgnoreCase) || log.Equals("trace", StringComparison.OrdinalIgnoreCase)))
-            return true;
         try
         {
             using var key = Registry.CurrentUser.OpenSubKey(PreferencesKeyPath);
