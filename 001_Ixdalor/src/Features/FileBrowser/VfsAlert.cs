@@ -68,7 +68,7 @@ public static class VfsAlert
     public static Task HandleDragEndAsync(XamlRoot root, nint ownerHwnd, IxdalorConnectGate.BlockReason reason,
         Action openSettings, VfsMountFailureNotice? failure = null)
     {
-        if (ownerHwnd != 0 && OperatingSystem.IsWindows())
+        if (ownerHwnd != 0)
         {
             SetForegroundWindow(ownerHwnd);
         }
