@@ -18,7 +18,7 @@ using Windows.System;
 
 namespace Ixdalor.Features.FileBrowser;
 
-// Code-behind for the list view, the list view's twin: the same events,
+// Code-behind for the list view, the grid view's twin: the same events,
 // selection, rename, context menu and drag-and-drop, over rows with Name,
 // Date modified, Kind and Size columns. A column header sorts by that column.
 public sealed partial class ListBrowserView : UserControl
