@@ -1,7 +1,7 @@
 namespace Ixdalor.Services.Player;
 
 /// <summary>
-/// Kinds of player event, in the native core's order; AssetUnavailable is reported separately from Error.
+/// Kinds of player event; AssetUnavailable is reported separately from Error.
 /// </summary>
 public enum PlayerEventKind
 {
