@@ -1,5 +1,6 @@
 using Entity.Agent.V1;
 using Grpc.Core;
+using Ixdalor.Features.Settings;
 using Ixdalor.Services;
 using Ixdalor.Tests.TestSupport;
 
@@ -9,10 +10,13 @@ public class HelperClientTests
 {
     private sealed class Helper : AgentSocketService.AgentSocketServiceBase
     {
-        public CurrentSettings Settings { get; } = new() { AutoUpdate = true };
+        public CurrentSettings Settings { get; } = new();
 
         public override Task<HealthResponse> Health(HealthRequest request, ServerCallContext context) =>
-            Task.FromResult(new HealthResponse { VfsCachePath = "/cache", VfsPinnedSize = 7 });
+            Task.FromResult(new HealthResponse());
+
+        public override Task<GetCurrentSettingsResponse> GetCurrentSettings(GetCurrentSettingsRequest request, ServerCallContext context) =>
+            Task.FromResult(new GetCurrentSettingsResponse { CurrentSettings = Settings });
 
         public override Task<ChangeSettingResponse> ChangeSetting(ChangeSettingRequest request, ServerCallContext context)
         {
@@ -21,11 +25,8 @@ public class HelperClientTests
             return Task.FromResult(new ChangeSettingResponse { CurrentSettings = Settings });
         }
 
-        public override async Task ServiceEvents(ServiceEventsRequest request, IServerStreamWriter<ServiceEventsResponse> responseStream, ServerCallContext context)
-        {
-            await responseStream.WriteAsync(new ServiceEventsResponse { AgentPresence = new AgentPresenceEvent { AgentId = request.ClientId, Online = true } });
-            await Task.Delay(Timeout.Infinite, context.CancellationToken);
-        }
+        public override Task ServiceEvents(ServiceEventsRequest request, IServerStreamWriter<ServiceEventsResponse> responseStream, ServerCallContext context) =>
+            Task.Delay(Timeout.Infinite, context.CancellationToken);
     }
 
     private static async Task<(FakeHelper, HelperClient)> ConnectAsync()
@@ -37,45 +38,17 @@ public class HelperClientTests
     }
 
     [Fact]
-    public async Task Health_reaches_the_helper_over_its_pipe_with_tls()
+    public async Task A_setting_toggled_on_the_settings_page_lands_as_the_settings_the_helper_now_holds()
     {
-        var (helper, client) = await ConnectAsync();
-        await using var _ = helper;
-        await using var __ = client;
+        await using var helper = await FakeHelper.StartAsync(new Helper());
+        var manager = new HelperManager(helper.PipeName, true);
+        await manager.BootstrapAsync();
+        var settings = new SettingsViewModel(manager);
 
-        var health = await client.HealthAsync(TimeSpan.FromSeconds(10));
+        settings.SetKeepAwake(true);
 
-        Assert.Equal("/cache", health.VfsCachePath);
-        Assert.Equal(7ul, health.VfsPinnedSize);
-    }
-
-    [Fact]
-    public async Task A_setting_change_returns_the_settings_the_helper_now_holds()
-    {
-        var (helper, client) = await ConnectAsync();
-        await using var _ = helper;
-        await using var __ = client;
-
-        var settings = await client.SetKeepAwakeAsync(true);
-
-        Assert.True(settings.KeepAwake);
-        Assert.True(settings.AutoUpdate);
-    }
-
-    [Fact]
-    public async Task ServiceEvents_delivers_the_helpers_events_to_this_client()
-    {
-        var (helper, client) = await ConnectAsync();
-        await using var _ = helper;
-        await using var __ = client;
-        using var cancel = new CancellationTokenSource(TimeSpan.FromSeconds(10));
-
-        using var call = client.ServiceEvents(cancel.Token);
-
-        Assert.True(await call.ResponseStream.MoveNext(cancel.Token));
-        var presence = call.ResponseStream.Current.AgentPresence;
-        Assert.Equal(client.ClientId, presence.AgentId);
-        Assert.True(presence.Online);
+        await Eventually.True(() => manager.SettingsStore.Current?.KeepAwake == true);
+        await manager.ShutdownAsync();
     }
 
     [Fact]

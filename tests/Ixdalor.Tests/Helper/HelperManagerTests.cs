@@ -52,19 +52,6 @@ public class HelperManagerTests
     }
 
     [Fact]
-    public async Task Settings_from_the_event_stream_land_in_the_settings_store()
-    {
-        var service = new Helper("/cache") { OnStream = new() { CurrentSettings = new CurrentSettings { KeepAwake = true } } };
-        await using var helper = await FakeHelper.StartAsync(service);
-        var manager = new HelperManager(helper.PipeName, true);
-
-        await manager.BootstrapAsync();
-
-        await Eventually.True(() => manager.SettingsStore.Current?.KeepAwake == true, 20_000);
-        await manager.ShutdownAsync();
-    }
-
-    [Fact]
     public async Task A_dropped_stream_is_reconnected_and_followed_again()
     {
         var first = await FakeHelper.StartAsync(new Helper("/before"));

@@ -1,13 +1,18 @@
+using System.Reflection;
 using Ixdalor.Core.Models;
 using Ixdalor.Features.UploadLinks;
+using Ixdalor.Services;
+using Ixdalor.Tests.TestSupport;
 
 namespace Ixdalor.Tests.Links;
 
 /// <summary>
 /// Creating a link with its settings, as the create sheet hands them on: the request its form
-/// builds from the settings, and the funnel's record of it.
+/// builds from the settings, the mutation UploadLinkCreateViewModel sends it through, and the
+/// funnel's record of it.
 /// </summary>
-public class LinkCreateTests
+[Collection("LocalApi")]
+public class LinkCreateTests(LocalApi api)
 {
     private static readonly DateTimeOffset Now = new(2026, 3, 4, 10, 0, 0, TimeSpan.Zero);
 
@@ -56,5 +61,31 @@ public class LinkCreateTests
         Assert.Null(form.Request(settings with { RequirePassword = true, Password = " " }, Now));
         Assert.Null(form.Request(settings with { ExpiresAt = Now }, Now));
         Assert.Null(new LinkSettingsForm(LinkType.Download, Folder(sri: null)).Request(settings, Now));
+    }
+
+    /// <summary>The create step's mutation for a request (the view model itself needs WinUI's dispatcher).</summary>
+    private static Task<(Guid Id, string Url)?> Create(string mutation, LinkCreateRequest request) =>
+        (Task<(Guid Id, string Url)?>)typeof(UploadLinkCreateViewModel)
+            .GetMethod(mutation, BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, [request])!;
+
+    [Fact]
+    public async Task A_typed_link_is_made_through_CreateLink_and_a_shipped_upload_link_through_CreateUploadLink()
+    {
+        var id = Guid.NewGuid();
+        api.Answer = request => (request.OperationName == "CreateLink"
+            ? """{"data":{"links":{"__typename":"LinkMutations","create":{"__typename":"Link","id":"ID","name":"Dailies","linkType":"REVIEW","url":"https://links.test/r"}}}}"""
+            : """{"data":{"uploadLinks":{"__typename":"UploadLinkMutations","create":{"__typename":"UploadLink","id":"ID","name":"Dailies"}}}}""").Replace("ID", id.ToString());
+
+        var review = new LinkSettingsForm(LinkType.Review, Folder()).Request(new LinkSettings { AllowDownloads = false }, Now)!;
+        Assert.Equal((id, "https://links.test/r"), await Create("CreateTypedLinkAsync", review));
+        var attrs = api.Last.Variables.GetProperty("attrs");
+        Assert.Equal("REVIEW", attrs.GetProperty("linkType").GetString());
+        Assert.Equal("sri:folder", attrs.GetProperty("entries")[0].GetString());
+        Assert.False(attrs.GetProperty("allowDownloads").GetBoolean());
+
+        var upload = new LinkSettingsForm(LinkType.Upload, Folder()).Request(new LinkSettings(), Now)!;
+        Assert.Equal((id, $"{AppEnvironment.WebAppUrl}/upload/{id}"), await Create("CreateShippedUploadLinkAsync", upload));
+        Assert.Equal("CreateUploadLink", api.Last.OperationName);
+        Assert.Equal("sri:folder", api.Last.Variables.GetProperty("attrs").GetProperty("agentTarget").GetString());
     }
 }

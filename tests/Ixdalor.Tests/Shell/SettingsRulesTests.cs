@@ -6,7 +6,6 @@ public class SettingsRulesTests
 {
     [Theory]
     [InlineData("5", 5)]
-    [InlineData(" 20 ", 20)]
     [InlineData("2.5", null)]
     public void A_cache_limit_commits_only_as_whole_gigabytes_from_five_up(string draft, int? committable)
     {

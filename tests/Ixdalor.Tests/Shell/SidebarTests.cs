@@ -72,6 +72,26 @@ public class SidebarTests(LocalApi api)
     }
 
     [Fact]
+    public async Task Expanding_a_computer_loads_its_readable_folders_by_name_through_AgentNav()
+    {
+        var (sidebar, _, helper) = await LoadAsync();
+        await using var _ = helper;
+        var editBay = sidebar.VisibleMyDevices.Single(c => c.Id == EditBay);
+        api.Answer = _ => """
+            {"data":{"agent":{"__typename":"StorageProvider","id":"EDIT_BAY","displayName":"Edit Bay","online":true,"folderEntries":[
+              {"__typename":"FolderEntryResult","id":"e1","status":"SUCCESS","displayName":"docs","path":"/docs"},
+              {"__typename":"FolderEntryResult","id":"e2","status":"AGENT_OFFLINE","displayName":"Media","path":"/Media"},
+              {"__typename":"FolderEntryResult","id":"e3","status":"SUCCESS","displayName":"Backup","path":"/Backup"}]}}}
+            """.Replace("EDIT_BAY", EditBay.ToString());
+
+        await editBay.EnsureLoadedAsync();
+
+        Assert.Equal("AgentNav", api.Last.OperationName);
+        Assert.Equal(EditBay.ToString(), api.Last.Variables.GetProperty("agentId").GetString());
+        Assert.Equal(["/Backup", "/docs"], editBay.State.Data!.Select(f => f.Path));
+    }
+
+    [Fact]
     public async Task The_online_filter_hides_offline_rows_and_its_card_shows_them_again()
     {
         var (sidebar, _, helper) = await LoadAsync();
