@@ -91,7 +91,7 @@ public class JobsListTests(LocalApi api)
     }
 
     [Fact]
-    public async Task Retrying_a_job_sends_RetryJob_then_shows_the_job_as_the_server_now_has_it()
+    public async Task A_listed_card_loads_its_summary_on_appear_and_Retry_sends_RetryJob_then_shows_the_job_as_the_server_now_has_it()
     {
         var job = Guid.NewGuid();
         var retried = false;
@@ -105,7 +105,10 @@ public class JobsListTests(LocalApi api)
         };
         var list = JobsList();
         await list.OnAppearAsync();
-        var card = list.CardViewModel(job);
+        var card = list.YourCards.Single();
+        Assert.Null(card.Summary.Data);
+        card.OnAppear();
+        await Eventually.True(() => card.Summary.Data?.Status == JobStatus.Failed);
         var pendingSeen = new List<bool>();
         card.PropertyChanged += (_, e) =>
         {

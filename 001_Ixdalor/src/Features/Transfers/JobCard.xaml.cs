@@ -9,8 +9,8 @@ namespace Ixdalor.Features.Transfers;
 
 /// <summary>
 /// One row of the jobs list: what moves, from which computer to which, and how far it has got.
-/// Its DataContext is the job's <see cref="JobCardViewModel"/>; the list polls it, the card only
-/// draws its summary.
+/// Its DataContext is the job's <see cref="JobCardViewModel"/>; the card appears to it while
+/// attached, so it loads and polls its summary, and offers the actions the job's state allows.
 /// </summary>
 public sealed partial class JobCard : UserControl
 {
@@ -27,9 +27,9 @@ public sealed partial class JobCard : UserControl
     private void Attach(JobCardViewModel? vm)
     {
         if (ReferenceEquals(_vm, vm)) return;
-        if (_vm is not null) _vm.PropertyChanged -= OnViewModelChanged;
+        if (_vm is not null) { _vm.PropertyChanged -= OnViewModelChanged; _vm.OnDisappear(); }
         _vm = vm;
-        if (_vm is not null) _vm.PropertyChanged += OnViewModelChanged;
+        if (_vm is not null) { _vm.PropertyChanged += OnViewModelChanged; _vm.OnAppear(); }
         Render();
     }
 
@@ -51,6 +51,7 @@ public sealed partial class JobCard : UserControl
             StatusText.Text = string.Empty;
             Progress.Visibility = Visibility.Collapsed;
             StateIcon.Glyph = string.Empty;
+            Actions.Visibility = Visibility.Collapsed;
             return;
         }
 
@@ -63,6 +64,13 @@ public sealed partial class JobCard : UserControl
         Progress.Visibility = inFlight ? Visibility.Visible : Visibility.Collapsed;
         Progress.IsIndeterminate = inFlight && fraction is null;
         Progress.Value = fraction ?? 0;
+
+        bool done = row.DisplayState is JobDisplayState.Completed or JobDisplayState.Verified;
+        Actions.Visibility = Visibility.Visible;
+        ShowAction(CancelButton, inFlight);
+        ShowAction(RetryButton, row.DisplayState == JobDisplayState.Failed);
+        ShowAction(ShowInIxdalorButton, done);
+        ShowAction(ChecksumButton, done);
 
         StatusText.Text = row.DisplayState switch
         {
@@ -80,6 +88,20 @@ public sealed partial class JobCard : UserControl
             _ => (string.Empty, Brush("IxdalorTextSecondaryBrush")),
         };
     }
+
+    private void ShowAction(Button button, bool allowed)
+    {
+        button.Visibility = allowed ? Visibility.Visible : Visibility.Collapsed;
+        button.IsEnabled = !_vm!.IsActionPending;
+    }
+
+    private void OnCancelClicked(object sender, RoutedEventArgs e) => _vm?.Cancel?.Invoke();
+
+    private void OnRetryClicked(object sender, RoutedEventArgs e) => _vm?.Retry?.Invoke();
+
+    private void OnShowInIxdalorClicked(object sender, RoutedEventArgs e) => _vm?.ShowInIxdalor?.Invoke();
+
+    private void OnDownloadChecksumClicked(object sender, RoutedEventArgs e) => _vm?.DownloadChecksum?.Invoke();
 
     private static Brush Brush(string key) => (Brush)Application.Current.Resources[key];
 }
