@@ -51,14 +51,17 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
     /// <summary>
     /// The Sri of the directory being browsed, or null while the listing
     /// holds computers or shared-folder roots (which are not destinations
-    /// themselves). Confirming a pick is enabled exactly while this is
-    /// set.
+    /// themselves). Confirming a pick is enabled while this is set and
+    /// <see cref="IsCapped"/> is not.
     /// </summary>
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(CanTransfer))]
     public partial string? CurrentDestinationSri { get; private set; }
 
-    public bool CanTransfer => CurrentDestinationSri is not null;
+    /// <summary>The in-flight store's cap, read when the picker opens: at the cap Transfer stays disabled.</summary>
+    public bool IsCapped { get; init; }
+
+    public bool CanTransfer => CurrentDestinationSri is not null && !IsCapped;
     public bool CanGoBack => _back.Count > 0;
 
     /// <summary>Resets to the computer list; called each time the flyout opens.</summary>
