@@ -68,13 +68,12 @@ public sealed class IxdalorConnectGate
     }
 
     /// <summary>
-    /// The blocks that hold for every computer alike. The entitlement is judged only once the
-    /// subscription has loaded, so a starting app doesn't flash an upgrade prompt; settings not
-    /// yet read count as on.
+    /// The blocks that hold for every computer alike. A subscription not loaded (yet, or at all)
+    /// counts as not entitled; settings not yet read count as on.
     /// </summary>
     private BlockReason? SettingsBlock()
     {
-        if (_subscription.HasLoadedOnce && !_subscription.HasEntitlement(FeatureEntitlement.Vfs))
+        if (!_subscription.HasEntitlement(FeatureEntitlement.Vfs))
             return BlockReason.NotEntitled;
         if (_helper.SettingsStore.Current is { VfsEnabled: false })
             return BlockReason.TurnedOff;

@@ -8,7 +8,7 @@ namespace Ixdalor.Tests.Connect;
 
 /// <summary>The connect banner's gate over HelperManager, as FileBrowserHostView builds it.</summary>
 [Collection("LocalApi")]
-public class IxdalorConnectGateTests
+public class IxdalorConnectGateTests(LocalApi api)
 {
     /// <summary>A helper whose mount on S: failed because the letter is taken.</summary>
     private sealed class Helper : AgentSocketService.AgentSocketServiceBase
@@ -38,15 +38,27 @@ public class IxdalorConnectGateTests
         }
     }
 
+    private const string VfsEntitled = """
+        {"data":{"me":{"__typename":"User","id":"5b2f3c9e-0000-4000-8000-000000000001","workspaceUsers":[],
+          "entitlements":[{"__typename":"Entitlement","id":"5b2f3c9e-0000-4000-8000-000000000002","feature":"VFS","featureLimit":null}]}}}
+        """;
+
     [Fact]
-    public async Task A_failed_mount_blocks_with_its_notice_and_restart_turns_the_mount_off_and_on()
+    public async Task A_failed_subscription_load_blocks_the_drive_and_once_entitled_a_failed_mount_blocks_with_its_notice_and_restart_turns_the_mount_off_and_on()
     {
         var service = new Helper();
         await using var fake = await FakeHelper.StartAsync(service);
         var helper = new HelperManager(fake.PipeName, true);
         await helper.BootstrapAsync();
-        var gate = new IxdalorConnectGate(helper, new SubscriptionManager(new AuthManager(helper.Client)));
+        var subscription = new SubscriptionManager(new AuthManager(helper.Client));
+        var gate = new IxdalorConnectGate(helper, subscription);
 
+        api.Answer = _ => """{"errors":[{"message":"internal"}],"data":null}""";
+        await subscription.RefreshAsync();
+        Assert.Equal(IxdalorConnectGate.BlockReason.NotEntitled, gate.Block);
+
+        api.Answer = _ => VfsEntitled;
+        await subscription.RefreshAsync();
         await Eventually.True(() => gate.Block == IxdalorConnectGate.BlockReason.MountFailed);
         Assert.Equal(IxdalorConnectGate.BlockReason.MountFailed, gate.BlockFor(Guid.NewGuid()));
         Assert.Equal(@"S:\", gate.MountRoot);
