@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using Ixdalor.Core.Logging;
+using Ixdalor.Core.Metrics;
 using Ixdalor.Services;
 
 namespace Ixdalor.Core.Components;
@@ -22,7 +24,10 @@ internal sealed class ThumbnailService
         lock (_cache)
         {
             if (_cache.TryGetValue(key, out var hit))
+            {
+                Metric.Counter("langohr.thumbnail.cache_hit");
                 return hit;
+            }
             var task = FetchAsync(key, client);
             _cache[key] = task;
             _order.Enqueue(key);
@@ -38,12 +43,15 @@ internal sealed class ThumbnailService
         await Task.Yield();
         try
         {
+            long started = Stopwatch.GetTimestamp();
             var bytes = await client.GetThumbnailAsync(key.Sri, key.Width).ConfigureAwait(false);
+            Metric.Histogram("langohr.thumbnail.fetch_ms", Stopwatch.GetElapsedTime(started).TotalMilliseconds);
             if (bytes.Length > 0)
                 return bytes;
         }
         catch (Exception ex)
         {
+            Metric.Counter("langohr.thumbnail.fetch_failed");
             IxdalorLog.Debug(LogCategory, $"thumbnail failed: {ex.Message}");
         }
         lock (_cache)
