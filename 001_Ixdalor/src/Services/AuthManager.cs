@@ -129,19 +129,19 @@ public sealed partial class AuthManager : ObservableObject, ISessionProvider
     public async Task CancelLoginAsync()
     {
         _authorizeUrl = null;
-        await _client.ManageAuthAsync(AuthenticationAction.Cancel);
         PendingUserCode = null;
         State = AuthState.Unauthorized;
+        await _client.ManageAuthAsync(AuthenticationAction.Cancel);
     }
 
     /// <summary>Signs out at the helper; the token is dropped here at once.</summary>
     public async Task LogoutAsync()
     {
-        await _client.ManageAuthAsync(AuthenticationAction.Unauthorize);
         _sessionId = _sessionBoundKey = null;
         SetToken(null);
         EmailVerified = false;
         State = AuthState.Unauthorized;
+        await _client.ManageAuthAsync(AuthenticationAction.Unauthorize);
     }
 
     private async Task BeginBrowserLoginAsync(BrowserLoginIntent intent)

@@ -17,9 +17,6 @@ public class SignInTests(LocalApi api)
         public override Task<GetCurrentSettingsResponse> GetCurrentSettings(GetCurrentSettingsRequest request, ServerCallContext context) =>
             Task.FromResult(new GetCurrentSettingsResponse { CurrentSettings = new CurrentSettings() });
 
-        public override Task<ManageAuthResponse> ManageAuth(ManageAuthRequest request, ServerCallContext context) =>
-            Task.FromResult(new ManageAuthResponse());
-
         public override async Task ServiceEvents(ServiceEventsRequest request, IServerStreamWriter<ServiceEventsResponse> responseStream, ServerCallContext context)
         {
             await responseStream.WriteAsync(new ServiceEventsResponse
@@ -34,9 +31,9 @@ public class SignInTests(LocalApi api)
     }
 
     [Fact]
-    public async Task The_helpers_sign_in_makes_the_next_GraphQL_request_carry_its_token_and_sign_out_drops_it()
+    public async Task The_helpers_sign_in_makes_the_next_GraphQL_request_carry_its_token_and_sign_out_drops_it_with_the_helper_gone()
     {
-        await using var fake = await FakeHelper.StartAsync(new SignedInHelper());
+        var fake = await FakeHelper.StartAsync(new SignedInHelper());
         var helper = new HelperManager(fake.PipeName, true);
         var auth = new AuthManager(helper.Client);
         helper.AuthManager = auth;
@@ -48,10 +45,11 @@ public class SignInTests(LocalApi api)
 
         Assert.Equal(("Bearer token-1", "session-1"), (api.Last.Authorization, api.Last.SessionId));
 
-        await auth.LogoutAsync();
+        await fake.DisposeAsync();
+        await Assert.ThrowsAsync<RpcException>(auth.LogoutAsync);
         await IxdalorGraphQL.Client.TermsAcceptance.ExecuteAsync();
 
-        Assert.Equal((AuthState.Unauthorized, null, null), (auth.State, api.Last.Authorization, api.Last.SessionId));
+        Assert.Equal((AuthState.Unauthorized, null, null, null), (auth.State, auth.Token, api.Last.Authorization, api.Last.SessionId));
         await helper.ShutdownAsync();
     }
 }
