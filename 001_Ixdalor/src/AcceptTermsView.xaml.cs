@@ -10,6 +10,7 @@ public sealed partial class AcceptTermsView
     public AcceptTermsView()
     {
         InitializeComponent();
+        SyncButton();
     }
 
     public void Initialize(UserManager user)
