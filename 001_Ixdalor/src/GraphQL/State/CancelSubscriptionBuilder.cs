@@ -38,43 +38,53 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.CancelSubscriptionResultInfo(
-                Deserialize_ICancelSubscription_Billing(obj.GetPropertyOrNull("billing"))!);
+                Deserialize_NonNullableICancelSubscription_Billing(obj.GetPropertyOrNull("billing")));
         }
 
-        private global::Ixdalor.GraphQL.State.BillingMutationsData? Deserialize_ICancelSubscription_Billing(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BillingMutationsData Deserialize_NonNullableICancelSubscription_Billing(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BillingMutationsData(
-                    typename,
-                    cancelSubscription: Deserialize_ICancelSubscription_Billing_CancelSubscription(obj.GetPropertyOrNull("cancelSubscription")));
+            if (typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BillingMutationsData(
+                        typename,
+                        cancelSubscription: Deserialize_NonNullableICancelSubscription_Billing_CancelSubscription(obj.GetPropertyOrNull("cancelSubscription")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.SubscriptionData? Deserialize_ICancelSubscription_Billing_CancelSubscription(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.SubscriptionData Deserialize_NonNullableICancelSubscription_Billing_CancelSubscription(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.SubscriptionData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")),
-                    status: Deserialize_SubscriptionStatusType(obj.GetPropertyOrNull("status")),
-                    cancelAt: Deserialize_Int32(obj.GetPropertyOrNull("cancelAt")),
-                    cancelAtPeriodEnd: Deserialize_Boolean(obj.GetPropertyOrNull("cancelAtPeriodEnd")));
+            if (typename.Equals("Subscription", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.SubscriptionData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")),
+                        status: Deserialize_NonNullableSubscriptionStatusType(obj.GetPropertyOrNull("status")),
+                        cancelAt: Deserialize_Int32(obj.GetPropertyOrNull("cancelAt")),
+                        cancelAtPeriodEnd: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("cancelAtPeriodEnd")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private bool? Deserialize_Boolean(global::System.Text.Json.JsonElement? obj)
+        private bool Deserialize_NonNullableBoolean(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _booleanParser.Parse(obj.Value.GetBoolean());
@@ -90,21 +100,21 @@ namespace Ixdalor.GraphQL.State
             return _intParser.Parse(obj.Value.GetInt32());
         }
 
-        private string? Deserialize_String(global::System.Text.Json.JsonElement? obj)
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.SubscriptionStatusType? Deserialize_SubscriptionStatusType(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.SubscriptionStatusType Deserialize_NonNullableSubscriptionStatusType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _subscriptionStatusTypeParser.Parse(obj.Value.GetString()!);

@@ -29,59 +29,69 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.ChangeLicensePriceResultInfo(
-                Deserialize_IChangeLicensePrice_Licenses(obj.GetPropertyOrNull("licenses"))!);
+                Deserialize_NonNullableIChangeLicensePrice_Licenses(obj.GetPropertyOrNull("licenses")));
         }
 
-        private global::Ixdalor.GraphQL.State.LicenseMutationsData? Deserialize_IChangeLicensePrice_Licenses(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.LicenseMutationsData Deserialize_NonNullableIChangeLicensePrice_Licenses(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.LicenseMutationsData(
-                    typename,
-                    changePrice: Deserialize_IChangeLicensePrice_Licenses_ChangePriceArray(obj.GetPropertyOrNull("changePrice")));
+            if (typename.Equals("LicenseMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.LicenseMutationsData(
+                        typename,
+                        changePrice: Deserialize_NonNullableIChangeLicensePrice_Licenses_ChangePriceNonNullableArray(obj.GetPropertyOrNull("changePrice")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.LicensePoolData? Deserialize_IChangeLicensePrice_Licenses_ChangePrice(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.LicensePoolData Deserialize_NonNullableIChangeLicensePrice_Licenses_ChangePrice(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.LicensePoolData(
-                    typename,
-                    quantity: Deserialize_Int32(obj.GetPropertyOrNull("quantity")),
-                    assigned: Deserialize_Int32(obj.GetPropertyOrNull("assigned")),
-                    invited: Deserialize_Int32(obj.GetPropertyOrNull("invited")),
-                    unassigned: Deserialize_Int32(obj.GetPropertyOrNull("unassigned")));
+            if (typename.Equals("LicensePool", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.LicensePoolData(
+                        typename,
+                        quantity: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("quantity")),
+                        assigned: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("assigned")),
+                        invited: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("invited")),
+                        unassigned: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("unassigned")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LicensePoolData>? Deserialize_IChangeLicensePrice_Licenses_ChangePriceArray(global::System.Text.Json.JsonElement? obj)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LicensePoolData> Deserialize_NonNullableIChangeLicensePrice_Licenses_ChangePriceNonNullableArray(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.LicensePoolData>();
             foreach (global::System.Text.Json.JsonElement child in obj.Value.EnumerateArray())
             {
-                list.Add(Deserialize_IChangeLicensePrice_Licenses_ChangePrice(child));
+                list.Add(Deserialize_NonNullableIChangeLicensePrice_Licenses_ChangePrice(child));
             }
 
             return list;
         }
 
-        private int? Deserialize_Int32(global::System.Text.Json.JsonElement? obj)
+        private int Deserialize_NonNullableInt32(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _intParser.Parse(obj.Value.GetInt32());

@@ -44,41 +44,51 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.CreateTransferJobResultInfo(
-                Deserialize_ICreateTransferJob_Jobs(obj.GetPropertyOrNull("jobs"))!);
+                Deserialize_NonNullableICreateTransferJob_Jobs(obj.GetPropertyOrNull("jobs")));
         }
 
-        private global::Ixdalor.GraphQL.State.JobMutationsData? Deserialize_ICreateTransferJob_Jobs(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.JobMutationsData Deserialize_NonNullableICreateTransferJob_Jobs(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.JobMutationsData(
-                    typename,
-                    create2: Deserialize_ICreateTransferJob_Jobs_Create2(obj.GetPropertyOrNull("create2")));
+            if (typename.Equals("JobMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.JobMutationsData(
+                        typename,
+                        create2: Deserialize_NonNullableICreateTransferJob_Jobs_Create2(obj.GetPropertyOrNull("create2")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.InitializingJobData? Deserialize_ICreateTransferJob_Jobs_Create2(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.InitializingJobData Deserialize_NonNullableICreateTransferJob_Jobs_Create2(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.InitializingJobData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    state: Deserialize_ICreateTransferJob_Jobs_Create2_State(obj.GetPropertyOrNull("state")));
+            if (typename.Equals("InitializingJob", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.InitializingJobData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        state: Deserialize_NonNullableICreateTransferJob_Jobs_Create2_State(obj.GetPropertyOrNull("state")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.IInitializingJobStateData? Deserialize_ICreateTransferJob_Jobs_Create2_State(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.IInitializingJobStateData Deserialize_NonNullableICreateTransferJob_Jobs_Create2_State(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
@@ -87,9 +97,9 @@ namespace Ixdalor.GraphQL.State
             {
                 return new global::Ixdalor.GraphQL.State.JobData(
                         typename,
-                        id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                        status: Deserialize_JobStatus(obj.GetPropertyOrNull("status")),
-                        totalSizeBytes: Deserialize_Int64(obj.GetPropertyOrNull("totalSizeBytes")),
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        status: Deserialize_NonNullableJobStatus(obj.GetPropertyOrNull("status")),
+                        totalSizeBytes: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("totalSizeBytes")),
                         progress: Deserialize_ICreateTransferJob_Jobs_Create2_State_Progress(obj.GetPropertyOrNull("progress")));
             }
 
@@ -97,7 +107,7 @@ namespace Ixdalor.GraphQL.State
             {
                 return new global::Ixdalor.GraphQL.State.InitializingJobFailedData(
                         typename,
-                        error: Deserialize_String(obj.GetPropertyOrNull("error")),
+                        error: Deserialize_NonNullableString(obj.GetPropertyOrNull("error")),
                         reason: Deserialize_JobFailureReason(obj.GetPropertyOrNull("reason")),
                         message: Deserialize_String(obj.GetPropertyOrNull("message")),
                         transferLimit: Deserialize_ICreateTransferJob_Jobs_Create2_State_TransferLimit(obj.GetPropertyOrNull("transferLimit")));
@@ -107,7 +117,7 @@ namespace Ixdalor.GraphQL.State
             {
                 return new global::Ixdalor.GraphQL.State.InitializingJobPendingData(
                         typename,
-                        calculatingEntries: Deserialize_Int32(obj.GetPropertyOrNull("calculatingEntries")));
+                        calculatingEntries: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("calculatingEntries")));
             }
 
             throw new global::System.NotSupportedException();
@@ -121,11 +131,16 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.JobProgressData(
-                    typename,
-                    bytesCompleted: Deserialize_Int64(obj.GetPropertyOrNull("bytesCompleted")),
-                    bytesTotal: Deserialize_Int64(obj.GetPropertyOrNull("bytesTotal")),
-                    estRemainingTimeSeconds: Deserialize_Int32(obj.GetPropertyOrNull("estRemainingTimeSeconds")));
+            if (typename.Equals("JobProgress", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.JobProgressData(
+                        typename,
+                        bytesCompleted: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("bytesCompleted")),
+                        bytesTotal: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("bytesTotal")),
+                        estRemainingTimeSeconds: Deserialize_Int32(obj.GetPropertyOrNull("estRemainingTimeSeconds")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.TransferLimitExceededData? Deserialize_ICreateTransferJob_Jobs_Create2_State_TransferLimit(global::System.Text.Json.JsonElement? obj)
@@ -136,17 +151,22 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.TransferLimitExceededData(
-                    typename,
-                    jobSize: Deserialize_Int64(obj.GetPropertyOrNull("jobSize")),
-                    quota: Deserialize_Int64(obj.GetPropertyOrNull("quota")));
+            if (typename.Equals("TransferLimitExceeded", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.TransferLimitExceededData(
+                        typename,
+                        jobSize: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("jobSize")),
+                        quota: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("quota")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Guid? Deserialize_Guid(global::System.Text.Json.JsonElement? obj)
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _uUIDParser.Parse(obj.Value.GetString()!);
@@ -162,11 +182,21 @@ namespace Ixdalor.GraphQL.State
             return _intParser.Parse(obj.Value.GetInt32());
         }
 
-        private long? Deserialize_Int64(global::System.Text.Json.JsonElement? obj)
+        private int Deserialize_NonNullableInt32(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
+            }
+
+            return _intParser.Parse(obj.Value.GetInt32());
+        }
+
+        private long Deserialize_NonNullableInt64(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _longParser.Parse(obj.Value.GetInt64());
@@ -182,11 +212,11 @@ namespace Ixdalor.GraphQL.State
             return _jobFailureReasonParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.JobStatus? Deserialize_JobStatus(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.JobStatus Deserialize_NonNullableJobStatus(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _jobStatusParser.Parse(obj.Value.GetString()!);
@@ -197,6 +227,16 @@ namespace Ixdalor.GraphQL.State
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 return null;
+            }
+
+            return _stringParser.Parse(obj.Value.GetString()!);
+        }
+
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);

@@ -32,51 +32,61 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.CreateUploadLinkResultInfo(
-                Deserialize_ICreateUploadLink_UploadLinks(obj.GetPropertyOrNull("uploadLinks"))!);
+                Deserialize_NonNullableICreateUploadLink_UploadLinks(obj.GetPropertyOrNull("uploadLinks")));
         }
 
-        private global::Ixdalor.GraphQL.State.UploadLinkMutationsData? Deserialize_ICreateUploadLink_UploadLinks(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.UploadLinkMutationsData Deserialize_NonNullableICreateUploadLink_UploadLinks(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.UploadLinkMutationsData(
-                    typename,
-                    create: Deserialize_ICreateUploadLink_UploadLinks_Create(obj.GetPropertyOrNull("create")));
+            if (typename.Equals("UploadLinkMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.UploadLinkMutationsData(
+                        typename,
+                        create: Deserialize_NonNullableICreateUploadLink_UploadLinks_Create(obj.GetPropertyOrNull("create")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.UploadLinkData? Deserialize_ICreateUploadLink_UploadLinks_Create(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.UploadLinkData Deserialize_NonNullableICreateUploadLink_UploadLinks_Create(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.UploadLinkData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    name: Deserialize_String(obj.GetPropertyOrNull("name")));
+            if (typename.Equals("UploadLink", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.UploadLinkData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        name: Deserialize_NonNullableString(obj.GetPropertyOrNull("name")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Guid? Deserialize_Guid(global::System.Text.Json.JsonElement? obj)
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _uUIDParser.Parse(obj.Value.GetString()!);
         }
 
-        private string? Deserialize_String(global::System.Text.Json.JsonElement? obj)
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);

@@ -29,40 +29,50 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.DeleteLinkResultInfo(
-                Deserialize_IDeleteLink_Links(obj.GetPropertyOrNull("links"))!);
+                Deserialize_NonNullableIDeleteLink_Links(obj.GetPropertyOrNull("links")));
         }
 
-        private global::Ixdalor.GraphQL.State.LinkMutationsData? Deserialize_IDeleteLink_Links(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.LinkMutationsData Deserialize_NonNullableIDeleteLink_Links(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.LinkMutationsData(
-                    typename,
-                    delete: Deserialize_IDeleteLink_Links_Delete(obj.GetPropertyOrNull("delete")));
+            if (typename.Equals("LinkMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.LinkMutationsData(
+                        typename,
+                        delete: Deserialize_NonNullableIDeleteLink_Links_Delete(obj.GetPropertyOrNull("delete")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.LinkData? Deserialize_IDeleteLink_Links_Delete(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.LinkData Deserialize_NonNullableIDeleteLink_Links_Delete(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.LinkData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")));
+            if (typename.Equals("Link", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.LinkData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Guid? Deserialize_Guid(global::System.Text.Json.JsonElement? obj)
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _uUIDParser.Parse(obj.Value.GetString()!);

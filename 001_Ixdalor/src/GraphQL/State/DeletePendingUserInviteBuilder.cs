@@ -29,27 +29,32 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.DeletePendingUserInviteResultInfo(
-                Deserialize_IDeletePendingUserInvite_UserInvites(obj.GetPropertyOrNull("userInvites"))!);
+                Deserialize_NonNullableIDeletePendingUserInvite_UserInvites(obj.GetPropertyOrNull("userInvites")));
         }
 
-        private global::Ixdalor.GraphQL.State.UserInviteMutationsData? Deserialize_IDeletePendingUserInvite_UserInvites(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.UserInviteMutationsData Deserialize_NonNullableIDeletePendingUserInvite_UserInvites(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.UserInviteMutationsData(
-                    typename,
-                    deletePendingUserInvite: Deserialize_Guid(obj.GetPropertyOrNull("deletePendingUserInvite")));
+            if (typename.Equals("UserInviteMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.UserInviteMutationsData(
+                        typename,
+                        deletePendingUserInvite: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("deletePendingUserInvite")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Guid? Deserialize_Guid(global::System.Text.Json.JsonElement? obj)
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _uUIDParser.Parse(obj.Value.GetString()!);

@@ -53,35 +53,40 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.JobSummaryResultInfo(
-                Deserialize_IJobSummary_Job(obj.GetPropertyOrNull("job"))!);
+                Deserialize_NonNullableIJobSummary_Job(obj.GetPropertyOrNull("job")));
         }
 
-        private global::Ixdalor.GraphQL.State.JobData? Deserialize_IJobSummary_Job(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.JobData Deserialize_NonNullableIJobSummary_Job(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.JobData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    jobType: Deserialize_JobType(obj.GetPropertyOrNull("jobType")),
-                    status: Deserialize_JobStatus(obj.GetPropertyOrNull("status")),
-                    awaitingVerification: Deserialize_Boolean(obj.GetPropertyOrNull("awaitingVerification")),
-                    totalSizeBytes: Deserialize_Int64(obj.GetPropertyOrNull("totalSizeBytes")),
-                    insertedAt: Deserialize_String(obj.GetPropertyOrNull("insertedAt")),
-                    finishedAt: Deserialize_String(obj.GetPropertyOrNull("finishedAt")),
-                    retryCount: Deserialize_Int32(obj.GetPropertyOrNull("retryCount")),
-                    linkId: Deserialize_Guid(obj.GetPropertyOrNull("linkId")),
-                    attention: Deserialize_IJobSummary_Job_Attention(obj.GetPropertyOrNull("attention")),
-                    progress: Deserialize_IJobSummary_Job_Progress(obj.GetPropertyOrNull("progress")),
-                    creator: Deserialize_IJobSummary_Job_Creator(obj.GetPropertyOrNull("creator")),
-                    sourceAgent: Deserialize_IJobSummary_Job_SourceAgent(obj.GetPropertyOrNull("sourceAgent")),
-                    destinationAgent: Deserialize_IJobSummary_Job_DestinationAgent(obj.GetPropertyOrNull("destinationAgent")),
-                    destinationFolderEntry: Deserialize_IJobSummary_Job_DestinationFolderEntry(obj.GetPropertyOrNull("destinationFolderEntry")),
-                    entries: Deserialize_IJobSummary_Job_EntriesArray(obj.GetPropertyOrNull("entries")));
+            if (typename.Equals("Job", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.JobData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        jobType: Deserialize_NonNullableJobType(obj.GetPropertyOrNull("jobType")),
+                        status: Deserialize_NonNullableJobStatus(obj.GetPropertyOrNull("status")),
+                        awaitingVerification: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("awaitingVerification")),
+                        totalSizeBytes: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("totalSizeBytes")),
+                        insertedAt: Deserialize_NonNullableString(obj.GetPropertyOrNull("insertedAt")),
+                        finishedAt: Deserialize_String(obj.GetPropertyOrNull("finishedAt")),
+                        retryCount: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("retryCount")),
+                        linkId: Deserialize_Guid(obj.GetPropertyOrNull("linkId")),
+                        attention: Deserialize_IJobSummary_Job_Attention(obj.GetPropertyOrNull("attention")),
+                        progress: Deserialize_IJobSummary_Job_Progress(obj.GetPropertyOrNull("progress")),
+                        creator: Deserialize_NonNullableIJobSummary_Job_Creator(obj.GetPropertyOrNull("creator")),
+                        sourceAgent: Deserialize_IJobSummary_Job_SourceAgent(obj.GetPropertyOrNull("sourceAgent")),
+                        destinationAgent: Deserialize_IJobSummary_Job_DestinationAgent(obj.GetPropertyOrNull("destinationAgent")),
+                        destinationFolderEntry: Deserialize_IJobSummary_Job_DestinationFolderEntry(obj.GetPropertyOrNull("destinationFolderEntry")),
+                        entries: Deserialize_NonNullableIJobSummary_Job_EntriesNonNullableArray(obj.GetPropertyOrNull("entries")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.JobAttentionData? Deserialize_IJobSummary_Job_Attention(global::System.Text.Json.JsonElement? obj)
@@ -92,12 +97,17 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.JobAttentionData(
-                    typename,
-                    message: Deserialize_String(obj.GetPropertyOrNull("message")),
-                    jobEntryId: Deserialize_Guid(obj.GetPropertyOrNull("jobEntryId")),
-                    nextAttemptAt: Deserialize_DateTimeOffset(obj.GetPropertyOrNull("nextAttemptAt")),
-                    firstSeenAt: Deserialize_DateTimeOffset(obj.GetPropertyOrNull("firstSeenAt")));
+            if (typename.Equals("JobAttention", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.JobAttentionData(
+                        typename,
+                        message: Deserialize_NonNullableString(obj.GetPropertyOrNull("message")),
+                        jobEntryId: Deserialize_Guid(obj.GetPropertyOrNull("jobEntryId")),
+                        nextAttemptAt: Deserialize_DateTimeOffset(obj.GetPropertyOrNull("nextAttemptAt")),
+                        firstSeenAt: Deserialize_NonNullableDateTimeOffset(obj.GetPropertyOrNull("firstSeenAt")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.JobProgressData? Deserialize_IJobSummary_Job_Progress(global::System.Text.Json.JsonElement? obj)
@@ -108,28 +118,38 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.JobProgressData(
-                    typename,
-                    bytesCompleted: Deserialize_Int64(obj.GetPropertyOrNull("bytesCompleted")),
-                    bytesTotal: Deserialize_Int64(obj.GetPropertyOrNull("bytesTotal")),
-                    entriesCompleted: Deserialize_Int32(obj.GetPropertyOrNull("entriesCompleted")),
-                    entriesTotal: Deserialize_Int32(obj.GetPropertyOrNull("entriesTotal")),
-                    estRemainingTimeSeconds: Deserialize_Int32(obj.GetPropertyOrNull("estRemainingTimeSeconds")));
+            if (typename.Equals("JobProgress", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.JobProgressData(
+                        typename,
+                        bytesCompleted: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("bytesCompleted")),
+                        bytesTotal: Deserialize_NonNullableInt64(obj.GetPropertyOrNull("bytesTotal")),
+                        entriesCompleted: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("entriesCompleted")),
+                        entriesTotal: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("entriesTotal")),
+                        estRemainingTimeSeconds: Deserialize_Int32(obj.GetPropertyOrNull("estRemainingTimeSeconds")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.PublicUserData? Deserialize_IJobSummary_Job_Creator(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.PublicUserData Deserialize_NonNullableIJobSummary_Job_Creator(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PublicUserData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    displayName: Deserialize_String(obj.GetPropertyOrNull("displayName")),
-                    profilePictureUrl: Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl")));
+            if (typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PublicUserData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        displayName: Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName")),
+                        profilePictureUrl: Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.StorageProviderData? Deserialize_IJobSummary_Job_SourceAgent(global::System.Text.Json.JsonElement? obj)
@@ -140,12 +160,17 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.StorageProviderData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    displayName: Deserialize_String(obj.GetPropertyOrNull("displayName")),
-                    online: Deserialize_Boolean(obj.GetPropertyOrNull("online")),
-                    bandwidthReport: Deserialize_IJobSummary_Job_SourceAgent_BandwidthReport(obj.GetPropertyOrNull("bandwidthReport")));
+            if (typename.Equals("StorageProvider", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.StorageProviderData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        displayName: Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName")),
+                        online: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("online")),
+                        bandwidthReport: Deserialize_IJobSummary_Job_SourceAgent_BandwidthReport(obj.GetPropertyOrNull("bandwidthReport")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.BandwidthReportData? Deserialize_IJobSummary_Job_SourceAgent_BandwidthReport(global::System.Text.Json.JsonElement? obj)
@@ -156,44 +181,59 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BandwidthReportData(
-                    typename,
-                    uploadLimit: Deserialize_IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit(obj.GetPropertyOrNull("uploadLimit")),
-                    downloadLimit: Deserialize_IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit(obj.GetPropertyOrNull("downloadLimit")),
-                    speedTestUpload: Deserialize_Double(obj.GetPropertyOrNull("speedTestUpload")),
-                    speedTestDownload: Deserialize_Double(obj.GetPropertyOrNull("speedTestDownload")));
+            if (typename.Equals("BandwidthReport", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BandwidthReportData(
+                        typename,
+                        uploadLimit: Deserialize_NonNullableIJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit(obj.GetPropertyOrNull("uploadLimit")),
+                        downloadLimit: Deserialize_NonNullableIJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit(obj.GetPropertyOrNull("downloadLimit")),
+                        speedTestUpload: Deserialize_Double(obj.GetPropertyOrNull("speedTestUpload")),
+                        speedTestDownload: Deserialize_Double(obj.GetPropertyOrNull("speedTestDownload")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.BandwidthLimitData? Deserialize_IJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BandwidthLimitData Deserialize_NonNullableIJobSummary_Job_SourceAgent_BandwidthReport_UploadLimit(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
-                    typename,
-                    enabled: Deserialize_Boolean(obj.GetPropertyOrNull("enabled")),
-                    useFixedLimit: Deserialize_Boolean(obj.GetPropertyOrNull("useFixedLimit")),
-                    percentageLimit: Deserialize_Double(obj.GetPropertyOrNull("percentageLimit")),
-                    fixedMegabitLimit: Deserialize_Double(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            if (typename.Equals("BandwidthLimit", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
+                        typename,
+                        enabled: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("enabled")),
+                        useFixedLimit: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("useFixedLimit")),
+                        percentageLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("percentageLimit")),
+                        fixedMegabitLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.BandwidthLimitData? Deserialize_IJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BandwidthLimitData Deserialize_NonNullableIJobSummary_Job_SourceAgent_BandwidthReport_DownloadLimit(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
-                    typename,
-                    enabled: Deserialize_Boolean(obj.GetPropertyOrNull("enabled")),
-                    useFixedLimit: Deserialize_Boolean(obj.GetPropertyOrNull("useFixedLimit")),
-                    percentageLimit: Deserialize_Double(obj.GetPropertyOrNull("percentageLimit")),
-                    fixedMegabitLimit: Deserialize_Double(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            if (typename.Equals("BandwidthLimit", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
+                        typename,
+                        enabled: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("enabled")),
+                        useFixedLimit: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("useFixedLimit")),
+                        percentageLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("percentageLimit")),
+                        fixedMegabitLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.StorageProviderData? Deserialize_IJobSummary_Job_DestinationAgent(global::System.Text.Json.JsonElement? obj)
@@ -204,12 +244,17 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.StorageProviderData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    displayName: Deserialize_String(obj.GetPropertyOrNull("displayName")),
-                    online: Deserialize_Boolean(obj.GetPropertyOrNull("online")),
-                    bandwidthReport: Deserialize_IJobSummary_Job_DestinationAgent_BandwidthReport(obj.GetPropertyOrNull("bandwidthReport")));
+            if (typename.Equals("StorageProvider", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.StorageProviderData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        displayName: Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName")),
+                        online: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("online")),
+                        bandwidthReport: Deserialize_IJobSummary_Job_DestinationAgent_BandwidthReport(obj.GetPropertyOrNull("bandwidthReport")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.BandwidthReportData? Deserialize_IJobSummary_Job_DestinationAgent_BandwidthReport(global::System.Text.Json.JsonElement? obj)
@@ -220,44 +265,59 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BandwidthReportData(
-                    typename,
-                    uploadLimit: Deserialize_IJobSummary_Job_DestinationAgent_BandwidthReport_UploadLimit(obj.GetPropertyOrNull("uploadLimit")),
-                    downloadLimit: Deserialize_IJobSummary_Job_DestinationAgent_BandwidthReport_DownloadLimit(obj.GetPropertyOrNull("downloadLimit")),
-                    speedTestUpload: Deserialize_Double(obj.GetPropertyOrNull("speedTestUpload")),
-                    speedTestDownload: Deserialize_Double(obj.GetPropertyOrNull("speedTestDownload")));
+            if (typename.Equals("BandwidthReport", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BandwidthReportData(
+                        typename,
+                        uploadLimit: Deserialize_NonNullableIJobSummary_Job_DestinationAgent_BandwidthReport_UploadLimit(obj.GetPropertyOrNull("uploadLimit")),
+                        downloadLimit: Deserialize_NonNullableIJobSummary_Job_DestinationAgent_BandwidthReport_DownloadLimit(obj.GetPropertyOrNull("downloadLimit")),
+                        speedTestUpload: Deserialize_Double(obj.GetPropertyOrNull("speedTestUpload")),
+                        speedTestDownload: Deserialize_Double(obj.GetPropertyOrNull("speedTestDownload")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.BandwidthLimitData? Deserialize_IJobSummary_Job_DestinationAgent_BandwidthReport_UploadLimit(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BandwidthLimitData Deserialize_NonNullableIJobSummary_Job_DestinationAgent_BandwidthReport_UploadLimit(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
-                    typename,
-                    enabled: Deserialize_Boolean(obj.GetPropertyOrNull("enabled")),
-                    useFixedLimit: Deserialize_Boolean(obj.GetPropertyOrNull("useFixedLimit")),
-                    percentageLimit: Deserialize_Double(obj.GetPropertyOrNull("percentageLimit")),
-                    fixedMegabitLimit: Deserialize_Double(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            if (typename.Equals("BandwidthLimit", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
+                        typename,
+                        enabled: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("enabled")),
+                        useFixedLimit: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("useFixedLimit")),
+                        percentageLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("percentageLimit")),
+                        fixedMegabitLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.BandwidthLimitData? Deserialize_IJobSummary_Job_DestinationAgent_BandwidthReport_DownloadLimit(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BandwidthLimitData Deserialize_NonNullableIJobSummary_Job_DestinationAgent_BandwidthReport_DownloadLimit(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
-                    typename,
-                    enabled: Deserialize_Boolean(obj.GetPropertyOrNull("enabled")),
-                    useFixedLimit: Deserialize_Boolean(obj.GetPropertyOrNull("useFixedLimit")),
-                    percentageLimit: Deserialize_Double(obj.GetPropertyOrNull("percentageLimit")),
-                    fixedMegabitLimit: Deserialize_Double(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            if (typename.Equals("BandwidthLimit", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BandwidthLimitData(
+                        typename,
+                        enabled: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("enabled")),
+                        useFixedLimit: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("useFixedLimit")),
+                        percentageLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("percentageLimit")),
+                        fixedMegabitLimit: Deserialize_NonNullableDouble(obj.GetPropertyOrNull("fixedMegabitLimit")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.FolderEntryResultData? Deserialize_IJobSummary_Job_DestinationFolderEntry(global::System.Text.Json.JsonElement? obj)
@@ -268,47 +328,57 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.FolderEntryResultData(
-                    typename,
-                    displayName: Deserialize_String(obj.GetPropertyOrNull("displayName")),
-                    path: Deserialize_String(obj.GetPropertyOrNull("path")));
+            if (typename.Equals("FolderEntryResult", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.FolderEntryResultData(
+                        typename,
+                        displayName: Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName")),
+                        path: Deserialize_NonNullableString(obj.GetPropertyOrNull("path")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.JobEntryData? Deserialize_IJobSummary_Job_Entries(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.JobEntryData Deserialize_NonNullableIJobSummary_Job_Entries(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.JobEntryData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    status: Deserialize_JobStatus(obj.GetPropertyOrNull("status")));
+            if (typename.Equals("JobEntry", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.JobEntryData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        status: Deserialize_NonNullableJobStatus(obj.GetPropertyOrNull("status")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData>? Deserialize_IJobSummary_Job_EntriesArray(global::System.Text.Json.JsonElement? obj)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.JobEntryData> Deserialize_NonNullableIJobSummary_Job_EntriesNonNullableArray(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.JobEntryData>();
             foreach (global::System.Text.Json.JsonElement child in obj.Value.EnumerateArray())
             {
-                list.Add(Deserialize_IJobSummary_Job_Entries(child));
+                list.Add(Deserialize_NonNullableIJobSummary_Job_Entries(child));
             }
 
             return list;
         }
 
-        private bool? Deserialize_Boolean(global::System.Text.Json.JsonElement? obj)
+        private bool Deserialize_NonNullableBoolean(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _booleanParser.Parse(obj.Value.GetBoolean());
@@ -324,11 +394,31 @@ namespace Ixdalor.GraphQL.State
             return _dateTimeParser.Parse(obj.Value.GetString()!);
         }
 
+        private global::System.DateTimeOffset Deserialize_NonNullableDateTimeOffset(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
+            }
+
+            return _dateTimeParser.Parse(obj.Value.GetString()!);
+        }
+
         private double? Deserialize_Double(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 return null;
+            }
+
+            return _floatParser.Parse(obj.Value.GetDouble());
+        }
+
+        private double Deserialize_NonNullableDouble(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _floatParser.Parse(obj.Value.GetDouble());
@@ -344,6 +434,16 @@ namespace Ixdalor.GraphQL.State
             return _uUIDParser.Parse(obj.Value.GetString()!);
         }
 
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
+            }
+
+            return _uUIDParser.Parse(obj.Value.GetString()!);
+        }
+
         private int? Deserialize_Int32(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
@@ -354,31 +454,41 @@ namespace Ixdalor.GraphQL.State
             return _intParser.Parse(obj.Value.GetInt32());
         }
 
-        private long? Deserialize_Int64(global::System.Text.Json.JsonElement? obj)
+        private int Deserialize_NonNullableInt32(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
+            }
+
+            return _intParser.Parse(obj.Value.GetInt32());
+        }
+
+        private long Deserialize_NonNullableInt64(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _longParser.Parse(obj.Value.GetInt64());
         }
 
-        private global::Ixdalor.GraphQL.JobStatus? Deserialize_JobStatus(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.JobStatus Deserialize_NonNullableJobStatus(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _jobStatusParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.JobType? Deserialize_JobType(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.JobType Deserialize_NonNullableJobType(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _jobTypeParser.Parse(obj.Value.GetString()!);
@@ -389,6 +499,16 @@ namespace Ixdalor.GraphQL.State
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 return null;
+            }
+
+            return _stringParser.Parse(obj.Value.GetString()!);
+        }
+
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);

@@ -29,56 +29,66 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.LeaveForAgentResultInfo(
-                Deserialize_ILeaveForAgent_UserInvites(obj.GetPropertyOrNull("userInvites"))!);
+                Deserialize_NonNullableILeaveForAgent_UserInvites(obj.GetPropertyOrNull("userInvites")));
         }
 
-        private global::Ixdalor.GraphQL.State.UserInviteMutationsData? Deserialize_ILeaveForAgent_UserInvites(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.UserInviteMutationsData Deserialize_NonNullableILeaveForAgent_UserInvites(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.UserInviteMutationsData(
-                    typename,
-                    leaveForAgent: Deserialize_ILeaveForAgent_UserInvites_LeaveForAgentArray(obj.GetPropertyOrNull("leaveForAgent")));
+            if (typename.Equals("UserInviteMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.UserInviteMutationsData(
+                        typename,
+                        leaveForAgent: Deserialize_NonNullableILeaveForAgent_UserInvites_LeaveForAgentNonNullableArray(obj.GetPropertyOrNull("leaveForAgent")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.UserInviteData? Deserialize_ILeaveForAgent_UserInvites_LeaveForAgent(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.UserInviteData Deserialize_NonNullableILeaveForAgent_UserInvites_LeaveForAgent(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.UserInviteData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")));
+            if (typename.Equals("UserInvite", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.UserInviteData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.UserInviteData>? Deserialize_ILeaveForAgent_UserInvites_LeaveForAgentArray(global::System.Text.Json.JsonElement? obj)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.UserInviteData> Deserialize_NonNullableILeaveForAgent_UserInvites_LeaveForAgentNonNullableArray(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.UserInviteData>();
             foreach (global::System.Text.Json.JsonElement child in obj.Value.EnumerateArray())
             {
-                list.Add(Deserialize_ILeaveForAgent_UserInvites_LeaveForAgent(child));
+                list.Add(Deserialize_NonNullableILeaveForAgent_UserInvites_LeaveForAgent(child));
             }
 
             return list;
         }
 
-        private global::System.Guid? Deserialize_Guid(global::System.Text.Json.JsonElement? obj)
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _uUIDParser.Parse(obj.Value.GetString()!);

@@ -29,34 +29,44 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.MakeDefaultPaymentMethodResultInfo(
-                Deserialize_IMakeDefaultPaymentMethod_Billing(obj.GetPropertyOrNull("billing"))!);
+                Deserialize_NonNullableIMakeDefaultPaymentMethod_Billing(obj.GetPropertyOrNull("billing")));
         }
 
-        private global::Ixdalor.GraphQL.State.BillingMutationsData? Deserialize_IMakeDefaultPaymentMethod_Billing(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BillingMutationsData Deserialize_NonNullableIMakeDefaultPaymentMethod_Billing(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BillingMutationsData(
-                    typename,
-                    makeDefaultPaymentMethod: Deserialize_IMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod(obj.GetPropertyOrNull("makeDefaultPaymentMethod")));
+            if (typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BillingMutationsData(
+                        typename,
+                        makeDefaultPaymentMethod: Deserialize_NonNullableIMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod(obj.GetPropertyOrNull("makeDefaultPaymentMethod")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.CustomerData? Deserialize_IMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.CustomerData Deserialize_NonNullableIMakeDefaultPaymentMethod_Billing_MakeDefaultPaymentMethod(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.CustomerData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")),
-                    defaultPaymentMethodId: Deserialize_String(obj.GetPropertyOrNull("defaultPaymentMethodId")));
+            if (typename.Equals("Customer", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.CustomerData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")),
+                        defaultPaymentMethodId: Deserialize_String(obj.GetPropertyOrNull("defaultPaymentMethodId")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private string? Deserialize_String(global::System.Text.Json.JsonElement? obj)
@@ -64,6 +74,16 @@ namespace Ixdalor.GraphQL.State
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 return null;
+            }
+
+            return _stringParser.Parse(obj.Value.GetString()!);
+        }
+
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);

@@ -29,43 +29,53 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.PurchaseLicensesResultInfo(
-                Deserialize_IPurchaseLicenses_Licenses(obj.GetPropertyOrNull("licenses"))!);
+                Deserialize_NonNullableIPurchaseLicenses_Licenses(obj.GetPropertyOrNull("licenses")));
         }
 
-        private global::Ixdalor.GraphQL.State.LicenseMutationsData? Deserialize_IPurchaseLicenses_Licenses(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.LicenseMutationsData Deserialize_NonNullableIPurchaseLicenses_Licenses(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.LicenseMutationsData(
-                    typename,
-                    purchase: Deserialize_IPurchaseLicenses_Licenses_Purchase(obj.GetPropertyOrNull("purchase")));
+            if (typename.Equals("LicenseMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.LicenseMutationsData(
+                        typename,
+                        purchase: Deserialize_NonNullableIPurchaseLicenses_Licenses_Purchase(obj.GetPropertyOrNull("purchase")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.LicensePoolData? Deserialize_IPurchaseLicenses_Licenses_Purchase(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.LicensePoolData Deserialize_NonNullableIPurchaseLicenses_Licenses_Purchase(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.LicensePoolData(
-                    typename,
-                    quantity: Deserialize_Int32(obj.GetPropertyOrNull("quantity")),
-                    assigned: Deserialize_Int32(obj.GetPropertyOrNull("assigned")),
-                    invited: Deserialize_Int32(obj.GetPropertyOrNull("invited")),
-                    unassigned: Deserialize_Int32(obj.GetPropertyOrNull("unassigned")));
+            if (typename.Equals("LicensePool", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.LicensePoolData(
+                        typename,
+                        quantity: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("quantity")),
+                        assigned: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("assigned")),
+                        invited: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("invited")),
+                        unassigned: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("unassigned")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private int? Deserialize_Int32(global::System.Text.Json.JsonElement? obj)
+        private int Deserialize_NonNullableInt32(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _intParser.Parse(obj.Value.GetInt32());

@@ -29,40 +29,50 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.RemovePaymentMethodResultInfo(
-                Deserialize_IRemovePaymentMethod_Billing(obj.GetPropertyOrNull("billing"))!);
+                Deserialize_NonNullableIRemovePaymentMethod_Billing(obj.GetPropertyOrNull("billing")));
         }
 
-        private global::Ixdalor.GraphQL.State.BillingMutationsData? Deserialize_IRemovePaymentMethod_Billing(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BillingMutationsData Deserialize_NonNullableIRemovePaymentMethod_Billing(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BillingMutationsData(
-                    typename,
-                    removePaymentMethod: Deserialize_IRemovePaymentMethod_Billing_RemovePaymentMethod(obj.GetPropertyOrNull("removePaymentMethod")));
+            if (typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BillingMutationsData(
+                        typename,
+                        removePaymentMethod: Deserialize_NonNullableIRemovePaymentMethod_Billing_RemovePaymentMethod(obj.GetPropertyOrNull("removePaymentMethod")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.PaymentMethodData? Deserialize_IRemovePaymentMethod_Billing_RemovePaymentMethod(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.PaymentMethodData Deserialize_NonNullableIRemovePaymentMethod_Billing_RemovePaymentMethod(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PaymentMethodData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")));
+            if (typename.Equals("PaymentMethod", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PaymentMethodData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private string? Deserialize_String(global::System.Text.Json.JsonElement? obj)
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);

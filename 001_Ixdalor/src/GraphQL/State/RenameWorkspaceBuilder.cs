@@ -38,67 +38,77 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.RenameWorkspaceResultInfo(
-                Deserialize_IRenameWorkspace_Workspaces(obj.GetPropertyOrNull("workspaces"))!);
+                Deserialize_NonNullableIRenameWorkspace_Workspaces(obj.GetPropertyOrNull("workspaces")));
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceMutationsData? Deserialize_IRenameWorkspace_Workspaces(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.WorkspaceMutationsData Deserialize_NonNullableIRenameWorkspace_Workspaces(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.WorkspaceMutationsData(
-                    typename,
-                    update: Deserialize_IRenameWorkspace_Workspaces_Update(obj.GetPropertyOrNull("update")));
+            if (typename.Equals("WorkspaceMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.WorkspaceMutationsData(
+                        typename,
+                        update: Deserialize_NonNullableIRenameWorkspace_Workspaces_Update(obj.GetPropertyOrNull("update")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceData? Deserialize_IRenameWorkspace_Workspaces_Update(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.WorkspaceData Deserialize_NonNullableIRenameWorkspace_Workspaces_Update(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.WorkspaceData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    displayName: Deserialize_String(obj.GetPropertyOrNull("displayName")),
-                    isEnterprise: Deserialize_Boolean(obj.GetPropertyOrNull("isEnterprise")),
-                    isPurchaseOrder: Deserialize_Boolean(obj.GetPropertyOrNull("isPurchaseOrder")),
-                    ownerId: Deserialize_Guid(obj.GetPropertyOrNull("ownerId")),
-                    logoUrl: Deserialize_String(obj.GetPropertyOrNull("logoUrl")),
-                    memberCount: Deserialize_Int32(obj.GetPropertyOrNull("memberCount")),
-                    subdomain: Deserialize_String(obj.GetPropertyOrNull("subdomain")));
+            if (typename.Equals("Workspace", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.WorkspaceData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        displayName: Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName")),
+                        isEnterprise: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("isEnterprise")),
+                        isPurchaseOrder: Deserialize_NonNullableBoolean(obj.GetPropertyOrNull("isPurchaseOrder")),
+                        ownerId: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("ownerId")),
+                        logoUrl: Deserialize_String(obj.GetPropertyOrNull("logoUrl")),
+                        memberCount: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("memberCount")),
+                        subdomain: Deserialize_String(obj.GetPropertyOrNull("subdomain")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private bool? Deserialize_Boolean(global::System.Text.Json.JsonElement? obj)
+        private bool Deserialize_NonNullableBoolean(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _booleanParser.Parse(obj.Value.GetBoolean());
         }
 
-        private global::System.Guid? Deserialize_Guid(global::System.Text.Json.JsonElement? obj)
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _uUIDParser.Parse(obj.Value.GetString()!);
         }
 
-        private int? Deserialize_Int32(global::System.Text.Json.JsonElement? obj)
+        private int Deserialize_NonNullableInt32(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _intParser.Parse(obj.Value.GetInt32());
@@ -109,6 +119,16 @@ namespace Ixdalor.GraphQL.State
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
                 return null;
+            }
+
+            return _stringParser.Parse(obj.Value.GetString()!);
+        }
+
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);

@@ -29,42 +29,52 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.UpdateBillingContactResultInfo(
-                Deserialize_IUpdateBillingContact_Billing(obj.GetPropertyOrNull("billing"))!);
+                Deserialize_NonNullableIUpdateBillingContact_Billing(obj.GetPropertyOrNull("billing")));
         }
 
-        private global::Ixdalor.GraphQL.State.BillingMutationsData? Deserialize_IUpdateBillingContact_Billing(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.BillingMutationsData Deserialize_NonNullableIUpdateBillingContact_Billing(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.BillingMutationsData(
-                    typename,
-                    updateBillingContact: Deserialize_IUpdateBillingContact_Billing_UpdateBillingContact(obj.GetPropertyOrNull("updateBillingContact")));
+            if (typename.Equals("BillingMutations", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.BillingMutationsData(
+                        typename,
+                        updateBillingContact: Deserialize_NonNullableIUpdateBillingContact_Billing_UpdateBillingContact(obj.GetPropertyOrNull("updateBillingContact")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.CustomerData? Deserialize_IUpdateBillingContact_Billing_UpdateBillingContact(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.CustomerData Deserialize_NonNullableIUpdateBillingContact_Billing_UpdateBillingContact(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.CustomerData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")),
-                    email: Deserialize_String(obj.GetPropertyOrNull("email")),
-                    name: Deserialize_String(obj.GetPropertyOrNull("name")));
+            if (typename.Equals("Customer", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.CustomerData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")),
+                        email: Deserialize_NonNullableString(obj.GetPropertyOrNull("email")),
+                        name: Deserialize_NonNullableString(obj.GetPropertyOrNull("name")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private string? Deserialize_String(global::System.Text.Json.JsonElement? obj)
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _stringParser.Parse(obj.Value.GetString()!);

@@ -47,58 +47,73 @@ namespace Ixdalor.GraphQL.State
         protected override global::StrawberryShake.IOperationResultDataInfo BuildData(global::System.Text.Json.JsonElement obj)
         {
             return new global::Ixdalor.GraphQL.State.WorkspaceLicensesResultInfo(
-                Deserialize_IWorkspaceLicenses_Workspace(obj.GetPropertyOrNull("workspace"))!);
+                Deserialize_NonNullableIWorkspaceLicenses_Workspace(obj.GetPropertyOrNull("workspace")));
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceData? Deserialize_IWorkspaceLicenses_Workspace(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.WorkspaceData Deserialize_NonNullableIWorkspaceLicenses_Workspace(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.WorkspaceData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    ownerId: Deserialize_Guid(obj.GetPropertyOrNull("ownerId")),
-                    workspaceUsers: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsersArray(obj.GetPropertyOrNull("workspaceUsers")),
-                    pendingInvites: Deserialize_IWorkspaceLicenses_Workspace_PendingInvitesArray(obj.GetPropertyOrNull("pendingInvites")),
-                    licensePools: Deserialize_IWorkspaceLicenses_Workspace_LicensePoolsArray(obj.GetPropertyOrNull("licensePools")),
-                    billing: Deserialize_IWorkspaceLicenses_Workspace_Billing(obj.GetPropertyOrNull("billing")));
+            if (typename.Equals("Workspace", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.WorkspaceData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        ownerId: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("ownerId")),
+                        workspaceUsers: Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsersNonNullableArray(obj.GetPropertyOrNull("workspaceUsers")),
+                        pendingInvites: Deserialize_NonNullableIWorkspaceLicenses_Workspace_PendingInvitesNonNullableArray(obj.GetPropertyOrNull("pendingInvites")),
+                        licensePools: Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePoolsNonNullableArray(obj.GetPropertyOrNull("licensePools")),
+                        billing: Deserialize_NonNullableIWorkspaceLicenses_Workspace_Billing(obj.GetPropertyOrNull("billing")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceUserData? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.WorkspaceUserData Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.WorkspaceUserData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    role: Deserialize_WorkspaceUserRole(obj.GetPropertyOrNull("role")),
-                    unsubscribedAt: Deserialize_DateTimeOffset(obj.GetPropertyOrNull("unsubscribedAt")),
-                    publicUser: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_PublicUser(obj.GetPropertyOrNull("publicUser")),
-                    price: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price(obj.GetPropertyOrNull("price")));
+            if (typename.Equals("WorkspaceUser", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.WorkspaceUserData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        role: Deserialize_NonNullableWorkspaceUserRole(obj.GetPropertyOrNull("role")),
+                        unsubscribedAt: Deserialize_DateTimeOffset(obj.GetPropertyOrNull("unsubscribedAt")),
+                        publicUser: Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_PublicUser(obj.GetPropertyOrNull("publicUser")),
+                        price: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price(obj.GetPropertyOrNull("price")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.PublicUserData? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_PublicUser(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.PublicUserData Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_PublicUser(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PublicUserData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    displayName: Deserialize_String(obj.GetPropertyOrNull("displayName")),
-                    primaryEmail: Deserialize_String(obj.GetPropertyOrNull("primaryEmail")),
-                    profilePictureUrl: Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl")));
+            if (typename.Equals("PublicUser", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PublicUserData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        displayName: Deserialize_NonNullableString(obj.GetPropertyOrNull("displayName")),
+                        primaryEmail: Deserialize_NonNullableString(obj.GetPropertyOrNull("primaryEmail")),
+                        profilePictureUrl: Deserialize_String(obj.GetPropertyOrNull("profilePictureUrl")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.PriceData? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price(global::System.Text.Json.JsonElement? obj)
@@ -109,26 +124,36 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PriceData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")),
-                    currency: Deserialize_String(obj.GetPropertyOrNull("currency")),
-                    amount: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Amount(obj.GetPropertyOrNull("amount")),
-                    recurring: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Recurring(obj.GetPropertyOrNull("recurring")),
-                    product: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product(obj.GetPropertyOrNull("product")));
+            if (typename.Equals("Price", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PriceData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")),
+                        currency: Deserialize_NonNullableString(obj.GetPropertyOrNull("currency")),
+                        amount: Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Amount(obj.GetPropertyOrNull("amount")),
+                        recurring: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Recurring(obj.GetPropertyOrNull("recurring")),
+                        product: Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product(obj.GetPropertyOrNull("product")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.MoneyData? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Amount(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.MoneyData Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Amount(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.MoneyData(
-                    typename,
-                    amountCents: Deserialize_Int32(obj.GetPropertyOrNull("amountCents")));
+            if (typename.Equals("Money", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.MoneyData(
+                        typename,
+                        amountCents: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("amountCents")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.PriceRecurringData? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Recurring(global::System.Text.Json.JsonElement? obj)
@@ -139,135 +164,170 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PriceRecurringData(
-                    typename,
-                    interval: Deserialize_RecurringInterval(obj.GetPropertyOrNull("interval")),
-                    intervalCount: Deserialize_Int32(obj.GetPropertyOrNull("intervalCount")));
+            if (typename.Equals("PriceRecurring", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PriceRecurringData(
+                        typename,
+                        interval: Deserialize_NonNullableRecurringInterval(obj.GetPropertyOrNull("interval")),
+                        intervalCount: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("intervalCount")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.ProductData? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.ProductData Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.ProductData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")),
-                    name: Deserialize_String(obj.GetPropertyOrNull("name")),
-                    metadata: Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product_Metadata(obj.GetPropertyOrNull("metadata")));
+            if (typename.Equals("Product", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.ProductData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")),
+                        name: Deserialize_NonNullableString(obj.GetPropertyOrNull("name")),
+                        metadata: Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product_Metadata(obj.GetPropertyOrNull("metadata")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.ProductMetadataData? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product_Metadata(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.ProductMetadataData Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers_Price_Product_Metadata(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.ProductMetadataData(
-                    typename,
-                    productType: Deserialize_ProductType(obj.GetPropertyOrNull("productType")));
+            if (typename.Equals("ProductMetadata", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.ProductMetadataData(
+                        typename,
+                        productType: Deserialize_NonNullableProductType(obj.GetPropertyOrNull("productType")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.WorkspaceUserData>? Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsersArray(global::System.Text.Json.JsonElement? obj)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.WorkspaceUserData> Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsersNonNullableArray(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.WorkspaceUserData>();
             foreach (global::System.Text.Json.JsonElement child in obj.Value.EnumerateArray())
             {
-                list.Add(Deserialize_IWorkspaceLicenses_Workspace_WorkspaceUsers(child));
+                list.Add(Deserialize_NonNullableIWorkspaceLicenses_Workspace_WorkspaceUsers(child));
             }
 
             return list;
         }
 
-        private global::Ixdalor.GraphQL.State.PendingWorkspaceInviteData? Deserialize_IWorkspaceLicenses_Workspace_PendingInvites(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.PendingWorkspaceInviteData Deserialize_NonNullableIWorkspaceLicenses_Workspace_PendingInvites(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PendingWorkspaceInviteData(
-                    typename,
-                    id: Deserialize_Guid(obj.GetPropertyOrNull("id")),
-                    email: Deserialize_String(obj.GetPropertyOrNull("email")),
-                    role: Deserialize_WorkspaceUserRole(obj.GetPropertyOrNull("role")),
-                    priceId: Deserialize_String(obj.GetPropertyOrNull("priceId")),
-                    createdAt: Deserialize_DateTimeOffset(obj.GetPropertyOrNull("createdAt")));
+            if (typename.Equals("PendingWorkspaceInvite", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PendingWorkspaceInviteData(
+                        typename,
+                        id: Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id")),
+                        email: Deserialize_NonNullableString(obj.GetPropertyOrNull("email")),
+                        role: Deserialize_NonNullableWorkspaceUserRole(obj.GetPropertyOrNull("role")),
+                        priceId: Deserialize_String(obj.GetPropertyOrNull("priceId")),
+                        createdAt: Deserialize_NonNullableDateTimeOffset(obj.GetPropertyOrNull("createdAt")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.PendingWorkspaceInviteData>? Deserialize_IWorkspaceLicenses_Workspace_PendingInvitesArray(global::System.Text.Json.JsonElement? obj)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.PendingWorkspaceInviteData> Deserialize_NonNullableIWorkspaceLicenses_Workspace_PendingInvitesNonNullableArray(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.PendingWorkspaceInviteData>();
             foreach (global::System.Text.Json.JsonElement child in obj.Value.EnumerateArray())
             {
-                list.Add(Deserialize_IWorkspaceLicenses_Workspace_PendingInvites(child));
+                list.Add(Deserialize_NonNullableIWorkspaceLicenses_Workspace_PendingInvites(child));
             }
 
             return list;
         }
 
-        private global::Ixdalor.GraphQL.State.LicensePoolData? Deserialize_IWorkspaceLicenses_Workspace_LicensePools(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.LicensePoolData Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.LicensePoolData(
-                    typename,
-                    quantity: Deserialize_Int32(obj.GetPropertyOrNull("quantity")),
-                    assigned: Deserialize_Int32(obj.GetPropertyOrNull("assigned")),
-                    invited: Deserialize_Int32(obj.GetPropertyOrNull("invited")),
-                    unassigned: Deserialize_Int32(obj.GetPropertyOrNull("unassigned")),
-                    cap: Deserialize_Int32(obj.GetPropertyOrNull("cap")),
-                    price: Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price(obj.GetPropertyOrNull("price")));
+            if (typename.Equals("LicensePool", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.LicensePoolData(
+                        typename,
+                        quantity: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("quantity")),
+                        assigned: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("assigned")),
+                        invited: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("invited")),
+                        unassigned: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("unassigned")),
+                        cap: Deserialize_Int32(obj.GetPropertyOrNull("cap")),
+                        price: Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price(obj.GetPropertyOrNull("price")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.PriceData? Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.PriceData Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PriceData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")),
-                    currency: Deserialize_String(obj.GetPropertyOrNull("currency")),
-                    amount: Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Amount(obj.GetPropertyOrNull("amount")),
-                    recurring: Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Recurring(obj.GetPropertyOrNull("recurring")),
-                    product: Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Product(obj.GetPropertyOrNull("product")));
+            if (typename.Equals("Price", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PriceData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")),
+                        currency: Deserialize_NonNullableString(obj.GetPropertyOrNull("currency")),
+                        amount: Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price_Amount(obj.GetPropertyOrNull("amount")),
+                        recurring: Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Recurring(obj.GetPropertyOrNull("recurring")),
+                        product: Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price_Product(obj.GetPropertyOrNull("product")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.MoneyData? Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Amount(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.MoneyData Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price_Amount(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.MoneyData(
-                    typename,
-                    amountCents: Deserialize_Int32(obj.GetPropertyOrNull("amountCents")));
+            if (typename.Equals("Money", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.MoneyData(
+                        typename,
+                        amountCents: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("amountCents")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::Ixdalor.GraphQL.State.PriceRecurringData? Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Recurring(global::System.Text.Json.JsonElement? obj)
@@ -278,69 +338,89 @@ namespace Ixdalor.GraphQL.State
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.PriceRecurringData(
-                    typename,
-                    interval: Deserialize_RecurringInterval(obj.GetPropertyOrNull("interval")),
-                    intervalCount: Deserialize_Int32(obj.GetPropertyOrNull("intervalCount")));
+            if (typename.Equals("PriceRecurring", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.PriceRecurringData(
+                        typename,
+                        interval: Deserialize_NonNullableRecurringInterval(obj.GetPropertyOrNull("interval")),
+                        intervalCount: Deserialize_NonNullableInt32(obj.GetPropertyOrNull("intervalCount")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.ProductData? Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Product(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.ProductData Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price_Product(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.ProductData(
-                    typename,
-                    id: Deserialize_String(obj.GetPropertyOrNull("id")),
-                    name: Deserialize_String(obj.GetPropertyOrNull("name")),
-                    metadata: Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Product_Metadata(obj.GetPropertyOrNull("metadata")));
+            if (typename.Equals("Product", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.ProductData(
+                        typename,
+                        id: Deserialize_NonNullableString(obj.GetPropertyOrNull("id")),
+                        name: Deserialize_NonNullableString(obj.GetPropertyOrNull("name")),
+                        metadata: Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price_Product_Metadata(obj.GetPropertyOrNull("metadata")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::Ixdalor.GraphQL.State.ProductMetadataData? Deserialize_IWorkspaceLicenses_Workspace_LicensePools_Price_Product_Metadata(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.ProductMetadataData Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools_Price_Product_Metadata(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.ProductMetadataData(
-                    typename,
-                    productType: Deserialize_ProductType(obj.GetPropertyOrNull("productType")));
+            if (typename.Equals("ProductMetadata", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.ProductMetadataData(
+                        typename,
+                        productType: Deserialize_NonNullableProductType(obj.GetPropertyOrNull("productType")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
-        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LicensePoolData>? Deserialize_IWorkspaceLicenses_Workspace_LicensePoolsArray(global::System.Text.Json.JsonElement? obj)
+        private global::System.Collections.Generic.IReadOnlyList<global::Ixdalor.GraphQL.State.LicensePoolData> Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePoolsNonNullableArray(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var list = new global::System.Collections.Generic.List<global::Ixdalor.GraphQL.State.LicensePoolData>();
             foreach (global::System.Text.Json.JsonElement child in obj.Value.EnumerateArray())
             {
-                list.Add(Deserialize_IWorkspaceLicenses_Workspace_LicensePools(child));
+                list.Add(Deserialize_NonNullableIWorkspaceLicenses_Workspace_LicensePools(child));
             }
 
             return list;
         }
 
-        private global::Ixdalor.GraphQL.State.WorkspaceBillingData? Deserialize_IWorkspaceLicenses_Workspace_Billing(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.State.WorkspaceBillingData Deserialize_NonNullableIWorkspaceLicenses_Workspace_Billing(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             var typename = obj.Value.GetProperty("__typename").GetString()!;
-            return new global::Ixdalor.GraphQL.State.WorkspaceBillingData(
-                    typename,
-                    licenseRoom: Deserialize_Int32(obj.GetPropertyOrNull("licenseRoom")),
-                    licenseShortfall: Deserialize_Int32(obj.GetPropertyOrNull("licenseShortfall")),
-                    releasableAboveMinimum: Deserialize_Int32(obj.GetPropertyOrNull("releasableAboveMinimum")));
+            if (typename.Equals("WorkspaceBilling", global::System.StringComparison.Ordinal))
+            {
+                return new global::Ixdalor.GraphQL.State.WorkspaceBillingData(
+                        typename,
+                        licenseRoom: Deserialize_Int32(obj.GetPropertyOrNull("licenseRoom")),
+                        licenseShortfall: Deserialize_Int32(obj.GetPropertyOrNull("licenseShortfall")),
+                        releasableAboveMinimum: Deserialize_Int32(obj.GetPropertyOrNull("releasableAboveMinimum")));
+            }
+
+            throw new global::System.NotSupportedException();
         }
 
         private global::System.DateTimeOffset? Deserialize_DateTimeOffset(global::System.Text.Json.JsonElement? obj)
@@ -353,11 +433,21 @@ namespace Ixdalor.GraphQL.State
             return _dateTimeParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::System.Guid? Deserialize_Guid(global::System.Text.Json.JsonElement? obj)
+        private global::System.DateTimeOffset Deserialize_NonNullableDateTimeOffset(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
+            }
+
+            return _dateTimeParser.Parse(obj.Value.GetString()!);
+        }
+
+        private global::System.Guid Deserialize_NonNullableGuid(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _uUIDParser.Parse(obj.Value.GetString()!);
@@ -373,21 +463,31 @@ namespace Ixdalor.GraphQL.State
             return _intParser.Parse(obj.Value.GetInt32());
         }
 
-        private global::Ixdalor.GraphQL.ProductType? Deserialize_ProductType(global::System.Text.Json.JsonElement? obj)
+        private int Deserialize_NonNullableInt32(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
+            }
+
+            return _intParser.Parse(obj.Value.GetInt32());
+        }
+
+        private global::Ixdalor.GraphQL.ProductType Deserialize_NonNullableProductType(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _productTypeParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.RecurringInterval? Deserialize_RecurringInterval(global::System.Text.Json.JsonElement? obj)
+        private global::Ixdalor.GraphQL.RecurringInterval Deserialize_NonNullableRecurringInterval(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
             }
 
             return _recurringIntervalParser.Parse(obj.Value.GetString()!);
@@ -403,11 +503,21 @@ namespace Ixdalor.GraphQL.State
             return _stringParser.Parse(obj.Value.GetString()!);
         }
 
-        private global::Ixdalor.GraphQL.WorkspaceUserRole? Deserialize_WorkspaceUserRole(global::System.Text.Json.JsonElement? obj)
+        private string Deserialize_NonNullableString(global::System.Text.Json.JsonElement? obj)
         {
             if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
             {
-                return null;
+                throw new global::System.ArgumentNullException();
+            }
+
+            return _stringParser.Parse(obj.Value.GetString()!);
+        }
+
+        private global::Ixdalor.GraphQL.WorkspaceUserRole Deserialize_NonNullableWorkspaceUserRole(global::System.Text.Json.JsonElement? obj)
+        {
+            if (!obj.HasValue || obj.Value.ValueKind == global::System.Text.Json.JsonValueKind.Null)
+            {
+                throw new global::System.ArgumentNullException();
             }
 
             return _workspaceUserRoleParser.Parse(obj.Value.GetString()!);
