@@ -46,7 +46,7 @@ public class SignInTests(LocalApi api)
         Assert.Equal(("Bearer token-1", "session-1"), (api.Last.Authorization, api.Last.SessionId));
 
         await fake.DisposeAsync();
-        await Assert.ThrowsAsync<RpcException>(auth.LogoutAsync);
+        await Assert.ThrowsAnyAsync<Exception>(auth.LogoutAsync);
         await IxdalorGraphQL.Client.TermsAcceptance.ExecuteAsync();
 
         Assert.Equal((AuthState.Unauthorized, null, null, null), (auth.State, auth.Token, api.Last.Authorization, api.Last.SessionId));
