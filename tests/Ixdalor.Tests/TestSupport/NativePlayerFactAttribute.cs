@@ -16,7 +16,7 @@ public sealed class NativePlayerFactAttribute : FactAttribute
     {
         if (!LibraryLoads)
         {
-            Skip = "needs the native ixdalor_player library (SRI codec), which is not built here";
+            Skip = "needs the native ixdalor_player library (SRI codec), which did not load";
         }
     }
 }
