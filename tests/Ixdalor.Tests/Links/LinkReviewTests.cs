@@ -1,5 +1,6 @@
 using Ixdalor.Features.ReceivePage;
 using Ixdalor.Features.UploadPage;
+using Ixdalor.Tests.TestSupport;
 
 namespace Ixdalor.Tests.Links;
 
@@ -31,5 +32,37 @@ public class LinkReviewTests
         var variables = Assert.Single(answers.Requests).Variables;
         Assert.Equal("Dailies", variables["path"]![0]!.GetValue<string>());
         Assert.Equal("offset:0", variables["pagination"]!["cursor"]!.GetValue<string>());
+    }
+
+    [NativePlayerFact]
+    public async Task A_file_picked_in_a_folder_review_shows_its_detail_and_offers_its_download()
+    {
+        var answers = new LinkGraphQLAnswers(new()
+        {
+            ["ReceivedLinkDestination"] = """{"link":{"id":"x","destination":null}}""",
+            ["LinkFolder"] = """
+                {"link":{"id":"x","entries":{"edges":[
+                  {"name":"Selects","kind":"FOLDER","size":0,"modifiedAt":null},
+                  {"name":"cut.mov","kind":"VIDEO","size":42,"modifiedAt":null}],
+                  "pageInfo":{"endCursor":null,"hasNextPage":false}}}}
+                """,
+        });
+        var graphQL = new UploadLinkGraphQL(new Uri("http://localhost/"), new HttpClient(answers));
+        var link = new ReceivedLink(Guid.NewGuid(), ReceivedLink.Kind.Review, "Dailies", "Ana", "Studio", null,
+            IsRemoved: false, PasswordRequired: false, ReceivedLink.Destination.Reachable, HoldsOneFile: false);
+        ReceivedLinkItem? downloaded = null;
+        var review = new LinkReviewViewModel(link, "", graphQL, () => false, item => downloaded = item,
+            new LinkCommentsApi(link.Id, "", graphQL, () => false));
+        await review.LoadAsync();
+
+        // As the screen's row click does.
+        review.Select(review.Entries[1]);
+        review.ShowsDetail = true;
+        review.DownloadSelection();
+
+        Assert.True(review.DetailShown);
+        Assert.Equal("cut.mov", review.SelectedEntry?.Name);
+        Assert.True(review.Presentation!.CanDownloadSelection);
+        Assert.Equal("cut.mov", downloaded?.Name);
     }
 }

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Controls.Primitives;
 using LinkReview.V1;
 using Ixdalor.Core.Models;
 using Ixdalor.Features.Comments.Core;
@@ -23,6 +24,7 @@ public sealed partial class LinkReviewView : UserControl
     private readonly Button _retry = new() { Content = "Try again" };
     private readonly StackPanel _detail = new() { Spacing = 8, Width = 280, Padding = new Thickness(12, 0, 0, 0) };
     private readonly CommentsPanelView _comments = new() { Width = 320 };
+    private readonly ToggleButton _commentsToggle = new() { Content = "Comments" };
 
     public LinkReviewView(LinkReviewViewModel review, ReceiveLinkPageViewModel page)
     {
@@ -37,11 +39,15 @@ public sealed partial class LinkReviewView : UserControl
         top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
         top.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
         top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+        top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
         top.Children.Add(back);
         Grid.SetColumn(_crumbs, 1);
         top.Children.Add(_crumbs);
         Grid.SetColumn(search, 2);
         top.Children.Add(search);
+        _commentsToggle.Click += (_, _) => _review.ShowsComments = _commentsToggle.IsChecked == true;
+        Grid.SetColumn(_commentsToggle, 3);
+        top.Children.Add(_commentsToggle);
 
         _retry.Click += async (_, _) =>
         {
@@ -139,7 +145,11 @@ public sealed partial class LinkReviewView : UserControl
             row.Click += (_, _) =>
             {
                 if (entry.Kind == LinkEntryKind.Folder) _review.Open(entry);
-                else _review.Select(entry);
+                else
+                {
+                    _review.Select(entry);
+                    _review.ShowsDetail = true;
+                }
             };
             _rows.Children.Add(row);
         }
@@ -179,6 +189,8 @@ public sealed partial class LinkReviewView : UserControl
     /// </summary>
     private void RenderComments()
     {
+        _commentsToggle.Visibility = _review.Presentation is { ShowsCommentsToggle: true } ? Visibility.Visible : Visibility.Collapsed;
+        _commentsToggle.IsChecked = _review.ShowsComments;
         var shown = _review.Presentation is { Comments: CommentsMode.Post or CommentsMode.ReadOnly } p
             && (!p.ShowsCommentsToggle || _review.ShowsComments);
         _comments.Visibility = shown ? Visibility.Visible : Visibility.Collapsed;

@@ -2,6 +2,8 @@ using System.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml.Media;
+using Ixdalor.Core.Models;
 
 namespace Ixdalor.Features.UploadLinks;
 
@@ -65,7 +67,8 @@ public sealed partial class UploadLinkCreateDialog : ContentDialog
     private void RenderTypes()
     {
         TypePanel.Children.Clear();
-        foreach (var card in _viewModel.TypeCards)
+        // The type cards list download and upload; the review card comes through Card.
+        foreach (var card in _viewModel.TypeCards.Append(_viewModel.Scope.Card(LinkType.Review)))
         {
             var content = new StackPanel { Spacing = 2 };
             content.Children.Add(new TextBlock { Text = LinkTypes.Title(card.Type), FontWeight = Microsoft.UI.Text.FontWeights.SemiBold });
@@ -94,8 +97,8 @@ public sealed partial class UploadLinkCreateDialog : ContentDialog
         NotifyBox.IsChecked = vm.Settings.NotifyCreator;
         PasswordSwitch.IsOn = vm.Settings.RequirePassword;
         PasswordBox.Visibility = Show(vm.Settings.RequirePassword);
-        ErrorText.Text = vm.CreateError ?? "";
-        ErrorText.Visibility = Show(vm.CreateError is not null);
+        ErrorText.Text = vm.CreateError ?? vm.CreateBlocker ?? "";
+        ErrorText.Visibility = Show(ErrorText.Text.Length > 0);
 
         SwitchPanel.Children.Clear();
         var switches = form.ReviewerSwitches.ToList();
@@ -119,7 +122,57 @@ public sealed partial class UploadLinkCreateDialog : ContentDialog
         ShareStatusText.Text = vm.RecipientError ?? vm.SendError ?? (vm.IsSending ? "Sending…" : "");
         if (vm.QrCode is { } qr) QrView.Bind(qr, ShareTabUi.QrCaptionFor(vm.SelectedType));
         ShareTabUi.Render(vm.CurrentShareTab == UploadLinkCreateViewModel.ShareTab.Qr, LinkTabButton, QrTabButton, CopyContent, QrView);
+        RenderCover();
     }
+
+    /// <summary>
+    /// A folder link's cover row: the suggested files and, while it is open, the browser over the
+    /// folder. A file picked in either is saved as the cover at once.
+    /// </summary>
+    private void RenderCover()
+    {
+        var vm = _viewModel;
+        CoverRow.Visibility = Show(vm.HasCoverRow);
+        CoverErrorText.Text = vm.CoverError ?? "";
+        CoverCandidatesPanel.Children.Clear();
+        foreach (var entry in vm.CoverCandidates)
+            CoverCandidatesPanel.Children.Add(CoverButton(entry, vm.CoverEntry, () => _ = vm.SetCoverAsync(entry)));
+
+        CoverPickerPanel.Children.Clear();
+        if (vm.CoverPicker is not { } picker) return;
+        void Add(string text, Action click)
+        {
+            var button = new Button { Content = text };
+            button.Click += (_, _) => click();
+            CoverPickerPanel.Children.Add(button);
+        }
+        if (picker.Trail.Count > 1) Add("‹ " + picker.Trail[^2].Name, () => vm.PickerBack(picker.Trail.Count - 2));
+        foreach (var folder in picker.Subfolders) Add(folder.Name, () => vm.PickerOpen(folder));
+        foreach (var file in picker.Files)
+            CoverPickerPanel.Children.Add(CoverButton(file, picker.Selection, () => { vm.PickerSelect(file); _ = vm.ApplyCoverPickerAsync(); }));
+        if (picker.IsLoading || picker.ListingFailed)
+            CoverPickerPanel.Children.Add(new TextBlock { Text = picker.IsLoading ? "Loading…" : "Couldn’t open this folder.", Opacity = 0.6 });
+        Add("Close", vm.CloseCoverPicker);
+    }
+
+    private ToggleButton CoverButton(FolderEntry entry, FolderEntry? chosen, Action pick)
+    {
+        var thumbnail = new Image { Width = 48, Height = 32, Stretch = Stretch.UniformToFill };
+        _ = ShowThumbnailAsync(thumbnail, entry);
+        var name = new TextBlock { Text = entry.Name, VerticalAlignment = VerticalAlignment.Center, TextTrimming = TextTrimming.CharacterEllipsis };
+        var button = new ToggleButton
+        {
+            Content = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 8, Children = { thumbnail, name } },
+            HorizontalAlignment = HorizontalAlignment.Stretch,
+            HorizontalContentAlignment = HorizontalAlignment.Left,
+            IsChecked = entry == chosen,
+            IsEnabled = !_viewModel.IsSettingCover,
+        };
+        button.Click += (_, _) => pick();
+        return button;
+    }
+
+    private async Task ShowThumbnailAsync(Image image, FolderEntry entry) => image.Source = await _viewModel.Thumbnail(entry);
 
     private bool IsOn(LinkSettingsSwitchKey key) => key switch
     {
@@ -187,6 +240,8 @@ public sealed partial class UploadLinkCreateDialog : ContentDialog
 
     private void OnQrTabClick(object sender, RoutedEventArgs e) =>
         _viewModel.CurrentShareTab = UploadLinkCreateViewModel.ShareTab.Qr;
+
+    private void OnBrowseCoverClick(object sender, RoutedEventArgs e) => _viewModel.OpenCoverPicker();
 
     private void OnCopyClick(object sender, RoutedEventArgs e) => _viewModel.CopyUrl();
 
