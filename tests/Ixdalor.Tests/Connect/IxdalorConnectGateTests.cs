@@ -59,12 +59,13 @@ public class IxdalorConnectGateTests(LocalApi api)
 
         api.Answer = _ => VfsEntitled;
         await subscription.RefreshAsync();
-        await Eventually.True(() => gate.Block == IxdalorConnectGate.BlockReason.MountFailed);
+        // The test's context posts the helper's events to the pool, so they may land in any order.
+        await Eventually.True(() => gate.MountFailure?.Action == VfsFailureAction.OpenSettings);
+        Assert.Equal(IxdalorConnectGate.BlockReason.MountFailed, gate.Block);
         Assert.Equal(IxdalorConnectGate.BlockReason.MountFailed, gate.BlockFor(Guid.NewGuid()));
         Assert.Equal(@"S:\", gate.MountRoot);
         Assert.Equal(Guid.Empty, gate.LocalAgentId);
-        Assert.Equal(VfsFailureAction.OpenSettings, gate.MountFailure!.Action);
-        Assert.Contains("The S: drive is taken", gate.MountFailure.Message);
+        Assert.Contains("The S: drive is taken", gate.MountFailure!.Message);
 
         await gate.RestartAsync();
         Assert.Equal([false, true], service.Enabled);
