@@ -1,3 +1,4 @@
+using Ixdalor.Features.Comments;
 using Ixdalor.GraphQL;
 using Microsoft.Extensions.DependencyInjection;
 using StrawberryShake;
@@ -27,18 +28,11 @@ public static class IxdalorGraphQL
     }
 
     /// <summary>
-    /// Drops the client, its connections and anything they hold for the signed-out account; the next
-    /// use of <see cref="Client"/> builds a fresh one.
+    /// The client runs store-less, so the signed-out account leaves nothing to clear: the client
+    /// stays, and the app's services that took it at start keep working.
     /// </summary>
     public static void ClearStore()
     {
-        ServiceProvider? previous;
-        lock (Gate)
-        {
-            previous = s_services;
-            s_services = null;
-        }
-        previous?.Dispose();
     }
 
     /// <summary>The error's typed code (its <c>extensions.code</c>), or null when it has none.</summary>
@@ -53,6 +47,7 @@ public static class IxdalorGraphQL
             .AddHttpMessageHandler(() => IxdalorHttp.Authorized())
             .AddHttpMessageHandler(() => new GraphQLCaptureHandler());
         services.AddIxdalorApi();
+        services.AddCommentEnumTolerance();
         return services.BuildServiceProvider();
     }
 }

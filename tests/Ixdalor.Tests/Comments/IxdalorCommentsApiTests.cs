@@ -30,6 +30,42 @@ public class IxdalorCommentsApiTests(LocalApi api)
           "seenBy":[]}}}}
         """;
 
+    private const string Listed = """
+        {"data":{"entry":{"__typename":"FolderEntry","id":"e1","sri":"SRI","hashState":"QUARANTINED","comments":[
+          {"__typename":"FolderEntryComment","currency":"CURRENT","message":MESSAGE},
+          {"__typename":"FolderEntryComment","currency":"ARCHIVED","message":MESSAGE}]}}}
+        """;
+
+    private const string Message = """
+        {"__typename":"Message","id":"5b2f3c9e-0000-4000-8000-0000000000c1","parentId":null,"channelId":null,
+          "createdById":"5b2f3c9e-0000-4000-8000-0000000000b1","startTimeMs":null,"endTimeMs":null,
+          "createdAt":"2026-03-01T12:00:00Z","updatedAt":"2026-03-01T12:00:00Z","resolvedAt":null,"resolvedBy":null,
+          "creator":{"__typename":"PublicUser","id":"5b2f3c9e-0000-4000-8000-0000000000b1","displayName":"Me","profilePictureUrl":null},
+          "channel":null,"richText":[],"annotations":null,"seenBy":[],"replies":[]}
+        """;
+
+    [Fact]
+    public async Task A_comment_list_with_values_the_app_does_not_know_reads_whole()
+    {
+        var comments = new IxdalorCommentsApi(IxdalorGraphQL.Client);
+        api.Answer = _ => Listed.Replace("SRI", Sri).Replace("MESSAGE", Message);
+
+        var snapshot = await comments.FetchSnapshotAsync(Me, "/clips/a.mov");
+
+        Assert.Null(snapshot.HashStatus);
+        Assert.Equal([CommentCurrencyStatus.Current, CommentCurrencyStatus.MayBeOutdated], snapshot.Threads.Select(t => t.Currency));
+    }
+
+    [Fact]
+    public async Task The_comments_client_the_app_took_at_start_still_works_after_sign_out()
+    {
+        var comments = new IxdalorCommentsApi(IxdalorGraphQL.Client);
+        IxdalorGraphQL.ClearStore();
+        api.Answer = _ => """{"data":{"entry":{"__typename":"FolderEntry","id":"e1","hashState":"HASHED"}}}""";
+
+        Assert.Equal(FileHashStatus.Hashed, await comments.FetchHashStatusAsync(Me, "/clips/a.mov"));
+    }
+
     [Fact]
     public async Task A_posted_comment_goes_to_its_recipients_and_comes_back_mapped_and_a_coded_refusal_keeps_its_code()
     {
