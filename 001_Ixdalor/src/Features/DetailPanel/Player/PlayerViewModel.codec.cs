@@ -42,7 +42,7 @@ public sealed partial class PlayerViewModel
         var helper = _helper;
         var sri = _setupSri;
         // Notify is offered only while steps are open, so a presentation whose next move is
-        // neither Recheck nor NoAutoReturn ends here.
+        // neither Recheck nor Blocked ends here.
         if (helper is null || sri is null || CodecSteps is not { } steps) return;
         var context = CodecContext;
 
@@ -124,7 +124,7 @@ public sealed partial class PlayerViewModel
     private void ScheduleSetupReopen(Presentation presentation)
     {
         CancelSetupReopen();
-        // A retry is scheduled only for a Recheck presentation with a nonzero delay. NoAutoReturn
+        // A retry is scheduled only for a Recheck presentation with a nonzero delay. Blocked
         // and a zero delay leave the viewer to act.
         if (presentation.Next != Next.Recheck || presentation.RecheckAfterMs == 0) return;
 
