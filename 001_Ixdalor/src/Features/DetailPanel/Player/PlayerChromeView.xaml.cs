@@ -1,11 +1,14 @@
 using System.ComponentModel;
+using Microsoft.UI;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Hosting;
 using Microsoft.UI.Xaml.Input;
 using Ixdalor.Core.Models;
 using Ixdalor.Features.Comments;
 using Ixdalor.Features.Comments.Core;
 using Windows.Foundation;
+using Windows.Graphics;
 
 namespace Ixdalor.Features.DetailPanel.Player;
 
@@ -13,7 +16,9 @@ namespace Ixdalor.Features.DetailPanel.Player;
 /// The docked player: the video surface with its overlay, and beneath them the scrub bar (with the
 /// composing comment's marker), play/pause, timecode, track badges, the create-link offer, mute
 /// and fullscreen. It mounts a <see cref="PlayerViewModel"/> on a file and relays the marker's
-/// edits to the comments pane.
+/// edits to the comments pane. The overlay lives in its own XAML island, a window kept over the
+/// video's native child window (which covers anything in this view's tree): it follows the
+/// video's rectangle and fullscreen host, and takes input only while one of its layers does.
 /// </summary>
 public sealed partial class PlayerChromeView : UserControl
 {
@@ -24,6 +29,8 @@ public sealed partial class PlayerChromeView : UserControl
     private ComposingMarker? _marker;
     private PlayerTrackKey? _selectedTrack;
     private bool _showAudioList;
+    private nint _ownerHwnd;
+    private DesktopWindowXamlSource? _overlayHost;
 
     public PlayerChromeView()
     {
@@ -37,6 +44,9 @@ public sealed partial class PlayerChromeView : UserControl
             ComposingMarkerEdgeDragged?.Invoke(edge, (int)(fraction * (_viewModel?.DurationSeconds ?? 0) * 1000));
         Badges.TrackTapped += OnBadgeTapped;
         Badges.AudioListToggleRequested += OnAudioListToggled;
+        Surface.ScreenRectChanged += OnScreenRectChanged;
+        Surface.FullscreenHostChanged += OnFullscreenHostChanged;
+        Overlay.InteractivityChanged += OnOverlayInteractivityChanged;
         Overlay.TrackMuteToggled += key => _viewModel?.ToggleTrackMute(key);
         Overlay.AudioTrackPicked += key =>
         {
@@ -51,6 +61,8 @@ public sealed partial class PlayerChromeView : UserControl
             UpdateBadges();
         };
     }
+
+    private PlayerOverlayView Overlay { get; } = new();
 
     /// <summary>The mounted view-model, if any.</summary>
     public PlayerViewModel? Session => _viewModel;
@@ -88,6 +100,7 @@ public sealed partial class PlayerChromeView : UserControl
         _autoPlay = autoPlay;
         _selectedTrack = null;
         _showAudioList = false;
+        _ownerHwnd = ownerHwnd;
         Surface.Initialize(ownerHwnd);
         if (viewModel.IsAttached)
         {
@@ -105,6 +118,7 @@ public sealed partial class PlayerChromeView : UserControl
     {
         _active = active;
         Surface.SetActive(active);
+        if (active) _overlayHost?.SiteBridge.Show(); else _overlayHost?.SiteBridge.Hide();
         _viewModel?.SetOnScreen(active);
         if (active) _viewModel?.ExposeVideo();
     }
@@ -160,6 +174,37 @@ public sealed partial class PlayerChromeView : UserControl
     }
 
     private void OnFullscreenChanged(bool fullscreen) => Surface.SetFullscreen(fullscreen);
+
+    // The first placement follows the child window's creation, so the island made here stacks over it.
+    private void OnScreenRectChanged(int x, int y, int width, int height)
+    {
+        if (_overlayHost is null)
+        {
+            _overlayHost = new DesktopWindowXamlSource();
+            _overlayHost.Initialize(Win32Interop.GetWindowIdFromWindow(_ownerHwnd));
+            _overlayHost.Content = Overlay;
+            if (!_active) _overlayHost.SiteBridge.Hide();
+            OnOverlayInteractivityChanged();
+        }
+
+        _overlayHost.SiteBridge.MoveAndResize(new RectInt32(x, y, width, height));
+        _overlayHost.SiteBridge.MoveInZOrderAtTop();
+    }
+
+    // Into the fullscreen popup over the video, and back under the main window before the popup goes.
+    private void OnFullscreenHostChanged(nint hostHwnd, int width, int height)
+    {
+        if (_overlayHost is not { } host) return;
+        PlayerInterop.SetParent(Win32Interop.GetWindowFromWindowId(host.SiteBridge.WindowId), hostHwnd != 0 ? hostHwnd : _ownerHwnd);
+        host.SiteBridge.MoveInZOrderAtTop();
+        if (hostHwnd != 0) host.SiteBridge.MoveAndResize(new RectInt32(0, 0, width, height));
+    }
+
+    // A disabled child window is passed over by the mouse, so clicks reach the video beneath.
+    private void OnOverlayInteractivityChanged()
+    {
+        if (Overlay.IsInteractive) _overlayHost?.SiteBridge.Enable(); else _overlayHost?.SiteBridge.Disable();
+    }
 
     private void OnTracksChanged(object? sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) => UpdateBadges();
 
@@ -250,11 +295,12 @@ public sealed partial class PlayerChromeView : UserControl
         }
     }
 
-    // Where a badge sits in the overlay's coordinates; an unknown badge anchors at the overlay's corner.
+    // Where a badge sits in the overlay's coordinates, which are the surface's (its island covers the
+    // surface); an unknown badge anchors at the overlay's corner.
     private Rect BadgeRect(FrameworkElement? badge) =>
         badge is null
             ? new Rect(Overlay.ActualWidth, Overlay.ActualHeight, 0, 0)
-            : badge.TransformToVisual(Overlay).TransformBounds(new Rect(0, 0, badge.ActualWidth, badge.ActualHeight));
+            : badge.TransformToVisual(Surface).TransformBounds(new Rect(0, 0, badge.ActualWidth, badge.ActualHeight));
 
     // The video's picture size when its stream reports one, else the surface's.
     private PixelSize MediaSize()
