@@ -11,19 +11,19 @@ namespace Ixdalor.Features.Comments.Views;
 /// </summary>
 public sealed class PendingCommentCard : UserControl
 {
-    private const double LabelSm = 11;
-    private const double LabelMd = 13;
+    private static Style LabelSm => (Style)Application.Current.Resources["IxdalorLabelSm"];
+    private static Style LabelMd => (Style)Application.Current.Resources["IxdalorLabelMd"];
 
-    private readonly TextBlock _body = new() { FontSize = LabelMd, TextWrapping = TextWrapping.Wrap };
-    private readonly TextBlock _status = new() { FontSize = LabelSm, TextWrapping = TextWrapping.Wrap };
+    private readonly TextBlock _body = new() { Style = LabelMd, TextWrapping = TextWrapping.Wrap };
+    private readonly TextBlock _status = new() { Style = LabelSm, TextWrapping = TextWrapping.Wrap };
     private readonly StackPanel _actions = new() { Orientation = Orientation.Horizontal, Spacing = 8 };
     private PendingComment? _comment;
 
     public PendingCommentCard()
     {
-        var retry = new HyperlinkButton { Content = "Retry", FontSize = LabelSm, Padding = new Thickness(0) };
+        var retry = new HyperlinkButton { Content = new TextBlock { Text = "Retry", Style = LabelSm }, Padding = new Thickness(0) };
         retry.Click += (_, _) => { if (_comment is { } c) RetryRequested?.Invoke(c.Id); };
-        var dismiss = new HyperlinkButton { Content = "Dismiss", FontSize = LabelSm, Padding = new Thickness(0) };
+        var dismiss = new HyperlinkButton { Content = new TextBlock { Text = "Dismiss", Style = LabelSm }, Padding = new Thickness(0) };
         dismiss.Click += (_, _) => { if (_comment is { } c) DismissRequested?.Invoke(c.Id); };
         _actions.Children.Add(retry);
         _actions.Children.Add(dismiss);
@@ -56,9 +56,5 @@ public sealed class PendingCommentCard : UserControl
         Opacity = failed is null ? 0.7 : 1.0;
     }
 
-    // A missing key renders transparent rather than throwing.
-    private static Brush Brush(string key) =>
-        Application.Current?.Resources.TryGetValue(key, out var value) == true && value is Brush brush
-            ? brush
-            : new SolidColorBrush(Microsoft.UI.Colors.Transparent);
+    private static Brush Brush(string key) => (Brush)Application.Current.Resources[key];
 }

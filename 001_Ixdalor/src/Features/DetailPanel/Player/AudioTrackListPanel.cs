@@ -10,7 +10,7 @@ namespace Ixdalor.Features.DetailPanel.Player;
 /// </summary>
 public sealed class AudioTrackListPanel : UserControl
 {
-    private const double LabelSm = 11;
+    private static Style LabelSm => (Style)Application.Current.Resources["IxdalorLabelSm"];
 
     private readonly StackPanel _rows = new() { Spacing = 2 };
 
@@ -36,7 +36,7 @@ public sealed class AudioTrackListPanel : UserControl
             var key = track.Key;
             var pick = new Button
             {
-                Content = new TextBlock { Text = $"{track.Label}  {track.State}", FontSize = LabelSm },
+                Content = new TextBlock { Text = $"{track.Label}  {track.State}", Style = LabelSm },
                 HorizontalAlignment = HorizontalAlignment.Stretch,
                 HorizontalContentAlignment = HorizontalAlignment.Left,
                 Background = new SolidColorBrush(Microsoft.UI.Colors.Transparent),
@@ -45,7 +45,7 @@ public sealed class AudioTrackListPanel : UserControl
             pick.Click += (_, _) => TrackSelected?.Invoke(key);
             var mute = new Button
             {
-                Content = new FontIcon { Glyph = track.Muted ? "\uE74F" : "\uE767", FontSize = LabelSm },
+                Content = new FontIcon { Glyph = track.Muted ? "\uE74F" : "\uE767", FontSize = 11 },
                 Background = new SolidColorBrush(Microsoft.UI.Colors.Transparent),
                 BorderThickness = new Thickness(0),
             };
@@ -62,9 +62,5 @@ public sealed class AudioTrackListPanel : UserControl
         }
     }
 
-    // A missing key renders transparent rather than throwing.
-    private static Brush Brush(string key) =>
-        Application.Current?.Resources.TryGetValue(key, out var value) == true && value is Brush brush
-            ? brush
-            : new SolidColorBrush(Microsoft.UI.Colors.Transparent);
+    private static Brush Brush(string key) => (Brush)Application.Current.Resources[key];
 }

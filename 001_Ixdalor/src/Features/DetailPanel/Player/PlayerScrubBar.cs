@@ -168,9 +168,5 @@ public sealed class PlayerScrubBar : Grid
         e.Handled = true;
     }
 
-    // A missing key renders transparent rather than throwing.
-    private static Brush Brush(string key) =>
-        Application.Current?.Resources.TryGetValue(key, out var value) == true && value is Brush brush
-            ? brush
-            : new SolidColorBrush(Microsoft.UI.Colors.Transparent);
+    private static Brush Brush(string key) => (Brush)Application.Current.Resources[key];
 }

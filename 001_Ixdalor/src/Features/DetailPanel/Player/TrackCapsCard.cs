@@ -12,8 +12,8 @@ namespace Ixdalor.Features.DetailPanel.Player;
 /// </summary>
 public sealed class TrackCapsCard : UserControl
 {
-    private const double LabelSm = 11;
-    private const double LabelMd = 13;
+    private static Style LabelSm => (Style)Application.Current.Resources["IxdalorLabelSm"];
+    private static Style LabelMd => (Style)Application.Current.Resources["IxdalorLabelMd"];
 
     private readonly StackPanel _rows = new() { Spacing = 4 };
     private PlayerTrack? _track;
@@ -58,7 +58,7 @@ public sealed class TrackCapsCard : UserControl
 
         if (track.Role == PlayerTrackRole.Audio)
         {
-            var mute = new Button { Content = track.Muted ? "Unmute" : "Mute", FontSize = LabelSm, Margin = new Thickness(0, 6, 0, 0) };
+            var mute = new Button { Content = new TextBlock { Text = track.Muted ? "Unmute" : "Mute", Style = LabelSm }, Margin = new Thickness(0, 6, 0, 0) };
             mute.Click += (_, _) => { if (_track is { } t) MuteToggled?.Invoke(t.Key); };
             _rows.Children.Add(mute);
         }
@@ -77,12 +77,8 @@ public sealed class TrackCapsCard : UserControl
         if (caps.BitRate is { } bits) yield return ("Bitrate", (bits / 1000.0).ToString("0", CultureInfo.InvariantCulture) + " kb/s");
     }
 
-    private static TextBlock Text(string text, double size, string brushKey) =>
-        new() { Text = text, FontSize = size, TextWrapping = TextWrapping.Wrap, Foreground = Brush(brushKey) };
+    private static TextBlock Text(string text, Style style, string brushKey) =>
+        new() { Text = text, Style = style, TextWrapping = TextWrapping.Wrap, Foreground = Brush(brushKey) };
 
-    // A missing key renders transparent rather than throwing.
-    private static Brush Brush(string key) =>
-        Application.Current?.Resources.TryGetValue(key, out var value) == true && value is Brush brush
-            ? brush
-            : new SolidColorBrush(Microsoft.UI.Colors.Transparent);
+    private static Brush Brush(string key) => (Brush)Application.Current.Resources[key];
 }
