@@ -439,7 +439,8 @@ namespace Ixdalor
         private void OnHelperPropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (e.PropertyName is nameof(HelperManager.Phase) or nameof(HelperManager.StatusMessage)
-                or nameof(HelperManager.LastHealth) or nameof(HelperManager.StartupTasks))
+                or nameof(HelperManager.LastHealth) or nameof(HelperManager.StartupTasks)
+                or nameof(HelperManager.IsRetrying))
             {
                 Render();
             }

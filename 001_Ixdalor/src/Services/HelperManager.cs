@@ -40,6 +40,9 @@ public sealed partial class HelperManager : ObservableObject
     private CancellationTokenSource? _streamCts;
     private Process? _child;
 
+    /// <summary>The start-up task of each local store the helper reports opening, migrating or failing.</summary>
+    private readonly Dictionary<LocalStoreContext, StartupTask> _storeTasks = [];
+
     /// <param name="pipeName">The helper's pipe (<see cref="HelperIdentifier.PipeName"/>).</param>
     /// <param name="forceDevelopment">
     /// Treat the helper as one run by hand: connect to whatever serves the pipe, never start,
@@ -437,7 +440,7 @@ public sealed partial class HelperManager : ObservableObject
     /// </summary>
     private async Task<bool> ReclaimPipeAsync()
     {
-        if (!OperatingSystem.IsWindows() || !NamedPipeProbe.HasListener(_pipeName)) return true;
+        if (!NamedPipeProbe.HasListener(_pipeName)) return true;
 
         Report(HelperPhase.ReclaimingHelper, "Stopping a helper left running…");
         uint? pid = NamedPipeProbe.ServerProcessId(_pipeName);
@@ -461,10 +464,10 @@ public sealed partial class HelperManager : ObservableObject
         }
 
         if (!NamedPipeProbe.HasListener(_pipeName)) return true;
-        Report(HelperPhase.ReclaimFailed, "Another Ixdalor helper is already running");
         FailureReason = pid is { } held
             ? $"Process {held} holds the helper's pipe and couldn't be stopped. Close it (Task Manager → ixdalor-helper.exe), then click Retry."
             : null;
+        Report(HelperPhase.ReclaimFailed, "Another Ixdalor helper is already running");
         return false;
     }
 
@@ -559,6 +562,7 @@ public sealed partial class HelperManager : ObservableObject
         }
         SettingsStore.Apply(await Client.GetCurrentSettingsAsync(ct));
         await Subscriptions.RestateAsync();
+        _storeTasks.Clear();
         IsRetrying = false;
         FailureReason = null;
         Report(HelperPhase.Ready, "Connected");
@@ -718,10 +722,34 @@ public sealed partial class HelperManager : ObservableObject
             case ServiceEventsResponse.ServiceEventOneofCase.AccessChanged:
                 AccessChanged?.Invoke(serviceEvent.AccessChanged.AgentId, serviceEvent.AccessChanged.Change);
                 break;
+            case ServiceEventsResponse.ServiceEventOneofCase.LocalStoreHealth:
+                ApplyLocalStoreHealth(serviceEvent.LocalStoreHealth);
+                break;
             default:
                 IxdalorLog.Debug(LogCategory, $"event {serviceEvent.ServiceEventCase} has no reader here");
                 break;
         }
+    }
+
+    /// <summary>
+    /// A local store opening or migrating shows as a running start-up task, one degraded or refused
+    /// as a failed task with a restart; once no store has a task the helper is ready again.
+    /// </summary>
+    private void ApplyLocalStoreHealth(LocalStoreHealth health)
+    {
+        StartupTask? task = health.State switch
+        {
+            LocalStoreState.Opening => new("Opening Ixdalor's local data", StartupTaskState.Running),
+            LocalStoreState.Migrating => new("Updating Ixdalor's local data", StartupTaskState.Running, "This can take a few minutes."),
+            LocalStoreState.Degraded or LocalStoreState.Refused => new("Ixdalor's local data couldn't be opened", StartupTaskState.Failed,
+                Failure: new($"The helper's {health.Context} store is {health.State}.", StartupTaskAction.Restart)),
+            _ => null,
+        };
+        if (task is null) _storeTasks.Remove(health.Context);
+        else _storeTasks[health.Context] = task;
+        StartupTasks = [.. _storeTasks.Values.Distinct()];
+        if (StartupTasks.Count > 0) Report(HelperPhase.RunningStartupTasks, StartupTasks[0].Title!);
+        else if (Phase == HelperPhase.RunningStartupTasks) Report(HelperPhase.Ready, "Connected");
     }
 
     private void Report(HelperPhase phase, string message)

@@ -131,4 +131,41 @@ public class HelperManagerTests
     [InlineData(int.MaxValue, 30_000)]
     public void BackoffFor_doubles_from_half_a_second_up_to_thirty(int attempt, int milliseconds) =>
         Assert.Equal(TimeSpan.FromMilliseconds(milliseconds), HelperManager.BackoffFor(attempt));
+
+    /// <summary>Answers no call: every one fails at once as unimplemented.</summary>
+    private sealed class Unanswering : AgentSocketService.AgentSocketServiceBase;
+
+    [Fact]
+    public async Task A_helper_that_stops_answering_raises_the_retry_notice()
+    {
+        var first = await FakeHelper.StartAsync(new Helper("/cache"));
+        var manager = new HelperManager(first.PipeName, true);
+        var changes = new List<string?>();
+        manager.PropertyChanged += (_, e) => { lock (changes) changes.Add(e.PropertyName); };
+        await manager.BootstrapAsync();
+
+        await first.DisposeAsync();
+        await using var second = await FakeHelper.StartAsync(new Unanswering(), first.PipeName);
+
+        await Eventually.True(() => manager.IsRetrying, 20_000);
+        Assert.Equal(HelperPhase.Reconnecting, manager.Phase);
+        lock (changes) Assert.Contains(nameof(HelperManager.IsRetrying), changes);
+        await manager.ShutdownAsync();
+    }
+
+    [Fact]
+    public async Task A_degraded_local_store_becomes_a_failed_startup_task_offering_a_restart()
+    {
+        var degraded = new LocalStoreHealth { State = LocalStoreState.Degraded, Context = LocalStoreContext.Sris };
+        await using var helper = await FakeHelper.StartAsync(new Helper("/cache") { OnStream = new() { LocalStoreHealth = degraded } });
+        var manager = new HelperManager(helper.PipeName, true);
+
+        await manager.BootstrapAsync();
+
+        await Eventually.True(() => manager.Phase == HelperPhase.RunningStartupTasks, 20_000);
+        var task = Assert.Single(manager.StartupTasks);
+        Assert.Equal(StartupTaskState.Failed, task.State);
+        Assert.Equal(StartupTaskAction.Restart, task.Failure?.Action);
+        await manager.ShutdownAsync();
+    }
 }
