@@ -1,4 +1,5 @@
 using System.Reflection;
+using Velopack.Locators;
 
 namespace Ixdalor.Services;
 
@@ -7,11 +8,16 @@ namespace Ixdalor.Services;
 /// </summary>
 public static class AppVersionGate
 {
-    /// <summary>The assembly's informational version without build metadata, e.g. "1.4.2".</summary>
+    /// <summary>
+    /// The installed version Velopack reports, as Settings shows it; otherwise the assembly's
+    /// informational version without build metadata, e.g. "1.4.2".
+    /// </summary>
     public static string? Current { get; } = ReadCurrent();
 
     private static string? ReadCurrent()
     {
+        if (VelopackLocator.IsCurrentSet && VelopackLocator.Current?.CurrentlyInstalledVersion?.ToString() is { } installed)
+            return installed;
         var assembly = typeof(AppVersionGate).Assembly;
         var informational = assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion;
         return informational?.Split('+')[0] ?? assembly.GetName().Version?.ToString();
