@@ -86,17 +86,25 @@ public sealed partial class DegradedCacheCoordinator : ObservableObject
         }
     }
 
-    /// <summary>Stages a move to <paramref name="path"/> ("" = the default location) for the user to confirm.</summary>
-    public Task ProposeMoveAsync(string path)
+    /// <summary>
+    /// Stages a move to <paramref name="path"/> ("" = the default location) for the user to confirm,
+    /// told as the helper describes it; when the helper can't describe it nothing is staged.
+    /// </summary>
+    public async Task ProposeMoveAsync(string path)
     {
-        var destination = path.Trim();
-        var where = destination.Length == 0 ? "the default location" : destination;
-        var from = ConfiguredLocation.Length == 0 ? "your cache location" : ConfiguredLocation;
         Failure = null;
-        PendingMove = new Move(destination, "Move your cache?",
-            $"Ixdalor will stop using {from} and cache in {where} from now on. What was cached in {from} isn't copied over; files are fetched again as you open them.",
-            "Move Cache");
-        return Task.CompletedTask;
+        PendingMove = null;
+        try
+        {
+            var description = await _client.DescribeVfsCacheAbandonAsync()
+                ?? throw new InvalidOperationException("The helper gave no description of the move.");
+            PendingMove = new Move(path.Trim(), "Move your cache?", description.Message, "Move Cache");
+        }
+        catch (Exception ex)
+        {
+            IxdalorLog.Warn(LogCategory, $"describing the move failed: {ex.Message}");
+            Failure = "Couldn't prepare the move: " + Reason(ex);
+        }
     }
 
     public void CancelMove() => PendingMove = null;
