@@ -69,16 +69,20 @@ public class SettingsViewModelTests
     }
 
     [Fact]
-    public async Task A_rejected_size_is_not_sent_and_the_draft_falls_back_to_the_saved_cap()
+    public async Task A_size_the_volume_cannot_hold_is_not_sent_and_the_draft_falls_back_to_the_saved_cap()
     {
         var (settings, service, helper) = await BindAsync();
         await using var _ = helper;
+        settings.CacheHealth.Apply(new VfsCacheHealth { Volume = new VfsVolumeSpace { TotalBytes = 50_000_000_000 } });
 
-        settings.SetCacheSizeDraft("4");
+        settings.SetCacheSizeDraft("60");
         settings.CommitCacheSizeDraft();
 
         Assert.Equal("20", settings.CacheSizeDraft);
         Assert.Equal(0, service.CacheSizeChanges);
+        settings.SetCacheSizeDraft("40");
+        settings.CommitCacheSizeDraft();
+        await Eventually.True(() => service.CacheSizeChanges == 1);
         // The drive the helper mounts at reads as its letter in the picker.
         Assert.Equal("Z:", settings.VfsMountDrive);
     }

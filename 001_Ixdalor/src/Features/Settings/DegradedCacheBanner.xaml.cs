@@ -144,10 +144,20 @@ public sealed partial class DegradedCacheBanner : UserControl
         if (coordinator is null) return;
 
         await coordinator.ProposeMoveAsync(destination);
+        await ConfirmPendingMoveAsync(coordinator, XamlRoot);
+    }
+
+    /// <summary>
+    /// Asks the user to confirm the coordinator's staged move
+    /// and confirms or cancels it; Settings' cache location
+    /// picker stages moves too.
+    /// </summary>
+    public static async Task ConfirmPendingMoveAsync(DegradedCacheCoordinator coordinator, XamlRoot? xamlRoot)
+    {
         var pending = coordinator.PendingMove;
         // ProposeMoveAsync may leave no pending move, and without a XamlRoot the dialog cannot be
         // shown; in both cases the flow ends here without confirming.
-        if (pending is null || XamlRoot is null) return;
+        if (pending is null || xamlRoot is null) return;
 
         var dialog = new ContentDialog
         {
@@ -156,7 +166,7 @@ public sealed partial class DegradedCacheBanner : UserControl
             PrimaryButtonText = pending.ConfirmTitle,
             CloseButtonText = "Cancel",
             DefaultButton = ContentDialogButton.Close,
-            XamlRoot = XamlRoot,
+            XamlRoot = xamlRoot,
         };
         ContentDialogResult result;
         // If the dialog fails to show, for example because another dialog is already open, the

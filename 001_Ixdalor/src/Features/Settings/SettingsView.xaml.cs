@@ -1,9 +1,12 @@
 using System.ComponentModel;
+using Entity.Agent.V1;
+using Ixdalor.Core.Models;
 using Ixdalor.Core.Subscription;
 using Ixdalor.GraphQL;
 using Ixdalor.Services;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Controls.Primitives;
 using Windows.Storage.Pickers;
 using WinRT.Interop;
 
@@ -27,6 +30,12 @@ public sealed partial class SettingsView : UserControl
     {
         InitializeComponent();
         VfsUpgradePill.Clicked += () => UpgradeRouter.OpenBilling(UpgradeRouter.Source.IxdalorConnectVfs);
+        ProxyLayoutBox.ItemsSource = Enum.GetNames<ProxyVfsLayout>()[1..];
+        // The storage figures are read again each time the section shows.
+        RegisterPropertyChangedCallback(VisibilityProperty, (_, _) =>
+        {
+            if (Visibility == Visibility.Visible) _ = _viewModel?.RefreshStorageUsageAsync();
+        });
     }
 
     /// <summary>Binds the section to the helper; a repeated call with the same helper only repaints.</summary>
@@ -43,7 +52,9 @@ public sealed partial class SettingsView : UserControl
         {
             _viewModel = new SettingsViewModel(helper);
             _viewModel.PropertyChanged += OnSourceChanged;
+            _viewModel.SpeedRefreshFailed += OnSpeedRefreshFailed;
             _viewModel.PrepareCacheEditor();
+            _viewModel.PrepareBandwidthEditor();
             _ = _viewModel.LoadProxyLayoutAsync();
         }
         Render();
@@ -55,6 +66,7 @@ public sealed partial class SettingsView : UserControl
         if (_viewModel is not null)
         {
             _viewModel.PropertyChanged -= OnSourceChanged;
+            _viewModel.SpeedRefreshFailed -= OnSpeedRefreshFailed;
             _viewModel.Detach();
             _viewModel = null;
         }
@@ -106,6 +118,13 @@ public sealed partial class SettingsView : UserControl
             MountDriveBox.SelectedItem = drives.FirstOrDefault(d => string.Equals(d, vm.VfsMountDrive, StringComparison.OrdinalIgnoreCase));
             MountDriveRow.Subtitle = vm.MountDriveNotice ?? "";
             MountDriveRow.IsError = vm.MountDriveNotice is not null;
+            ProxyLayoutBox.SelectedItem = vm.ProxyLayout.ToString();
+
+            var usage = vm.StorageUsage;
+            StorageUsagePill.Text = usage.HasLoaded ? StorageSize.FormatBytes(usage.IxdalorTotalBytes) : "…";
+            StorageUsageRow.Subtitle = usage.HasLoaded
+                ? $"Cache {StorageSize.FormatBytes(usage.PlaybackCacheBytes)} · Pinned {StorageSize.FormatBytes(usage.PinnedBytes)} · Optimized media {StorageSize.FormatBytes(usage.ProxyBytes)}"
+                : "";
 
             CacheSwitch.IsOn = vm.CacheEnabled;
             if (CacheSizeBox.Text != vm.CacheSizeDraft) CacheSizeBox.Text = vm.CacheSizeDraft;
@@ -113,7 +132,28 @@ public sealed partial class SettingsView : UserControl
             CacheSizeRow.IsError = vm.ShowCacheMinSizeError;
             CacheLocationRow.Subtitle = vm.CachePathDisplayText;
             SaveCacheButton.Text = vm.CacheSaveButtonTitle;
-            SaveCacheButton.IsEnabled = !vm.DisableCacheSave;
+            SaveCacheButton.IsEnabled = !vm.DisableCacheSave && vm.CacheLimitValidation.CommittableGigabytes is not null;
+            var relocation = vm.CacheRelocation;
+            CacheRelocationRow.Visibility = Visible(relocation.IsRunning || relocation.DidFail);
+            CacheRelocationRow.Subtitle = relocation.Summary;
+            CacheRelocationRow.IsError = relocation.DidFail;
+            CacheRelocationBar.Visibility = Visible(relocation.IsRunning);
+            CacheRelocationBar.IsIndeterminate = relocation.Fraction is null;
+            CacheRelocationBar.Value = relocation.Fraction ?? 0;
+
+            DownloadLimitRow.Subtitle = $"Detected speed: {vm.DetectedDownloadText}";
+            DownloadPercentSlider.Value = vm.BandwidthDownloadPercent;
+            DownloadPercentSlider.IsEnabled = !vm.BandwidthDownloadFixedEnabled;
+            DownloadFixedBox.Value = vm.BandwidthDownloadFixedMbps ?? double.NaN;
+            DownloadFixedBox.IsEnabled = vm.BandwidthDownloadFixedEnabled;
+            DownloadFixedSwitch.IsOn = vm.BandwidthDownloadFixedEnabled;
+            UploadLimitRow.Subtitle = $"Detected speed: {vm.DetectedUploadText}";
+            UploadPercentSlider.Value = vm.BandwidthUploadPercent;
+            UploadPercentSlider.IsEnabled = !vm.BandwidthUploadFixedEnabled;
+            UploadFixedBox.Value = vm.BandwidthUploadFixedMbps ?? double.NaN;
+            UploadFixedBox.IsEnabled = vm.BandwidthUploadFixedEnabled;
+            UploadFixedSwitch.IsOn = vm.BandwidthUploadFixedEnabled;
+            SpeedButton.IsEnabled = !vm.SpeedTestIsCalculating;
 
             VersionText.Text = $"Version {vm.VersionText}";
         }
@@ -141,7 +181,31 @@ public sealed partial class SettingsView : UserControl
         }
     }
 
+    private void OnProxyLayoutChanged(object sender, SelectionChangedEventArgs e)
+    {
+        if (ProxyLayoutBox.SelectedItem is string layout)
+        {
+            Apply(vm => vm.SetProxyLayout(Enum.Parse<ProxyVfsLayout>(layout)));
+        }
+    }
+
     private void OnCacheSizeChanged(object sender, TextChangedEventArgs e) => Apply(vm => vm.SetCacheSizeDraft(CacheSizeBox.Text));
+
+    private void OnDownloadPercentChanged(object sender, RangeBaseValueChangedEventArgs e) => Apply(vm => vm.SetDownloadBandwidthPercent(e.NewValue));
+    private void OnUploadPercentChanged(object sender, RangeBaseValueChangedEventArgs e) => Apply(vm => vm.SetUploadBandwidthPercent(e.NewValue));
+    private void OnDownloadFixedToggled(object sender, RoutedEventArgs e) => Apply(vm => vm.SetDownloadFixedLimitEnabled(DownloadFixedSwitch.IsOn));
+    private void OnUploadFixedToggled(object sender, RoutedEventArgs e) => Apply(vm => vm.SetUploadFixedLimitEnabled(UploadFixedSwitch.IsOn));
+    // A cleared box (NaN) leaves no fixed limit set.
+    private void OnDownloadFixedChanged(NumberBox sender, NumberBoxValueChangedEventArgs e) => Apply(vm => vm.SetDownloadFixedLimitMbps(double.IsNaN(e.NewValue) ? null : e.NewValue));
+    private void OnUploadFixedChanged(NumberBox sender, NumberBoxValueChangedEventArgs e) => Apply(vm => vm.SetUploadFixedLimitMbps(double.IsNaN(e.NewValue) ? null : e.NewValue));
+
+    private void OnRefreshSpeed(object sender, RoutedEventArgs e)
+    {
+        SpeedRow.Subtitle = "";
+        Apply(vm => vm.RefreshDetectedSpeed());
+    }
+
+    private void OnSpeedRefreshFailed(string message) => SpeedRow.Subtitle = message;
 
     private async void OnChooseCacheLocation(object sender, RoutedEventArgs e)
     {
@@ -149,13 +213,15 @@ public sealed partial class SettingsView : UserControl
         picker.FileTypeFilter.Add("*");
         // A desktop app's picker needs its owner window before it shows.
         InitializeWithWindow.Initialize(picker, _ownerHwnd);
-        if (await picker.PickSingleFolderAsync() is { } folder)
+        if (await picker.PickSingleFolderAsync() is { } folder && _viewModel is { } vm)
         {
-            Apply(vm => vm.ChooseCacheLocation(folder.Path));
+            // A degraded cache stages a move instead, confirmed with the banner's dialog.
+            await vm.ChooseCacheLocation(folder.Path);
+            await DegradedCacheBanner.ConfirmPendingMoveAsync(vm.DegradedCache, XamlRoot);
         }
     }
 
-    private void OnSaveCache(object sender, RoutedEventArgs e) => Apply(vm => vm.SaveCacheChanges());
+    private void OnSaveCache(object sender, RoutedEventArgs e) => Apply(vm => vm.CommitCacheSizeDraft());
     private void OnClearCache(object sender, RoutedEventArgs e) => Apply(vm => vm.ClearCache());
     private void OnResetPinnedFiles(object sender, RoutedEventArgs e) => Apply(vm => vm.ResetPinnedFiles());
     private void OnOpenLogs(object sender, RoutedEventArgs e) => Apply(vm => vm.OpenLogsFolder());

@@ -31,12 +31,13 @@ public sealed partial class SettingsViewModel : ObservableObject
         _helper.PropertyChanged += OnHelperChanged;
         Store.PropertyChanged += OnStoreChanged;
         CacheHealth.PropertyChanged += OnStoreChanged;
+        CacheRelocation.PropertyChanged += OnStoreChanged;
         BandwidthDownloadPercent = 100;
         BandwidthUploadPercent = 100;
     }
 
     /// <summary>
-    /// Unhooks the three handlers added in the constructor; without it the helper and stores keep
+    /// Unhooks the four handlers added in the constructor; without it the helper and stores keep
     /// this view model alive and keep raising refreshes into it.
     /// </summary>
     public void Detach()
@@ -44,6 +45,7 @@ public sealed partial class SettingsViewModel : ObservableObject
         _helper.PropertyChanged -= OnHelperChanged;
         Store.PropertyChanged -= OnStoreChanged;
         CacheHealth.PropertyChanged -= OnStoreChanged;
+        CacheRelocation.PropertyChanged -= OnStoreChanged;
     }
 
     void OnHelperChanged(object? s, System.ComponentModel.PropertyChangedEventArgs e)
@@ -284,7 +286,10 @@ public sealed partial class SettingsViewModel : ObservableObject
             finish: () => { });
     }
 
-    public void ChooseCacheLocation(string path)
+    /// <summary>The degraded-cache moves that <see cref="ChooseCacheLocation"/> stages for confirmation.</summary>
+    public DegradedCacheCoordinator DegradedCache => _helper.DegradedCache;
+
+    public Task ChooseCacheLocation(string path)
     {
         // When the cache is degraded the path change goes through the degraded-cache move proposal
         // instead of a direct path RPC.
@@ -295,10 +300,10 @@ public sealed partial class SettingsViewModel : ObservableObject
                 start: () => { },
                 async () => { Store.Apply(await Client.SetVfsCachePathAsync(path.Trim())); },
                 finish: () => { });
-            return;
+            return Task.CompletedTask;
         }
 
-        _ = _helper.DegradedCache.ProposeMoveAsync(path);
+        return _helper.DegradedCache.ProposeMoveAsync(path);
     }
 
     // Footer version. Prefers the Velopack install version; otherwise falls back to the package manifest,
