@@ -134,9 +134,10 @@ public class HelperManagerTests
         await first.DisposeAsync();
         await using var second = await FakeHelper.StartAsync(new Unanswering(), first.PipeName);
 
-        await Eventually.True(() => manager.IsRetrying, 20_000);
+        // The flag is set before its change is raised, on a pool thread: wait for the change itself.
+        await Eventually.True(() => { lock (changes) return changes.Contains(nameof(HelperManager.IsRetrying)); }, 20_000);
+        Assert.True(manager.IsRetrying);
         Assert.Equal(HelperPhase.Reconnecting, manager.Phase);
-        lock (changes) Assert.Contains(nameof(HelperManager.IsRetrying), changes);
         await manager.ShutdownAsync();
     }
 
