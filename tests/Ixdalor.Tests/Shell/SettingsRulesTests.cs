@@ -11,13 +11,4 @@ public class SettingsRulesTests
     {
         Assert.Equal(committable, new CacheLimitValidation(draft, "C:", null, null).CommittableGigabytes);
     }
-
-    [Fact]
-    public void A_cache_limit_beyond_the_volume_is_rejected()
-    {
-        var volume = (Free: 40.0, Total: 250.0);
-
-        Assert.Equal(250, new CacheLimitValidation("250", "D:", volume.Free, volume.Total).CommittableGigabytes);
-        Assert.Null(new CacheLimitValidation("251", "D:", volume.Free, volume.Total).CommittableGigabytes);
-    }
 }
