@@ -48,8 +48,8 @@ internal sealed class FakeCommentsApi : ICommentsApi
     public Task<IReadOnlyList<NetworkMemberResult>> SearchNetworkAsync(string query, string sri, CancellationToken cancellationToken = default) =>
         throw new NotSupportedException();
 
-    public static Comment CommentBy(Guid author, Guid? id = null) => new(
-        id ?? Guid.NewGuid(), null, null, author, new CommentAuthor(author, "someone", null),
+    public static Comment CommentBy(Guid author) => new(
+        Guid.NewGuid(), null, null, author, new CommentAuthor(author, "someone", null),
         DateTimeOffset.UtcNow, DateTimeOffset.UtcNow, null, null, null, null,
         [new CommentBlock.Text("hi", null, CommentTextStyle.Plain)], null!, [], []);
 }
