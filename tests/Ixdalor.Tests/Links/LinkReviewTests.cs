@@ -1,3 +1,4 @@
+using LinkReview.V1;
 using Ixdalor.Features.ReceivePage;
 using Ixdalor.Features.UploadPage;
 using Ixdalor.Tests.TestSupport;
@@ -34,8 +35,7 @@ public class LinkReviewTests
         Assert.Equal("offset:0", variables["pagination"]!["cursor"]!.GetValue<string>());
     }
 
-    [NativePlayerFact]
-    public async Task A_file_picked_in_a_folder_review_shows_its_detail_and_offers_its_download()
+    private static async Task<LinkReviewViewModel> OpenFolderReviewAsync(Action<ReceivedLinkItem> onDownload)
     {
         var answers = new LinkGraphQLAnswers(new()
         {
@@ -50,10 +50,17 @@ public class LinkReviewTests
         var graphQL = new UploadLinkGraphQL(new Uri("http://localhost/"), new HttpClient(answers));
         var link = new ReceivedLink(Guid.NewGuid(), ReceivedLink.Kind.Review, "Dailies", "Ana", "Studio", null,
             IsRemoved: false, PasswordRequired: false, ReceivedLink.Destination.Reachable, HoldsOneFile: false);
-        ReceivedLinkItem? downloaded = null;
-        var review = new LinkReviewViewModel(link, "", graphQL, () => false, item => downloaded = item,
+        var review = new LinkReviewViewModel(link, "", graphQL, () => false, onDownload,
             new LinkCommentsApi(link.Id, "", graphQL, () => false));
         await review.LoadAsync();
+        return review;
+    }
+
+    [NativePlayerFact]
+    public async Task A_file_picked_in_a_folder_review_shows_its_detail_and_offers_its_download()
+    {
+        ReceivedLinkItem? downloaded = null;
+        var review = await OpenFolderReviewAsync(item => downloaded = item);
 
         // As the screen's row click does.
         review.Select(review.Entries[1]);
@@ -64,5 +71,17 @@ public class LinkReviewTests
         Assert.Equal("cut.mov", review.SelectedEntry?.Name);
         Assert.True(review.Presentation!.CanDownloadSelection);
         Assert.Equal("cut.mov", downloaded?.Name);
+    }
+
+    [NativePlayerFact]
+    public async Task The_header_picker_choosing_grid_makes_the_presentation_a_grid()
+    {
+        var review = await OpenFolderReviewAsync(_ => { });
+        Assert.Equal(ViewMode.List, review.Presentation!.View);
+
+        // As the header's grid button does.
+        review.Choose(ViewMode.Grid);
+
+        Assert.Equal(ViewMode.Grid, review.Presentation!.View);
     }
 }

@@ -20,6 +20,9 @@ public sealed partial class LinkReviewView : UserControl
     private readonly ReceiveLinkPageViewModel _page;
     private readonly StackPanel _crumbs = new() { Orientation = Orientation.Horizontal, Spacing = 4, VerticalAlignment = VerticalAlignment.Center };
     private readonly StackPanel _rows = new() { Spacing = 2 };
+    private readonly VariableSizedWrapGrid _tiles = new() { Orientation = Orientation.Horizontal, ItemWidth = 136, ItemHeight = 104 };
+    private readonly Button _listView = new() { Content = new FontIcon { Glyph = "\uE8FD", FontSize = 14 } };
+    private readonly Button _gridView = new() { Content = new FontIcon { Glyph = "\uF0E2", FontSize = 14 } };
     private readonly TextBlock _status = new() { Opacity = 0.6, TextWrapping = TextWrapping.Wrap };
     private readonly Button _retry = new() { Content = "Try again" };
     private readonly StackPanel _detail = new() { Spacing = 8, Width = 280, Padding = new Thickness(12, 0, 0, 0) };
@@ -32,7 +35,12 @@ public sealed partial class LinkReviewView : UserControl
         _page = page;
 
         var back = new Button { Content = new FontIcon { Glyph = "\uE72B", FontSize = 14 } };
-        back.Click += (_, _) => BackRequested?.Invoke();
+        // Inside a sub-folder back goes up one level; only the link's root leaves the review.
+        back.Click += (_, _) =>
+        {
+            if (_review.Path.Count > 0) _review.GoUp();
+            else BackRequested?.Invoke();
+        };
         var search = new TextBox { PlaceholderText = "Search", Width = 200 };
         search.TextChanged += (_, _) => _review.SetSearch(search.Text);
         var top = new Grid { ColumnSpacing = 8, Padding = new Thickness(12) };
@@ -40,13 +48,19 @@ public sealed partial class LinkReviewView : UserControl
         top.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
         top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
         top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+        top.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
         top.Children.Add(back);
         Grid.SetColumn(_crumbs, 1);
         top.Children.Add(_crumbs);
         Grid.SetColumn(search, 2);
         top.Children.Add(search);
+        _listView.Click += (_, _) => _review.Choose(ViewMode.List);
+        _gridView.Click += (_, _) => _review.Choose(ViewMode.Grid);
+        var views = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 4, Children = { _listView, _gridView } };
+        Grid.SetColumn(views, 3);
+        top.Children.Add(views);
         _commentsToggle.Click += (_, _) => _review.ShowsComments = _commentsToggle.IsChecked == true;
-        Grid.SetColumn(_commentsToggle, 3);
+        Grid.SetColumn(_commentsToggle, 4);
         top.Children.Add(_commentsToggle);
 
         _retry.Click += async (_, _) =>
@@ -54,7 +68,7 @@ public sealed partial class LinkReviewView : UserControl
             if (_review.Folder == LinkReviewViewModel.FolderPhase.Failed) await _review.RetryAsync();
             else await _review.RetryMoreAsync();
         };
-        var list = new StackPanel { Spacing = 8, Children = { _rows, _status, _retry } };
+        var list = new StackPanel { Spacing = 8, Children = { _rows, _tiles, _status, _retry } };
         var body = new Grid { Padding = new Thickness(12, 0, 12, 12) };
         body.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
         body.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
@@ -119,7 +133,13 @@ public sealed partial class LinkReviewView : UserControl
     private void RenderRows()
     {
         _rows.Children.Clear();
+        _tiles.Children.Clear();
         var presentation = _review.Presentation;
+        // The grid view lays the same row buttons out as tiles; the picker shows the view in force.
+        var tiles = presentation?.View == ViewMode.Grid;
+        var accent = (Style)Application.Current.Resources["AccentButtonStyle"];
+        _listView.Style = tiles ? null : accent;
+        _gridView.Style = tiles ? accent : null;
         // Without the presenter's answer the listing shows in the order it was read.
         var entries = presentation is { } p
             ? p.Rows.Where(row => row.Index < _review.Entries.Count).Select(row => _review.Entries[(int)row.Index])
@@ -129,19 +149,21 @@ public sealed partial class LinkReviewView : UserControl
             var row = new Button
             {
                 HorizontalAlignment = HorizontalAlignment.Stretch,
-                HorizontalContentAlignment = HorizontalAlignment.Left,
+                VerticalAlignment = VerticalAlignment.Stretch,
+                HorizontalContentAlignment = tiles ? HorizontalAlignment.Center : HorizontalAlignment.Left,
+                Margin = tiles ? new Thickness(0, 0, 4, 4) : new Thickness(0),
                 Content = new StackPanel
                 {
-                    Orientation = Orientation.Horizontal,
+                    Orientation = tiles ? Orientation.Vertical : Orientation.Horizontal,
                     Spacing = 10,
                     Children =
                     {
-                        new FontIcon { Glyph = Glyph(entry.Kind), FontSize = 14 },
+                        new FontIcon { Glyph = Glyph(entry.Kind), FontSize = tiles ? 32 : 14 },
                         new TextBlock { Text = entry.Name, TextTrimming = TextTrimming.CharacterEllipsis },
                     },
                 },
             };
-            if (entry.Name == _review.SelectedName) row.Style = (Style)Application.Current.Resources["AccentButtonStyle"];
+            if (entry.Name == _review.SelectedName) row.Style = accent;
             row.Click += (_, _) =>
             {
                 if (entry.Kind == LinkEntryKind.Folder) _review.Open(entry);
@@ -151,7 +173,7 @@ public sealed partial class LinkReviewView : UserControl
                     _review.ShowsDetail = true;
                 }
             };
-            _rows.Children.Add(row);
+            (tiles ? _tiles.Children : _rows.Children).Add(row);
         }
 
         _status.Text = _review.Folder switch
@@ -197,6 +219,8 @@ public sealed partial class LinkReviewView : UserControl
         if (!shown || _review.Presentation is not { } presentation) return;
 
         var posts = presentation.Comments == CommentsMode.Post && _page.CanPostComments;
+        // A holder who may not post neither replies to nor resolves the threads shown.
+        _comments.List.SetAffordances(posts, posts);
         if (posts && _comments.Composer.Content is null)
         {
             var composer = new CommentComposerView();
