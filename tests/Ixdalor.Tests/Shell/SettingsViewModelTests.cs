@@ -12,6 +12,7 @@ public class SettingsViewModelTests
     private sealed class Helper : AgentSocketService.AgentSocketServiceBase
     {
         public int CacheSizeChanges;
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> CachePaths = new();
 
         public override Task<HealthResponse> Health(HealthRequest request, ServerCallContext context) =>
             Task.FromResult(new HealthResponse { AgentId = Guid.NewGuid().ToString() });
@@ -19,13 +20,15 @@ public class SettingsViewModelTests
         public override Task<GetCurrentSettingsResponse> GetCurrentSettings(GetCurrentSettingsRequest request, ServerCallContext context) =>
             Task.FromResult(new GetCurrentSettingsResponse
             {
-                CurrentSettings = new CurrentSettings { VfsCacheSizeGb = 20, VfsMountPath = "z:" },
+                CurrentSettings = new CurrentSettings { VfsCacheSizeGb = 20, VfsMountPath = "z:", VfsCachePath = @"D:\IxdalorCache" },
             });
 
         public override Task<ManageVfsResponse> ManageVfs(ManageVfsRequest request, ServerCallContext context)
         {
             if (request.ActionCase == ManageVfsRequest.ActionOneofCase.SetCacheSizeGb)
                 Interlocked.Increment(ref CacheSizeChanges);
+            if (request.ActionCase == ManageVfsRequest.ActionOneofCase.SetCachePath)
+                CachePaths.Enqueue(request.SetCachePath.Path);
             return Task.FromResult(new ManageVfsResponse());
         }
 
@@ -85,5 +88,22 @@ public class SettingsViewModelTests
         await Eventually.True(() => service.CacheSizeChanges == 1);
         // The drive the helper mounts at reads as its letter in the picker.
         Assert.Equal("Z:", settings.VfsMountDrive);
+    }
+
+    [Fact]
+    public async Task A_cache_location_reset_to_default_and_saved_sends_the_empty_path()
+    {
+        var (settings, service, helper) = await BindAsync();
+        await using var _ = helper;
+
+        settings.ResetCacheLocationDraftToDefault();
+        Assert.Equal("Auto Generated (Default)", settings.CachePathDisplayText);
+        // As Save does with a size the volume can hold.
+        Assert.NotNull(settings.CacheLimitValidation.CommittableGigabytes);
+        settings.SaveCacheChanges();
+
+        await Eventually.True(() => !service.CachePaths.IsEmpty);
+        Assert.Equal([""], service.CachePaths);
+        Assert.Equal(0, service.CacheSizeChanges);
     }
 }

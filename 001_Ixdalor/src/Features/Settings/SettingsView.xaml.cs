@@ -132,7 +132,9 @@ public sealed partial class SettingsView : UserControl
             CacheSizeRow.IsError = vm.ShowCacheMinSizeError;
             CacheLocationRow.Subtitle = vm.CachePathDisplayText;
             SaveCacheButton.Text = vm.CacheSaveButtonTitle;
-            SaveCacheButton.IsEnabled = !vm.DisableCacheSave && vm.CacheLimitValidation.CommittableGigabytes is not null;
+            SaveCacheButton.IsEnabled = !vm.DisableCacheSave;
+            CacheSizeDefaultButton.IsEnabled = !vm.DisableCacheSizeReset;
+            CacheLocationDefaultButton.IsEnabled = !vm.DisableCacheLocationReset;
             var relocation = vm.CacheRelocation;
             CacheRelocationRow.Visibility = Visible(relocation.IsRunning || relocation.DidFail);
             CacheRelocationRow.Subtitle = relocation.Summary;
@@ -195,7 +197,7 @@ public sealed partial class SettingsView : UserControl
     private void OnUploadPercentChanged(object sender, RangeBaseValueChangedEventArgs e) => Apply(vm => vm.SetUploadBandwidthPercent(e.NewValue));
     private void OnDownloadFixedToggled(object sender, RoutedEventArgs e) => Apply(vm => vm.SetDownloadFixedLimitEnabled(DownloadFixedSwitch.IsOn));
     private void OnUploadFixedToggled(object sender, RoutedEventArgs e) => Apply(vm => vm.SetUploadFixedLimitEnabled(UploadFixedSwitch.IsOn));
-    // A cleared box (NaN) leaves no fixed limit set.
+    // A cleared box (NaN) sends the 100 Mbps fallback as the fixed limit.
     private void OnDownloadFixedChanged(NumberBox sender, NumberBoxValueChangedEventArgs e) => Apply(vm => vm.SetDownloadFixedLimitMbps(double.IsNaN(e.NewValue) ? null : e.NewValue));
     private void OnUploadFixedChanged(NumberBox sender, NumberBoxValueChangedEventArgs e) => Apply(vm => vm.SetUploadFixedLimitMbps(double.IsNaN(e.NewValue) ? null : e.NewValue));
 
@@ -221,7 +223,14 @@ public sealed partial class SettingsView : UserControl
         }
     }
 
-    private void OnSaveCache(object sender, RoutedEventArgs e) => Apply(vm => vm.CommitCacheSizeDraft());
+    // A size the volume can't hold is put back by CommitCacheSizeDraft, which sends nothing.
+    private void OnSaveCache(object sender, RoutedEventArgs e) => Apply(vm =>
+    {
+        if (vm.CacheLimitValidation.CommittableGigabytes is null) vm.CommitCacheSizeDraft();
+        else vm.SaveCacheChanges();
+    });
+    private void OnResetCacheSize(object sender, RoutedEventArgs e) => Apply(vm => vm.ResetCacheSizeDraftToDefault());
+    private void OnResetCacheLocation(object sender, RoutedEventArgs e) => Apply(vm => vm.ResetCacheLocationDraftToDefault());
     private void OnClearCache(object sender, RoutedEventArgs e) => Apply(vm => vm.ClearCache());
     private void OnResetPinnedFiles(object sender, RoutedEventArgs e) => Apply(vm => vm.ResetPinnedFiles());
     private void OnOpenLogs(object sender, RoutedEventArgs e) => Apply(vm => vm.OpenLogsFolder());
