@@ -331,18 +331,20 @@ public static class Metric
     /// </summary>
     public static void Flush()
     {
+        MeterProvider? provider;
         lock (Gate)
         {
-            try
-            {
-                // Waits at most 5,000 ms. It runs under Gate, so recording calls block until the
-                // flush returns.
-                _provider?.ForceFlush(5_000);
-            }
-            catch (Exception ex)
-            {
-                IxdalorLog.Warn(LogCategory, $"metrics flush raised: {ex.Message}");
-            }
+            provider = _provider;
+        }
+        try
+        {
+            // Waits at most 5,000 ms. It runs outside Gate, so the gauge callbacks can take
+            // Gate while the flush collects.
+            provider?.ForceFlush(5_000);
+        }
+        catch (Exception ex)
+        {
+            IxdalorLog.Warn(LogCategory, $"metrics flush raised: {ex.Message}");
         }
     }
 
