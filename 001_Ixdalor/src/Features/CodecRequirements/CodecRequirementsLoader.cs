@@ -29,7 +29,7 @@ public static class CodecRequirementsLoader
         var request = new PresentRequest
         {
             Viewer = Viewer.Windows,
-            Sri = sri,
+            Sri = sri ?? string.Empty,
             AgentId = agentId?.ToString() ?? string.Empty,
             LocalAgentId = localAgentId?.ToString() ?? string.Empty,
             ComputerName = computerName ?? string.Empty,
