@@ -427,6 +427,8 @@ public sealed partial class CommentTextEditor : UserControl
         // Before the first layout, ActualWidth is 0, so the height is measured with unlimited
         // width.
         var width = Editor.ActualWidth > 0 ? Editor.ActualWidth : double.PositiveInfinity;
+        // Clear the explicit Height so Measure reports the content's own height.
+        Editor.Height = double.NaN;
         Editor.Measure(new Size(width, double.PositiveInfinity));
         var desired = Editor.DesiredSize.Height;
         Editor.Height = Math.Clamp(desired, MinEditorHeight, MaxEditorHeight);
