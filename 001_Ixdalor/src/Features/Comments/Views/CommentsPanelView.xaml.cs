@@ -85,8 +85,9 @@ public sealed partial class CommentsPanelView : UserControl
 
         var state = _state;
 
-        // No state yet, or an idle phase, is shown as loading.
-        if (state is null || state.Phase == LoadPhase.Idle)
+        // No state yet, an idle phase, or any non-failure phase without data is shown as loading.
+        if (state is null || state.Phase == LoadPhase.Idle
+            || (state.Phase != LoadPhase.Failure && state.Data is null))
         {
             LoadingState.Visibility = Visibility.Visible;
             return;
@@ -98,8 +99,8 @@ public sealed partial class CommentsPanelView : UserControl
             return;
         }
 
-        // Safe only because Failure without data returned above; any phase reaching here with Data
-        // null would throw on Threads.
+        // Safe only because every phase without data returned above; any phase reaching here with
+        // Data null would throw on Threads.
         var snapshot = state.Data!;
         if (snapshot.Threads.Count == 0 && _pendingComments.Count == 0)
         {
