@@ -77,6 +77,7 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
     private CancellationTokenSource? _fileRecheckCts;
     private bool _shownSourceOffline;
     private CancellationTokenSource? _reconnectCts;
+    private bool _disposed;
 
     public PlayerViewModel(
         HelperClient? helper,
@@ -324,6 +325,11 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
                 .ConfigureAwait(true);
             // After the await, the code resumes on the UI thread (ConfigureAwait(true)), so the
             // fields are set on the dispatcher.
+            if (_disposed)
+            {
+                player.Dispose();
+                return;
+            }
             _player = player;
         }
         catch (Exception e)
@@ -1196,6 +1202,7 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
     {
         // Timers and handlers are stopped before the player is disposed, so no tick or callback
         // reaches a disposed engine.
+        _disposed = true;
         UnsubscribeSystemMonitors();
         CancelSetupReopen();
         CancelFileRecheck();
