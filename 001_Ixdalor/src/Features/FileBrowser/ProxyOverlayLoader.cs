@@ -156,14 +156,20 @@ public static class ProxyOverlayLoader
             catch (Grpc.Core.RpcException ex) when (ex.StatusCode == Grpc.Core.StatusCode.Unavailable)
             {
                 // The jobs within the folder cannot be listed. Once the folder itself is checked, every job
-                // on this agent is the answer.
+                // on this agent stands in for them.
                 await helper.GetProxyStatusAsync(sri, includeInProgress: false, cancellationToken)
                     .ConfigureAwait(false);
                 // Falling back to every proxied folder of this agent over-reports rather than
                 // under-reports, so a drop is never checked against too few jobs. The status call
                 // above runs first so a failure on the folder itself still throws.
-                return await EveryPresentationAsync(helper, agentId, layouts, cancellationToken)
-                    .ConfigureAwait(false);
+                foreach (var every in await EveryPresentationAsync(helper, agentId, layouts, cancellationToken)
+                    .ConfigureAwait(false))
+                {
+                    var everyRoot = Core.Models.Sri.Urn(agentId, every.JobRoot);
+                    byRoot.RemoveAll(held => Core.Models.Sri.Equal(held.RootSri, everyRoot));
+                    byRoot.Add((everyRoot, every));
+                }
+                statuses = Array.Empty<ProxyStatusVfsResult>();
             }
             catch (Exception ex) when (HelperClient.IsProxyUnsupported(ex))
             {
