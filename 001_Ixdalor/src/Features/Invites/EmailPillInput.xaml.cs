@@ -487,6 +487,12 @@ namespace Ixdalor.Features.Invites
             _vm.EmailInput = merged;
             _syncing = false;
             _vm.CommitEmails();
+            if (_input.Text != _vm.EmailInput)
+            {
+                _syncing = true;
+                _input.Text = _vm.EmailInput;
+                _syncing = false;
+            }
             _input.SelectionStart = _input.Text.Length;
             _input.SelectionLength = 0;
         }
