@@ -256,7 +256,7 @@ public sealed partial class LinkDownloadRun : ObservableObject
                     Progress.Finish(entry.Id, SizeOnDisk(landing));
                     ReportProgress();
                 }
-                catch (OperationCanceledException)
+                catch (OperationCanceledException) when (ct.IsCancellationRequested)
                 {
                     throw;
                 }
@@ -305,7 +305,7 @@ public sealed partial class LinkDownloadRun : ObservableObject
                 CurrentPhase = Phase.Failed;
             }
         }
-        catch (OperationCanceledException)
+        catch (OperationCanceledException) when (ct.IsCancellationRequested)
         {
             // Cancelled: the phase stays as it was; the job is cancelled below.
         }
@@ -385,7 +385,7 @@ public sealed partial class LinkDownloadRun : ObservableObject
                 // went.
                 return Volatile.Read(ref started) ?? landing;
             }
-            catch (OperationCanceledException)
+            catch (OperationCanceledException) when (ct.IsCancellationRequested)
             {
                 throw;
             }
