@@ -386,7 +386,7 @@ public sealed partial class LinkReviewViewModel : ObservableObject
             _canPost(),
             Path,
             Entries,
-            Search,
+            Search ?? "",
             ChosenView ?? _openedView,
             SelectedName,
             moreToRead: NextCursor != null,
