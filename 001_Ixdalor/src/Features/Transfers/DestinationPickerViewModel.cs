@@ -32,6 +32,7 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
     /// a folder entry replays a snapshot taken just before descending.
     /// </summary>
     private readonly Stack<Func<Task>> _back = new();
+    private int _generation;
 
     public DestinationPickerViewModel(Guid? localAgentId, string thisComputerName)
     {
@@ -72,6 +73,7 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
         // Entering the computer list is a root. Any earlier navigation history is dropped, so back
         // from here is never possible.
         _back.Clear();
+        _generation++;
         Breadcrumb = "Computers";
         CurrentDestinationSri = null;
         OnPropertyChanged(nameof(CanGoBack));
@@ -164,12 +166,14 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
 
         // Popped before invoking, so an entry that calls LoadComputersAsync (which clears the
         // stack) leaves it empty, not holding a stale entry.
+        _generation++;
         await _back.Pop()();
         OnPropertyChanged(nameof(CanGoBack));
     }
 
     private async Task LoadSharedFoldersAsync(Guid agentId, string computerName)
     {
+        _generation++;
         Breadcrumb = computerName;
         CurrentDestinationSri = null;
         // CanGoBack is computed from the stack, which changes without a property setter, so it is
@@ -209,6 +213,7 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
 
     private async Task LoadChildrenAsync(Guid agentId, string path, string sri, string folderName)
     {
+        var generation = ++_generation;
         Breadcrumb = folderName;
         // Set before the fetch, so the folder itself is a valid destination even if listing its
         // children fails or is empty.
@@ -218,6 +223,11 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
         try
         {
             var result = await IxdalorGraphQL.Client.FolderChildren.ExecuteAsync(agentId, path, null, null, null);
+            if (generation != _generation)
+            {
+                return;
+            }
+
             if (result.Errors is { Count: > 0 } errors)
             {
                 Fail(errors[0].Message);
@@ -240,7 +250,10 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
         }
         catch (Exception ex)
         {
-            Fail(ex.Message);
+            if (generation == _generation)
+            {
+                Fail(ex.Message);
+            }
         }
     }
 
