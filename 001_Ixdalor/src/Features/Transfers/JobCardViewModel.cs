@@ -124,7 +124,11 @@ public sealed partial class JobCardViewModel : ObservableObject
             await FetchOnceAsync();
         }
 
-        StartPollingIfNeeded();
+        // The fetch may outlast every viewer; a card nobody is looking at stays inert.
+        if (_viewerCount > 0)
+        {
+            StartPollingIfNeeded();
+        }
     }
 
     public void OnDisappear()
