@@ -350,6 +350,12 @@ public sealed class TransferRouter
         InitOutcome initial;
         CancellationTokenSource cts;
 
+        // The token is registered before the create call, so a cancel that comes while the
+        // create is awaited finds the slot and cancels it.
+        cts = new CancellationTokenSource();
+        var ct = cts.Token;
+        _running[op.Id] = cts;
+
         try
         {
             var attrs = new JobCreateAttrs
@@ -396,6 +402,10 @@ public sealed class TransferRouter
                     o.FailureReason = errors[0].Message;
                     o.Phase = TransferPhase.Failed;
                 });
+                if (_running.Remove(op.Id, out var createSlot))
+                {
+                    createSlot.Dispose();
+                }
                 return;
             }
 
@@ -417,6 +427,10 @@ public sealed class TransferRouter
                 o.FailureReason = ex.Message;
                 o.Phase = TransferPhase.Failed;
             });
+            if (_running.Remove(op.Id, out var raisedSlot))
+            {
+                raisedSlot.Dispose();
+            }
             return;
         }
 
@@ -425,13 +439,21 @@ public sealed class TransferRouter
         _inFlight.Kick();
         JobStarted?.Invoke();
 
-        // The token is registered only after a successful create. A cancel that comes earlier
-        // finds no slot and only marks the row.
-        cts = new CancellationTokenSource();
-        _running[op.Id] = cts;
-
         try
         {
+            // A cancel that came while the create was awaited has only marked the row; the
+            // created job is cancelled here once its real id is known.
+            if (ct.IsCancellationRequested)
+            {
+                var cancelJobId = await ResolveJobIdAfterCancelAsync(initial, initializingJobId);
+                if (cancelJobId is { } cid)
+                {
+                    _store.Update(op.Id, o => o.JobId = cid);
+                    await CancelAsync(op.Id);
+                }
+                return;
+            }
+
             if (initial is InitOutcome.Failed failed)
             {
                 IxdalorLog.Warn(LogCategory, $"transfer create returned failed: {failed.Message} (error={failed.Error}, reason={failed.Reason})", nameof(DispatchRemoteAsync));
@@ -600,6 +622,34 @@ public sealed class TransferRouter
         if (jobId is { } id)
         {
             await PollJobAsync(operationId, id, destination, ct);
+        }
+    }
+
+    private static async Task<Guid?> ResolveJobIdAfterCancelAsync(InitOutcome initial, Guid initializingJobId)
+    {
+        var outcome = initial;
+        var misses = 0;
+        while (true)
+        {
+            switch (outcome)
+            {
+            case InitOutcome.Running running:
+                return running.JobId;
+            case InitOutcome.Failed or InitOutcome.LimitExceeded:
+                return null;
+            case InitOutcome.Pending:
+                misses = 0;
+                break;
+            default:
+                if (++misses >= MaxInitPollsWithoutState)
+                {
+                    return null;
+                }
+                break;
+            }
+
+            await Task.Delay(InitPollInterval);
+            outcome = await FetchInitializingStateAsync(initializingJobId);
         }
     }
 
