@@ -41,7 +41,7 @@ public static class LinkFilters
         // Copied first so a lazy source is walked once rather than once per tab.
         var typed = new List<LinkType>(types);
         // A filter that narrows to nothing counts every link; e.g. two uploads and one review give
-        // All 3, Upload 2, Download 0. Only the filters listed in All get a key.
+        // All 3, Upload 2, Download 0, Review 1. Only the filters listed in All get a key.
         return All.ToDictionary(f => f, f => typed.Count(t => f.Includes(t)));
     }
 
@@ -49,5 +49,5 @@ public static class LinkFilters
     /// The order the tabs read in.
     /// </summary>
     public static readonly IReadOnlyList<LinkFilter> All =
-        [LinkFilter.All, LinkFilter.Upload, LinkFilter.Download];
+        [LinkFilter.All, LinkFilter.Upload, LinkFilter.Download, LinkFilter.Review];
 }
