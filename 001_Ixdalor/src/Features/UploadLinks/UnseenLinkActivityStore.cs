@@ -109,8 +109,8 @@ public sealed partial class UnseenLinkActivityStore : ObservableObject
     _markGeneration++;
     var stored = Stored(shown.UserId);
     // With no stored marker, the shown tallies become the baseline, so everything shown counts as
-    // seen.
-    var seen = stored ?? new LinkActivitySeen(shown.Tallies);
+    // seen. A stored marker is copied, so stored still holds what was read for the check below.
+    var seen = new LinkActivitySeen(stored?.Tallies ?? shown.Tallies);
 
     seen.MarkSeen(shown.Tallies);
     // Preferences are written only when the marker is new or actually changed.
