@@ -429,7 +429,17 @@ public sealed partial class UploadLinkCreateViewModel : ObservableObject, IEmail
         }
 
         FolderEntry folder = state.Folder;
-        IReadOnlyList<FolderEntry>? result = await listFolder(folder).ConfigureAwait(true);
+        IReadOnlyList<FolderEntry>? result;
+        try
+        {
+            result = await listFolder(folder).ConfigureAwait(true);
+        }
+        catch (Exception ex)
+        {
+            IxdalorLog.Warn(LogCategory, "Listing for the cover picker raised: " + ex.Message,
+                nameof(LoadPickerFolderAsync));
+            result = null;
+        }
         // A listing that returns after the user has opened or gone back to another folder is
         // dropped. Only the reply for the folder still on screen fills the entries. A null listing
         // shows as an empty folder with ListingFailed set.
