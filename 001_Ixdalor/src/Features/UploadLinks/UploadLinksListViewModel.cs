@@ -130,6 +130,7 @@ public sealed partial class UploadLinksListViewModel : ObservableObject
             // FilterCounts is computed from _allRows and has no backing field, so its change must
             // be raised here by hand after each load.
             OnPropertyChanged(nameof(FilterCounts));
+            OnPropertyChanged(nameof(HasRows));
             RebuildVisible();
             // The activity callback fires only after a successful load and only when the store
             // returned a read.
