@@ -91,8 +91,14 @@ public static class Program
         var redirectDone = CreateEvent(IntPtr.Zero, bManualReset: true, bInitialState: false, null);
         _ = Task.Run(() =>
         {
-            instance.RedirectActivationToAsync(args).AsTask().Wait();
-            SetEvent(redirectDone);
+            try
+            {
+                instance.RedirectActivationToAsync(args).AsTask().Wait();
+            }
+            finally
+            {
+                SetEvent(redirectDone);
+            }
         });
         // The wait has no timeout, so this process stays until the redirect has finished.
         CoWaitForMultipleObjects(CwmoDefault, Infinite, 1, [redirectDone], out _);
