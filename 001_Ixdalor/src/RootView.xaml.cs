@@ -1139,7 +1139,7 @@ namespace Ixdalor
             // Determining is checked first because the Retry button from the watchdog's give-up
             // screen reaches here while the helper is Ready. Without this branch that click would
             // fall through to RestartHelperAsync instead of reconnecting the event stream.
-            if (_auth is { State: AuthState.Determining })
+            if (_helper.Phase == HelperPhase.Ready && _auth is { State: AuthState.Determining })
             {
                 // The timed-out flag is cleared before Render, so Render shows the splash again
                 // and re-arms a fresh watchdog. RenderDetermining already cancelled the old token
