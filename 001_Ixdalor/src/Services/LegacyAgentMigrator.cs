@@ -149,7 +149,8 @@ public sealed partial class LegacyAgentMigrator : ObservableObject
                 if (key == null) continue;
 
                 displayName ??= key.GetValue("DisplayName") as string;
-                installLocation ??= (key.GetValue("InstallLocation") as string)?.Trim('"');
+                var location = (key.GetValue("InstallLocation") as string)?.Trim('"');
+                if (!string.IsNullOrEmpty(location)) installLocation ??= location;
                 if (uninstallString == null)
                 {
                     var raw = key.GetValue("UninstallString") as string;
