@@ -211,7 +211,13 @@ public sealed partial class UserManager : ObservableObject
     {
         try
         {
+            // A sign-out during the await discards the response for the signed-out account.
+            var session = _session;
             var response = await client.CurrentUserAsync();
+            if (session != _session)
+            {
+                return;
+            }
             CurrentUser = new UserProfile(
                 response.Id,
                 response.Name,
