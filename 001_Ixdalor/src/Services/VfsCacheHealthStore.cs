@@ -16,6 +16,7 @@ public sealed partial class VfsCacheHealthStore : ObservableObject
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(ConfiguredLocation))]
     [NotifyPropertyChangedFor(nameof(ActiveLocation))]
+    [NotifyPropertyChangedFor(nameof(State))]
     [NotifyPropertyChangedFor(nameof(IsDegraded))]
     [NotifyPropertyChangedFor(nameof(CanRetry))]
     [NotifyPropertyChangedFor(nameof(Reason))]
