@@ -34,6 +34,7 @@ public sealed partial class VfsStorageUsageStore : ObservableObject
         PlaybackCacheBytes = health.VfsCurrentCacheSize;
         PinnedBytes = health.VfsPinnedSize;
         ProxyBytes = health.VfsProxySize;
+        OnPropertyChanged(nameof(IxdalorTotalBytes));
         CachePath = health.VfsCachePath;
         HasLoaded = true;
     }
