@@ -309,6 +309,19 @@ public sealed class MountHealth : IAsyncDisposable
         catch (Exception ex)
         {
             ConnectLog.Error(LogCategory, $"recovery prober for '{entry.Key}' stopped unexpectedly.", ex);
+            lock (_gate)
+            {
+                // Only the prober that still owns the entry is replaced, so a degraded site keeps
+                // being probed.
+                if (entry.ProberCts is { } owned && owned.Token == ct)
+                {
+                    StopProberLocked(entry);
+                    if (entry.Degraded)
+                    {
+                        StartProberLocked(entry);
+                    }
+                }
+            }
         }
     }
 
