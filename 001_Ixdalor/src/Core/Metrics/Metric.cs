@@ -350,15 +350,20 @@ public static class Metric
 
     public static void Shutdown()
     {
+        MeterProvider? provider;
+        Meter? meter;
         lock (Gate)
         {
-            // The provider is disposed before the meter so its final export can still read the
-            // instruments. Calling after Shutdown is a no-op.
-            _provider?.Dispose();
+            provider = _provider;
             _provider = null;
-            _meter?.Dispose();
+            meter = _meter;
             _meter = null;
         }
+        // The provider is disposed before the meter so its final export can still read the
+        // instruments. It runs outside Gate, since the final export collects on the exporter's
+        // thread and the gauge callbacks take Gate. Calling after Shutdown is a no-op.
+        provider?.Dispose();
+        meter?.Dispose();
     }
 
     public static void SetAgentId(string agentId)
