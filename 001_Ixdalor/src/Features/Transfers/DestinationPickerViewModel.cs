@@ -173,7 +173,7 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
 
     private async Task LoadSharedFoldersAsync(Guid agentId, string computerName)
     {
-        _generation++;
+        var generation = ++_generation;
         Breadcrumb = computerName;
         CurrentDestinationSri = null;
         // CanGoBack is computed from the stack, which changes without a property setter, so it is
@@ -183,6 +183,11 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
         try
         {
             var result = await IxdalorGraphQL.Client.AgentNav.ExecuteAsync(agentId);
+            if (generation != _generation)
+            {
+                return;
+            }
+
             if (result.Errors is { Count: > 0 } errors)
             {
                 Fail(errors[0].Message);
@@ -207,7 +212,10 @@ public sealed partial class DestinationPickerViewModel : ObservableObject
         }
         catch (Exception ex)
         {
-            Fail(ex.Message);
+            if (generation == _generation)
+            {
+                Fail(ex.Message);
+            }
         }
     }
 
