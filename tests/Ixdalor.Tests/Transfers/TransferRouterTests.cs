@@ -51,4 +51,37 @@ public class TransferRouterTests(LocalApi api)
         Assert.Equal(TransferPhase.Completed, operation.Phase);
         Assert.Contains(destination, changed!);
     }
+
+    [Fact]
+    public async Task A_folder_listing_that_arrives_after_back_leaves_the_picker_on_the_level_it_went_back_to()
+    {
+        var agent = Guid.NewGuid();
+        using var listingHeld = new ManualResetEventSlim();
+        api.Answer = request => request.OperationName switch
+        {
+            "AgentNav" => """
+                {"data":{"agent":{"__typename":"StorageProvider","id":"AGENT","displayName":"Edit Bay","online":true,"folderEntries":[
+                  {"__typename":"FolderEntryResult","id":"sri-Dailies","status":"SUCCESS","displayName":"Dailies","path":"/Dailies"}]}}}
+                """.Replace("AGENT", agent.ToString()),
+            _ => listingHeld.Wait(TimeSpan.FromSeconds(10)) ? """
+                {"data":{"entry":{"__typename":"FolderEntry",
+                  "permissions":{"__typename":"FolderPermissions","canEdit":true,"canDownload":true,"canManageInvites":false},
+                  "children":{"__typename":"FolderEntryConnection","edges":[{"__typename":"FolderEntry","displayName":"Shots",
+                    "entryType":"DIRECTORY","bundleAssetType":null,"fullPath":"/Dailies/Shots","sri":"sri-Shots","thumbnailUrl":null,
+                    "filesizeBytes":0,"dateModified":"2026-12-01T10:00:00Z"}],
+                    "pageInfo":{"__typename":"PageInfo","hasNextPage":false,"endCursor":null}}}}}
+                """ : """{"data":null}""",
+        };
+        var picker = new DestinationPickerViewModel(agent, "Edit Bay");
+        await picker.EnterAsync(new PickerRow { Name = "Edit Bay", Glyph = "", IsComputer = true, AgentId = agent });
+
+        var entering = picker.EnterAsync(picker.State.Data!.Single());
+        await picker.GoBackAsync();
+        listingHeld.Set();
+        await entering;
+
+        Assert.Equal("Edit Bay", picker.Breadcrumb);
+        Assert.Null(picker.CurrentDestinationSri);
+        Assert.Equal(["Dailies"], picker.State.Data!.Select(row => row.Name));
+    }
 }
