@@ -84,4 +84,44 @@ public class TransferRouterTests(LocalApi api)
         Assert.Null(picker.CurrentDestinationSri);
         Assert.Equal(["Dailies"], picker.State.Data!.Select(row => row.Name));
     }
+
+    [NativePlayerFact]
+    public async Task A_cancel_while_the_job_is_being_created_cancels_the_job_and_stays_cancelled()
+    {
+        Guid source = Guid.NewGuid(), target = Guid.NewGuid(), job = Guid.NewGuid();
+        var store = new TransferStore();
+        var router = new TransferRouter(() => Guid.NewGuid(), store, new InFlightTransfersStore());
+        api.Answer = request =>
+        {
+            switch (request.OperationName)
+            {
+            case "CreateTransferJob":
+                // The user presses Cancel while the create call is still on its way.
+                _ = router.CancelAsync(store.Operations.Single().Id);
+                return Created(Guid.NewGuid(), job);
+            case "CancelJob":
+                return """{"data":{"jobs":{"__typename":"JobMutations","cancel":{"__typename":"Job","id":"JOB_ID","status":"CANCELED"}}}}"""
+                    .Replace("JOB_ID", job.ToString());
+            case "JobStatus":
+                return Status(job, "COMPLETED", 100);
+            default:
+                return """{"data":{"me":{"__typename":"User","jobs":{"__typename":"JobConnection","edges":[]}}}}""";
+            }
+        };
+
+        try
+        {
+            await router.RouteAsync(
+                [new ProxyTransferSource { Sri = Sri.Urn(source, "/Shots/a.mov") }], Sri.Urn(target, "/Inbox"), TransferVerb.Copy, null!);
+
+            var cancel = Assert.Single(api.Requests, r => r.OperationName == "CancelJob");
+            Assert.Equal(job.ToString("D"), cancel.Variables.GetProperty("id").GetString());
+            Assert.Equal(TransferPhase.Cancelled, Assert.Single(store.Operations).Phase);
+        }
+        finally
+        {
+            // The other test here expects the only CreateTransferJob request it sees to be its own.
+            while (api.Requests.TryDequeue(out _)) { }
+        }
+    }
 }
