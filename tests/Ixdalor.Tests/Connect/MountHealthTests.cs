@@ -67,4 +67,28 @@ public class MountHealthTests
         Assert.True(health.IsDegraded("pc"));
         Assert.False(health.IsDegraded(MountHealth.RootKey));
     }
+
+    [Fact]
+    public async Task A_prober_whose_probe_throws_is_replaced_and_the_next_probe_clears_the_site()
+    {
+        // The prober's waits are cut to a millisecond; its first probe fails with an I/O error, the
+        // next one answers.
+        var probes = 0;
+        await using var health = new MountHealth(
+            (_, _) => Interlocked.Increment(ref probes) == 1
+                ? throw new IOException("device not ready")
+                : Task.FromResult(MountOutcome.Ok),
+            _ => TimeSpan.Zero, (_, ct) => Task.Delay(1, ct));
+        var cleared = new TaskCompletionSource();
+        health.Changed += transition =>
+        {
+            if (transition == MountHealth.MountTransition.Cleared) cleared.TrySetResult();
+        };
+
+        health.Report("pc", @"Z:\pc", MountOutcome.Timeout);
+
+        await cleared.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.False(health.IsDegraded("pc"));
+        Assert.Equal(2, probes);
+    }
 }
