@@ -30,6 +30,36 @@ public class SignInTests(LocalApi api)
         }
     }
 
+    /// <summary>A helper that holds its current-user answer until the test lets it go.</summary>
+    private sealed class SlowUserHelper : AgentSocketService.AgentSocketServiceBase
+    {
+        public TaskCompletionSource Release { get; } = new();
+
+        public override async Task<CurrentUserResponse> CurrentUser(CurrentUserRequest request, ServerCallContext context)
+        {
+            await Release.Task;
+            return new CurrentUserResponse { Id = "user-1", Name = "Ada", Email = "ada@example.com" };
+        }
+    }
+
+    [Fact]
+    public async Task A_sign_out_while_the_current_user_loads_leaves_no_profile_behind()
+    {
+        var service = new SlowUserHelper();
+        await using var fake = await FakeHelper.StartAsync(service);
+        await using var client = new HelperClient(fake.PipeName);
+        client.Connect();
+        var auth = new AuthManager(client);
+        var user = new UserManager(auth);
+
+        var load = user.EnsureLoadedAsync(client);
+        auth.Apply(new AuthStateEvent { State = AuthStateEvent.Types.State.Unauthorized });
+        service.Release.SetResult();
+        await load;
+
+        Assert.Null(user.CurrentUser);
+    }
+
     [Fact]
     public async Task The_helpers_sign_in_makes_the_next_GraphQL_request_carry_its_token_and_sign_out_drops_it_with_the_helper_gone()
     {
