@@ -165,7 +165,10 @@ public sealed partial class JobCardViewModel : ObservableObject
         // Fetches before deciding to poll, so a job that settled during the pause is seen as
         // settled and stays inert.
         await FetchOnceAsync();
-        StartPollingIfNeeded();
+        if (_viewerCount > 0)
+        {
+            StartPollingIfNeeded();
+        }
     }
 
     /// <summary>
@@ -176,7 +179,10 @@ public sealed partial class JobCardViewModel : ObservableObject
     public async Task RefetchAsync()
     {
         await FetchOnceAsync();
-        StartPollingIfNeeded();
+        if (_viewerCount > 0)
+        {
+            StartPollingIfNeeded();
+        }
     }
 
     /// <summary>
