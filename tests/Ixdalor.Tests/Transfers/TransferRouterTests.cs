@@ -51,4 +51,77 @@ public class TransferRouterTests(LocalApi api)
         Assert.Equal(TransferPhase.Completed, operation.Phase);
         Assert.Contains(destination, changed!);
     }
+
+    [Fact]
+    public async Task A_folder_listing_that_arrives_after_back_leaves_the_picker_on_the_level_it_went_back_to()
+    {
+        var agent = Guid.NewGuid();
+        using var listingHeld = new ManualResetEventSlim();
+        api.Answer = request => request.OperationName switch
+        {
+            "AgentNav" => """
+                {"data":{"agent":{"__typename":"StorageProvider","id":"AGENT","displayName":"Edit Bay","online":true,"folderEntries":[
+                  {"__typename":"FolderEntryResult","id":"sri-Dailies","status":"SUCCESS","displayName":"Dailies","path":"/Dailies"}]}}}
+                """.Replace("AGENT", agent.ToString()),
+            _ => listingHeld.Wait(TimeSpan.FromSeconds(10)) ? """
+                {"data":{"entry":{"__typename":"FolderEntry",
+                  "permissions":{"__typename":"FolderPermissions","canEdit":true,"canDownload":true,"canManageInvites":false},
+                  "children":{"__typename":"FolderEntryConnection","edges":[{"__typename":"FolderEntry","displayName":"Shots",
+                    "entryType":"DIRECTORY","bundleAssetType":null,"fullPath":"/Dailies/Shots","sri":"sri-Shots","thumbnailUrl":null,
+                    "filesizeBytes":0,"dateModified":"2026-12-01T10:00:00Z"}],
+                    "pageInfo":{"__typename":"PageInfo","hasNextPage":false,"endCursor":null}}}}}
+                """ : """{"data":null}""",
+        };
+        var picker = new DestinationPickerViewModel(agent, "Edit Bay");
+        await picker.EnterAsync(new PickerRow { Name = "Edit Bay", Glyph = "", IsComputer = true, AgentId = agent });
+
+        var entering = picker.EnterAsync(picker.State.Data!.Single());
+        await picker.GoBackAsync();
+        listingHeld.Set();
+        await entering;
+
+        Assert.Equal("Edit Bay", picker.Breadcrumb);
+        Assert.Null(picker.CurrentDestinationSri);
+        Assert.Equal(["Dailies"], picker.State.Data!.Select(row => row.Name));
+    }
+
+    [NativePlayerFact]
+    public async Task A_cancel_while_the_job_is_being_created_cancels_the_job_and_stays_cancelled()
+    {
+        Guid source = Guid.NewGuid(), target = Guid.NewGuid(), job = Guid.NewGuid();
+        var store = new TransferStore();
+        var router = new TransferRouter(() => Guid.NewGuid(), store, new InFlightTransfersStore());
+        api.Answer = request =>
+        {
+            switch (request.OperationName)
+            {
+            case "CreateTransferJob":
+                // The user presses Cancel while the create call is still on its way.
+                _ = router.CancelAsync(store.Operations.Single().Id);
+                return Created(Guid.NewGuid(), job);
+            case "CancelJob":
+                return """{"data":{"jobs":{"__typename":"JobMutations","cancel":{"__typename":"Job","id":"JOB_ID","status":"CANCELED"}}}}"""
+                    .Replace("JOB_ID", job.ToString());
+            case "JobStatus":
+                return Status(job, "COMPLETED", 100);
+            default:
+                return """{"data":{"me":{"__typename":"User","jobs":{"__typename":"JobConnection","edges":[]}}}}""";
+            }
+        };
+
+        try
+        {
+            await router.RouteAsync(
+                [new ProxyTransferSource { Sri = Sri.Urn(source, "/Shots/a.mov") }], Sri.Urn(target, "/Inbox"), TransferVerb.Copy, null!);
+
+            var cancel = Assert.Single(api.Requests, r => r.OperationName == "CancelJob");
+            Assert.Equal(job.ToString("D"), cancel.Variables.GetProperty("id").GetString());
+            Assert.Equal(TransferPhase.Cancelled, Assert.Single(store.Operations).Phase);
+        }
+        finally
+        {
+            // The other test here expects the only CreateTransferJob request it sees to be its own.
+            while (api.Requests.TryDequeue(out _)) { }
+        }
+    }
 }

@@ -331,32 +331,39 @@ public static class Metric
     /// </summary>
     public static void Flush()
     {
+        MeterProvider? provider;
         lock (Gate)
         {
-            try
-            {
-                // Waits at most 5,000 ms. It runs under Gate, so recording calls block until the
-                // flush returns.
-                _provider?.ForceFlush(5_000);
-            }
-            catch (Exception ex)
-            {
-                IxdalorLog.Warn(LogCategory, $"metrics flush raised: {ex.Message}");
-            }
+            provider = _provider;
+        }
+        try
+        {
+            // Waits at most 5,000 ms. It runs outside Gate, so the gauge callbacks can take
+            // Gate while the flush collects.
+            provider?.ForceFlush(5_000);
+        }
+        catch (Exception ex)
+        {
+            IxdalorLog.Warn(LogCategory, $"metrics flush raised: {ex.Message}");
         }
     }
 
     public static void Shutdown()
     {
+        MeterProvider? provider;
+        Meter? meter;
         lock (Gate)
         {
-            // The provider is disposed before the meter so its final export can still read the
-            // instruments. Calling after Shutdown is a no-op.
-            _provider?.Dispose();
+            provider = _provider;
             _provider = null;
-            _meter?.Dispose();
+            meter = _meter;
             _meter = null;
         }
+        // The provider is disposed before the meter so its final export can still read the
+        // instruments. It runs outside Gate, since the final export collects on the exporter's
+        // thread and the gauge callbacks take Gate. Calling after Shutdown is a no-op.
+        provider?.Dispose();
+        meter?.Dispose();
     }
 
     public static void SetAgentId(string agentId)
