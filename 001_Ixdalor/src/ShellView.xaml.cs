@@ -520,8 +520,8 @@ public sealed partial class ShellView : UserControl
         if (all.Count == 0) return;
 
         var dragged = all.Select(ProxyTransferExpansion.Dragged).ToList();
-        var cm = new DestinationPickerViewModel(_localAgentId, _sidebarViewModel.MachineName) { IsCapped = _inFlight?.IsCapped == true };
-        var picker = new DestinationPickerDialog(cm) { XamlRoot = XamlRoot };
+        var pickerViewModel = new DestinationPickerViewModel(_localAgentId, _sidebarViewModel.MachineName) { IsCapped = _inFlight?.IsCapped == true };
+        var picker = new DestinationPickerDialog(pickerViewModel) { XamlRoot = XamlRoot };
 
         ContentDialogResult result;
         try
