@@ -195,13 +195,13 @@ public partial class App : Application
         // The agent id is parsed on every call, so a missing or non-GUID id gives null rather than
         // throwing.
         var transferRouter = new TransferRouter(
-            () => Guid.TryParse(helper.LocalAgentId, out var agentId) ? agentId : (Guid?)null,
+            () => Guid.TryParse(helper.LocalAgentId, out var agentId) ? agentId : null,
             transferStore,
             inFlight,
             () => subscription.HasEntitlement(FeatureEntitlement.FileTransfer));
         var comments = new CommentsService(
             new IxdalorCommentsApi(IxdalorGraphQL.Client),
-            () => Guid.TryParse(user.CurrentUser?.Id, out var userId) ? userId : (Guid?)null);
+            () => Guid.TryParse(user.CurrentUser?.Id, out var userId) ? userId : null);
         var deviceConnections = new DeviceConnectionMonitor(helper, MainDispatcher);
         deviceConnections.Start();
 

@@ -86,7 +86,7 @@ public sealed partial class QrCodeView : UserControl
                          state == QrCodeViewModel.QrState.Generating;
 
         // The image source is set even when not Ready; it stays hidden until the state is Ready.
-        QrImage.Source = (ImageSource)_vm.Image;
+        QrImage.Source = _vm.Image;
         CopyImageButton.IsEnabled = isReady;
 
         QrImage.Visibility = isReady ? Visibility.Visible : Visibility.Collapsed;

@@ -75,7 +75,7 @@ internal sealed class Shortcut
         Keys.OemPlus or VirtualKey.Add => "=",
         Keys.OemMinus or VirtualKey.Subtract => "-",
         VirtualKey.Escape => "Esc",
-        >= VirtualKey.Number0 and <= VirtualKey.Number9 => ((int)(key - VirtualKey.Number0)).ToString(),
+        >= VirtualKey.Number0 and <= VirtualKey.Number9 => (key - VirtualKey.Number0).ToString(),
         _ => key.ToString(),
     };
 }

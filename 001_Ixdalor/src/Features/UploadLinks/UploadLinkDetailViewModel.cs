@@ -424,6 +424,6 @@ public sealed partial class UploadLinkDetailViewModel : ObservableObject, IEmail
         // throwing.
         return DateTimeOffset.TryParse(value, System.Globalization.CultureInfo.InvariantCulture,
             System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal,
-            out var parsed) ? parsed : (DateTimeOffset?)null;
+            out var parsed) ? parsed : null;
     }
 }

@@ -256,7 +256,7 @@ internal static partial class NativePlayer
             // Reason keys share the codec buffer width of 64 bytes, which leaves 63 bytes of text
             // after the terminator.
             byte* buffer = stackalloc byte[CodecCap];
-            int written = (int)ixdalor_player_classify_reason(message, buffer, (nuint)CodecCap);
+            int written = (int)ixdalor_player_classify_reason(message, buffer, CodecCap);
             // The native call reports how many bytes it wrote; the count is capped at 63 so
             // decoding never reads past the 64-byte buffer, and a zero or negative count falls
             // back to "other".
@@ -272,7 +272,7 @@ internal static partial class NativePlayer
     internal static unsafe string PeerOfflineSentence()
     {
         byte* buffer = stackalloc byte[MetricAttrsCap];
-        int written = (int)ixdalor_player_peer_offline_sentence(buffer, (nuint)MetricAttrsCap);
+        int written = (int)ixdalor_player_peer_offline_sentence(buffer, MetricAttrsCap);
         // Decoding stops at MetricAttrsCap - 1 (255 bytes), so a count that includes the
         // terminator, or is larger than the buffer, cannot run past the stack buffer.
         return written > 0 ? Encoding.UTF8.GetString(buffer, Math.Min(written, MetricAttrsCap - 1)) : string.Empty;
@@ -445,7 +445,7 @@ internal static partial class NativePlayer
         {
             // The count is clamped to the inline array length, so a native count above 3 cannot
             // index past load_steps.
-            int count = (int)Math.Min(load_step_count, (uint)LoadStepCap);
+            int count = (int)Math.Min(load_step_count, LoadStepCap);
             var steps = new FfiLoadStep[count];
             fixed (int* raw = load_steps)
             {

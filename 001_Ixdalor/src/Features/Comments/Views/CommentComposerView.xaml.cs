@@ -571,7 +571,7 @@ public sealed partial class CommentComposerView
             { InlineError: { } error } => (error, "IxdalorRed400Brush", false),
             { HashFailed: true } => ("Couldn't prepare this file for commenting.", "IxdalorRed400Brush", false),
             { IsPreparing: true } => ("Preparing file…", "IxdalorTextMutedBrush", true),
-            _ => ((string?)null, "IxdalorTextMutedBrush", false),
+            _ => (null, "IxdalorTextMutedBrush", false),
         };
 
         StatusText.Text = text ?? string.Empty;
