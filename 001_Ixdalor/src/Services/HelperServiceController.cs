@@ -189,8 +189,7 @@ public sealed class HelperServiceController(HelperLocator locator)
             try
             {
                 using var sc = new ServiceController(ServiceName);
-                var status = sc.Status;
-                return status is ServiceControllerStatus.Running
+                return sc.Status is ServiceControllerStatus.Running
                     or ServiceControllerStatus.StartPending
                     or ServiceControllerStatus.ContinuePending;
             }

@@ -109,8 +109,7 @@ internal static class QrCode
                     continue;
                 }
 
-                var rect = Cell(row, col);
-                var dot = rect;
+                var dot = Cell(row, col);
                 // Each side shrinks by half of 10% of the module, so the dot is 90% of the cell
                 // and a small gap remains between neighbours.
                 dot.Inflate(-(module * (1 - DotScale)) / 2f, -(module * (1 - DotScale)) / 2f);

@@ -108,8 +108,7 @@ public static class LocalFileTransfer
 	{
 		Directory.CreateDirectory(destination);
 		DirectoryInfo sourceInfo = new DirectoryInfo(source);
-		IEnumerable<FileSystemInfo> array = sourceInfo.EnumerateFileSystemInfos();
-		foreach (FileSystemInfo entry in array)
+		foreach (FileSystemInfo entry in sourceInfo.EnumerateFileSystemInfos())
 		{
 			ct.ThrowIfCancellationRequested();
 			string destinationPath = Path.Combine(destination, entry.Name);

@@ -689,8 +689,7 @@ public sealed class TransferRouter
                 if (IsTerminal(snapshot.Status))
                 {
                     IxdalorLog.Info(LogCategory, $"transfer job terminal: jobId={jobId} status={snapshot.Status}", nameof(PollJobAsync));
-                    var terminalEnumStatus = snapshot.Status;
-                    if (terminalEnumStatus is JobStatus.Completed or JobStatus.Verified)
+                    if (snapshot.Status is JobStatus.Completed or JobStatus.Verified)
                     {
                         RaiseFoldersChanged(new HashSet<string> { destination });
                     }

@@ -228,7 +228,7 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
         // RefreshSourceOfflineLine compares against later.
         var tracks = Tracks.Where(t => t.State == PlayerTrackState.Failed).ToList();
         _shownSourceOffline = m.SessionFailureAction == PlayerFailureAction.Reconnect && SourceIsOffline;
-        var failure = new PlayerFailure(
+        return new PlayerFailure(
             string.IsNullOrEmpty(m.SessionFailureReason) ? "Playback failed." : m.SessionFailureReason,
             tracks)
         {
@@ -240,7 +240,6 @@ public sealed partial class PlayerViewModel : ObservableObject, IDisposable
             },
             Detail = _shownSourceOffline ? IxdalorPlayer.PeerOfflineSentence() : null,
         };
-        return failure;
     }
 
     /// <summary>
