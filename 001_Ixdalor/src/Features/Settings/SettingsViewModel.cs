@@ -248,7 +248,7 @@ public sealed partial class SettingsViewModel : ObservableObject
     /// An empty draft does not show the minimum-size error even though it parses as 10; below 5 GB,
     /// for example "3", the error shows and Save is disabled.
     /// </summary>
-    public bool ShowCacheMinSizeError => !string.IsNullOrEmpty(CacheSizeDraft) && CacheDraftSizeGb < 5;
+    public bool ShowCacheMinSizeError => !string.IsNullOrEmpty(CacheSizeDraft) && CacheDraftSizeGb < Ixdalor.Core.Models.CacheLimitValidation.MinimumGigabytes;
     public bool DisableCacheSave => IsSavingCacheChanges || !CacheIsDirty || ShowCacheMinSizeError;
     public bool DisableCacheSizeReset => IsSavingCacheChanges || CacheSizeDraft == "10";
     public bool DisableCacheLocationReset =>

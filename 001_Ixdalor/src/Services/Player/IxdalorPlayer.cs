@@ -431,13 +431,13 @@ public sealed partial class IxdalorPlayer : IDisposable
         {
             // 37 bytes hold a 36-character id plus a terminator; a longer id cannot be returned
             // whole.
-            Span<byte> buffer = stackalloc byte[37];
+            Span<byte> buffer = stackalloc byte[NativePlayer.OpenIdCap];
             fixed (byte* p = buffer)
             {
                 var status = NativePlayer.ixdalor_player_open_id(
-                    handle.Raw, p, (nuint)37);
+                    handle.Raw, p, NativePlayer.OpenIdCap);
                 if (status != NativePlayer.IxdalorStatus.Ok) return "-";
-                var id = Utf8.FromFixed(p, 37);
+                var id = Utf8.FromFixed(p, NativePlayer.OpenIdCap);
                 // An empty id is shown as "-" so every log prefix carries a placeholder.
                 return string.IsNullOrEmpty(id) ? "-" : id;
             }
@@ -521,7 +521,7 @@ public sealed partial class IxdalorPlayer : IDisposable
         // Zero means no recheck is scheduled.
         TimeSpan? sessionRecheckAfter =
             s.session_recheck_after_ms == 0UL
-                ? (TimeSpan?)null
+                ? null
                 : TimeSpan.FromMilliseconds(s.session_recheck_after_ms);
         var positionNanos = s.position_nanos;
         var durationNanos = s.duration_nanos;
@@ -541,7 +541,7 @@ public sealed partial class IxdalorPlayer : IDisposable
         var loadStage = MapLoadStage(s.load_stage);
         var loadSteps = MapLoadSteps(s.LoadSteps());
         // A negative current step means no step is active.
-        int? loadCurrentStep = s.load_current_step < 0 ? (int?)null : s.load_current_step;
+        int? loadCurrentStep = s.load_current_step < 0 ? null : s.load_current_step;
         var intendsPlay = s.intends_play != 0;
         var intentReached = s.intent_reached != 0;
         return new PlayerMachineSnapshot(
@@ -680,7 +680,7 @@ public sealed partial class IxdalorPlayer : IDisposable
         var codes = new List<(string, string)>((int)count);
 
         Span<byte> codeBuf = stackalloc byte[64];
-        Span<byte> messageBuf = stackalloc byte[512];
+        Span<byte> messageBuf = stackalloc byte[NativePlayer.MessageCap];
         for (uint i = 0; i < count; i++)
         {
             nuint wroteCode, wroteMessage;
