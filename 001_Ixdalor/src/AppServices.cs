@@ -43,7 +43,7 @@ public sealed class AppServices
     public required CommentsService Comments { get; init; }
 
     /// <summary>Device connection workspace-validity, app-global one tick behind the peers poll
-    /// the agent already runs — every window observes it (Jira DEV-7144), not just the Devices
+    /// the agent already runs — every window observes it, not just the Devices
     /// page that happens to be open.</summary>
     public required DeviceConnectionMonitor DeviceConnections { get; init; }
 
@@ -57,7 +57,7 @@ public sealed class AppServices
     /// <summary>App-wide memory of unseen transfer / comment / new-member link activity, persisted
     /// to the settings file as soon as anything is recorded — ahead of any download or upload
     /// starting. Every window marks its own item viewed the moment it shows it there
-    /// (<see cref="LinkMemoryCoordinator"/>), so the badges clear window-to-window (DEV-7166).
+    /// (<see cref="LinkMemoryCoordinator"/>), so the badges clear window-to-window.
     /// Never pruned on startup: link history is meant to persist until the user acts.</summary>
     public required UnseenLinkActivityStore UnseenLinks { get; init; }
 }

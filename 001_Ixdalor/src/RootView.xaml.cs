@@ -23,8 +23,8 @@ namespace Ixdalor
     /// (<see cref="LegacyAgentMigrator"/>), then startup phases (connecting / running startup tasks /
     /// ready). All surfaces are built from
     /// shared components — <c>BootSplashView</c>, <c>InitializingView</c>,
-    /// <c>StartupTasksView</c>, <c>LegacyMigrationView</c> — plus the Phase-4 <c>LoginView</c> and
-    /// Phase-5/5.5 <c>ShellView</c>.
+    /// <c>StartupTasksView</c>, <c>LegacyMigrationView</c> — plus the <c>LoginView</c> and
+    /// <c>ShellView</c>.
     /// </summary>
     public sealed partial class RootView : UserControl
     {

@@ -60,7 +60,7 @@ internal static class UserPreferences
     /// <summary>
     /// The user's beta opt-in (checkbox on the version line): on, the update channel is
     /// <c>beta</c> — pre-release builds, always ahead of stable — and the surfaces
-    /// marked with <c>BetaFeatureGate</c> (#132) appear. Off (the default): the
+    /// marked with <c>BetaFeatureGate</c> appear. Off (the default): the
     /// build's own channel and no beta-only surfaces. Not a build attribute — beta is
     /// never the default for anyone — so releasing a feature means flipping
     /// <c>BetaFeatureGate.Shows</c>, never touching the staging build line. Durable, so
@@ -73,8 +73,8 @@ internal static class UserPreferences
     }
 
     /// <summary>
-    /// Whether player media is copied to local disk for faster playback on LAN
-    /// (#72). On by default: repeat plays of a session come from disk instead of
+    /// Whether player media is copied to local disk for faster playback on LAN.
+    /// On by default: repeat plays of a session come from disk instead of
     /// re-streaming. Busting the cache is a context-menu job, not a preference.
     /// </summary>
     public static bool CacheEnabled
@@ -98,7 +98,7 @@ internal static class UserPreferences
         set => WriteDword("PlayerMuted", value ? 1 : 0);
     }
 
-    /// <summary>Whether the comments side panel is open (default closed, #86).</summary>
+    /// <summary>Whether the comments side panel is open (default closed).</summary>
     public static bool CommentsPanelVisible
     {
         get => ReadDword("CommentsPanelVisible") == 1;
@@ -120,7 +120,7 @@ internal static class UserPreferences
         set => WriteString("WindowPlacement", value);
     }
 
-    /// <summary>The card-creation state carried across a restart (#107): "GroupId|t0+t1+t2".</summary>
+    /// <summary>The card-creation state carried across a restart: "GroupId|t0+t1+t2".</summary>
     public static string? PendingCardSetup
     {
         get => ReadString("PendingCardSetup");
@@ -130,7 +130,7 @@ internal static class UserPreferences
     /// <summary>
     /// The recently visited activity, as one string: lines of GroupId, RecordId, then
     /// tab tokens (i/d/c/m/analytics) for non-default tab-stack tabs — read-only views
-    /// are rebuilt per activity (#127).
+    /// are rebuilt per activity.
     /// </summary>
     public static string? RecentLinks
     {

@@ -53,9 +53,9 @@ public sealed class SessionProvider : ISessionBoundKeyProvider, IRequestHeaderPr
     public async Task<System.Collections.Generic.IReadOnlyDictionary<string, string>> GetHeadersAsync()
     {
         // Attach the X-Session-Bound-Key when present, plus the device session
-        // id under BOTH the canonical X-Session-Id (UNIT-004) and its legacy
-        // alias X-Session-ID (UNIT-006 transitional compat). UNIT-007 resolves
-        // either header case-insensitively; sending both lets the cutover land
+        // id under BOTH the canonical X-Session-Id and its legacy
+        // alias X-Session-ID (transitional compat). Either header is resolved
+        // case-insensitively; sending both lets the cutover land
         // without breaking in-flight readers. Returning an empty dict lets
         // DeviceTokenHandler attach the Bearer header only when the token provider
         // has a value as well.

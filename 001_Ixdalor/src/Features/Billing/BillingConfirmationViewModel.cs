@@ -197,7 +197,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
     /// <summary>The notice above the quote, worded to the state it found.</summary>
     public string? Explanation
     {
-        // IXDALOR-5395 A release owns its wording: nothing about the bill until it is priced,
+        // A release owns its wording: nothing about the bill until it is priced,
         // and a spared license is never called gone while its term runs.
         get => Change is BillingChange.ReleaseSpare release
             ? BillingChange.ReleaseExplanation(release.Price, Quantity, release.TrialEndsAt)
@@ -216,7 +216,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
     /// The credit being refunded, in cents, or null when there is none to name.
     ///
     /// A positive due-today with no proration credit is a cost, not a credit, and saying
-    /// "credits back" there would be wrong (IXDALOR-5399).
+    /// "credits back" there would be wrong.
     /// </summary>
     public long? CreditBackCents
     {
@@ -333,7 +333,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
             {
                 return;
             }
-            // The pinned day had aged out server-side (IXDALOR-5383). Drop it and reprice ONCE,
+            // The pinned day had aged out server-side. Drop it and reprice ONCE,
             // instead of stranding the user on a day they never chose.
             if (_pinnedProrationDate is not null && Refusal(ex) is BillingRefusal.QuoteExpired)
             {
@@ -495,7 +495,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
                 $"commit billing change [{_workspaceId}] failed: {ex.Message}");
             Failure = Message(ex);
             outcome = ex is PartlyDoneException ? Outcome.PartlyDone : Outcome.Failed;
-            // The reason the server gave, not the category it falls into (IXDALOR-5377).
+            // The reason the server gave, not the category it falls into.
             RecordCommit(ex is PartlyDoneException
                 ? "partly_done"
                 : BillingCommitOutcome.For(Refusal(ex)));
@@ -517,12 +517,12 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
                     await QuoteChangeAsync();
                     return;
                 case BillingRefusal.AlreadyMade:
-                    // A previous attempt already went through (IXDALOR-5376).
+                    // A previous attempt already went through.
                     IsHalfDone = true;
                     break;
                 case BillingRefusal.CardDeclined:
                     // Nothing happened, but the only thing that can fix it is somewhere else —
-                    // so the button that would repeat it is not the one offered (IXDALOR-5379).
+                    // so the button that would repeat it is not the one offered.
                     FailureOffersNewCard = true;
                     break;
             }
@@ -544,7 +544,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
         }
     }
 
-    /// <summary>How a change came out, per change and outcome (IXDALOR-5362).</summary>
+    /// <summary>How a change came out, per change and outcome.</summary>
     private void RecordCommit(string outcome) => Metric.Counter(
         "langohr.billing.commit", 1,
         [new("change", Change.MetricName),
@@ -570,7 +570,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
                 await Keyed(() => client.ChangeLicensePrice.ExecuteAsync(
                     workspaceId,
                     // ChangeLicensePrice demands the subscription belong to this membership
-                    // — a workspace administrator does not outrank it (IXDALOR-5362).
+                    // — a workspace administrator does not outrank it.
                     ChangePriceIntent(plan.To),
                     key,
                     cancellationToken: default));
@@ -707,8 +707,8 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
     /// Sends a keyed mutation with ONE guarded retry.
     ///
     /// A failure that is not a server REFUSAL (a <see cref="BillingRequestException"/>) is
-    /// retried ONCE with the SAME key, so a single dropped response cannot charge twice
-    /// (IXDALOR-5378). If the retry fails too, that failure surfaces as is.
+    /// retried ONCE with the SAME key, so a single dropped response cannot charge twice.
+    /// If the retry fails too, that failure surfaces as is.
     /// </summary>
     private async Task Keyed<T>(Func<Task<IOperationResult<T>>> send) where T : class
     {
@@ -767,7 +767,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
         return Change switch
         {
             // A brand-new Free seat is a real license, not a proration — no credit is held yet,
-            // so the server has nothing to prorate a day against (IXDALOR-5385).
+            // so the server has nothing to prorate a day against.
             BillingChange.StartFree { Price: var price } => new()
             {
                 PriceId = price.Id,
@@ -784,8 +784,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
 
     private ChangePriceIntent ChangePriceIntent(BillingPrice to) => new()
     {
-        // The holder's own membership when the plan change names one; otherwise the caller's
-        // (IXDALOR-5362).
+        // The holder's own membership when the plan change names one; otherwise the caller's.
         WorkspaceUserId = Guid.Parse((Change as BillingChange.ChangePlan)?.Holder?.WorkspaceUserId
             ?? _workspaceUserId),
         PriceId = to.Id,
@@ -799,8 +798,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
     /// </summary>
     private ReleaseLicensesIntent ReleaseIntent() => Change switch
     {
-        // A SPARE release: a count, with no assignment behind it, so TakingBack stays null
-        // (IXDALOR-5395).
+        // A SPARE release: a count, with no assignment behind it, so TakingBack stays null.
         BillingChange.ReleaseSpare r => new()
         {
             PriceId = r.Price.Id,
@@ -851,7 +849,7 @@ public sealed partial class BillingConfirmationViewModel : ObservableObject
     {
         Committed,
 
-        /// <summary>Money has moved (IXDALOR-5376); verify and say what happened.</summary>
+        /// <summary>Money has moved; verify and say what happened.</summary>
         PartlyDone,
 
         /// <summary>Nothing is known to have changed.</summary>

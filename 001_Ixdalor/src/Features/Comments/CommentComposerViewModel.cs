@@ -6,7 +6,7 @@ using Ixdalor.Features.Comments.Core;
 namespace Ixdalor.Features.Comments;
 
 /// <summary>
-/// The comments tab's composer (PLR-276): a private-recipient typeahead, the
+/// The comments tab's composer: a private-recipient typeahead, the
 /// body draft with its @mention autosuggest, the Send gate, and the
 /// mention-the-unmentioned offer. Also the post-it model: the composer drops a
 /// marker at the playhead on first keystroke.
@@ -14,7 +14,7 @@ namespace Ixdalor.Features.Comments;
 /// <param name="session">The shared comments session.</param>
 /// <param name="api">The comments data boundary.</param>
 /// <param name="pendingStore">Where a send queued behind the hash gate goes.</param>
-/// <param name="hasPrivateComments">Entitlement check (PLR-277).</param>
+/// <param name="hasPrivateComments">Entitlement check.</param>
 /// <param name="playhead">
 /// Reads the current player's playhead, <c>null</c> when nothing is loaded
 /// (composing is only reachable from the composer, which requires media).

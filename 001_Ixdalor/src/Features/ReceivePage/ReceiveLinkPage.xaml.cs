@@ -46,7 +46,7 @@ public sealed partial class ReceiveLinkPage : UserControl
     private void OnBackToAppClick(object sender, RoutedEventArgs e) => BackToApp();
 
     /// Leaves this link's page for its host. The downloads it started ride out
-    /// the page, so a download BEGUN from the link is asked about (#466) the way
+    /// the page, so a download BEGUN from the link is asked about the way
     /// every other page's is, with Leave and Stay. The prompt lives here rather
     /// than in WindowPage because only this page knows which downloads the
     /// handoff keeps, and it must not ask when nothing is at risk: a link whose
@@ -106,11 +106,11 @@ public sealed partial class ReceiveLinkPage : UserControl
 
     /// Called when the host tears the page down (e.g. back to normal window mode).
     /// If a download BEGUN from this link is still running, leaving the page would
-    /// leave it copying into a folder nobody watches; #466 asks
+    /// leave it copying into a folder nobody watches; the user is asked
     /// before it goes quiet. The question belongs to whoever is leaving, since
     /// they have the dialog to put one on: this page, for the landing and windowed
     /// switch, and the WINDOW for navigation, which moves on to a different link's
-    /// page whose copy the helper may be serving (#699). <paramref name="leavingForApp"/>
+    /// page whose copy the helper may be serving. <paramref name="leavingForApp"/>
     /// is still what holds a running download when it RODE to the app; the question
     /// was already asked, so it is not asked again here.
     public void Detach(bool leavingForApp = false)
@@ -449,7 +449,7 @@ public sealed partial class ReceiveLinkPage : UserControl
         }
     }
 
-    /// The download screen's cover header follows the link page's (#634): the
+    /// The download screen's cover header follows the link page's: the
     /// Direct badge and the sent size chip are here, from the link itself and
     /// from the listed files once they arrive. The plain header stays with the
     /// screens that end in a different way: review opens its own review screen,
@@ -505,7 +505,7 @@ public sealed partial class ReceiveLinkPage : UserControl
         var destination = viewModel.Destination;
         DestinationText.Text = destination is null ? "" : LinkDownload.DestinationLabel(destination);
 
-        // The view renders only what the view model declares (#632).
+        // The view renders only what the view model declares.
         var phase = viewModel.CurrentItemsPhase;
         ItemsLoading.Visibility = phase == ReceiveLinkPageViewModel.ItemsPhase.Loading ? Visibility.Visible : Visibility.Collapsed;
         ItemsLoading.IsActive = phase == ReceiveLinkPageViewModel.ItemsPhase.Loading;
@@ -523,7 +523,7 @@ public sealed partial class ReceiveLinkPage : UserControl
 
         DownloadAllButton.IsEnabled = viewModel.CanDownload;
         // Every header button over one item is "Download", the way the cover
-        // header's is when there is only one (#634).
+        // header's is when there is only one.
         DownloadAllText.Text = HoldsOneItem ? "Download" : "Download all";
 
         var run = viewModel.Run;
@@ -542,7 +542,7 @@ public sealed partial class ReceiveLinkPage : UserControl
         if (_viewModel is { } vm)
         {
             // Every row's button turns back on once the screen is no longer
-            // locked on a finished download (#629).
+            // locked on a finished download.
             ItemList.IsEnabled = vm.CanDownload;
             DownloadAllButton.IsEnabled = vm.CanDownload;
         }
@@ -606,7 +606,7 @@ public sealed partial class ReceiveLinkPage : UserControl
     }
 
     /// Swaps this page's card content for the link's own review screen, and
-    /// puts the project in the window's title (#290) the way a project page
+    /// puts the project in the window's title the way a project page
     /// puts the current folder there, restoring the link's title when the
     /// page goes (<see cref="Detach"/>).
     private void ShowReview(ReceiveLinkPageViewModel viewModel)
@@ -635,7 +635,7 @@ public sealed partial class ReceiveLinkPage : UserControl
         BackToAppButton.Visibility = reviewing ? Visibility.Collapsed : Visibility.Visible;
     }
 
-    /// The machine's own Downloads folder (#489): downloading opens here
+    /// The machine's own Downloads folder: downloading opens here
     /// rather than an empty bar and a folder prompt. Null when Windows
     /// cannot say where it is, which falls back to asking as before.
     private static string? KnownDownloadsFolder()

@@ -16,8 +16,8 @@ namespace Ixdalor.Features.Transfers;
 /// every online agent in the fabric), then one computer's shared-folder
 /// roots, then any directory's children. Every level is one existing
 /// GraphQL query — no new resolvers — and every row it surfaces already
-/// carries the fabric-global Sri the destination phase addresses it by
-/// (IXDALOR-301 §4.4), so confirming a pick needs no matching step.
+/// carries the fabric-global Sri the destination phase addresses it by,
+/// so confirming a pick needs no matching step.
 /// </summary>
 public sealed partial class DestinationPickerViewModel : ObservableObject
 {

@@ -12,7 +12,7 @@ using Ixdalor.Services;
 namespace Ixdalor.Features.Transfers;
 
 /// <summary>
-/// Transfer monitoring (issue #168):
+/// Transfer monitoring:
 /// a card fetches its deliberately small summary through the typed client on appear and while it
 /// may still change,
 /// and stops once <see cref="MayStillChange"/> reports it settled. The summary is re-read between
@@ -46,19 +46,19 @@ public sealed partial class JobCardViewModel : ObservableObject
     public Action? DownloadChecksum { get; set; }
 
     /// <summary>
-    /// The local agent's current connection id (issue #228), set by the card host.
+    /// The local agent's current connection id, set by the card host.
     /// </summary>
     public Guid? LocalAgentId { get; set; }
 
     /// <summary>
-    /// Live device-connection information (issue #208), when the screen has it. Only consulted on a
-    /// relayed job (issue #231).
+    /// Live device-connection information, when the screen has it. Only consulted on a
+    /// relayed job.
     /// </summary>
     public DeviceConnectionMonitor? DeviceConnections { get; set; }
 
     /// <summary>
-    /// The negotiated device connection behind a job that is <i>relaying</i> right now
-    /// (issue #231). Null unless the job is relaying and a peer's connection is known to be relayed.
+    /// The negotiated device connection behind a job that is <i>relaying</i> right now.
+    /// Null unless the job is relaying and a peer's connection is known to be relayed.
     /// </summary>
     public DeviceConnection? RelayedConnection(JobRow row)
     {
@@ -76,13 +76,13 @@ public sealed partial class JobCardViewModel : ObservableObject
     }
 
     /// <summary>
-    /// An in-flight cancel/resume (issue #237 CR 2). The card binds its controls' <c>IsEnabled</c>.
+    /// An in-flight cancel/resume. The card binds its controls' <c>IsEnabled</c>.
     /// </summary>
     [ObservableProperty]
     public partial bool IsActionPending { get; set; }
 
     /// <summary>
-    /// Whether the card is part of a multi-card selection (issue #237). The screen reads
+    /// Whether the card is part of a multi-card selection. The screen reads
     /// this to drive the batch <c>CanExecute</c>; toggling it never reloads the card
     /// (docs/SERVER-CONTRACT.md: selection is a view affordance against the query).
     /// </summary>
@@ -98,7 +98,7 @@ public sealed partial class JobCardViewModel : ObservableObject
 
     /// <summary>
     /// Polls only while some viewer is looking, and only while something could still change.
-    /// Called with the shared visibility signal from the screen (issue #168 PR review): the host
+    /// Called with the shared visibility signal from the screen: the host
     /// stays mounted and merely scrolls off screen inside a NavigationView control, so a mounted
     /// <c>Loaded</c> flag would keep both channels polling forever. Counted rather than gated, so
     /// two visible screens over one job cannot stop each other. Called in strict
@@ -144,14 +144,14 @@ public sealed partial class JobCardViewModel : ObservableObject
 
     /// <summary>
     /// Verifying hosts a blocking modal: a tick landing behind it cannot be acted on and
-    /// would burn the effort guard's slot (issue #232).
+    /// would burn the effort guard's slot.
     /// </summary>
     public void PausePolling() => StopPolling();
 
     public void ResumePolling()
     {
         // No live viewer: a stale modal close must not restart polling a card screen
-        // has already dropped (issue #168's stop-polling intent).
+        // has already dropped.
         if (_viewerCount <= 0)
         {
             return;
@@ -186,7 +186,7 @@ public sealed partial class JobCardViewModel : ObservableObject
     }
 
     /// <summary>
-    /// Loads the per-entry breakdown on demand (issue #231 / SERVER-CONTRACT.md): the summary no
+    /// Loads the per-entry breakdown on demand (SERVER-CONTRACT.md): the summary no
     /// longer carries entries, so expanding a card asks for them. Single-flight; a later poll tick
     /// reconciles it the same way it used to reconcile inline entries.
     /// </summary>
@@ -212,7 +212,7 @@ public sealed partial class JobCardViewModel : ObservableObject
 
     /// <summary>
     /// Entry rows refresh on the next <c>jobEntries</c> fetch, which on a failed transfer can be a
-    /// while after the summary already settled (issue #168 CR 3): on every summary fetch the freshest
+    /// while after the summary already settled: on every summary fetch the freshest
     /// live entry statuses are re-applied to whatever entries are loaded.
     /// </summary>
     private void ApplyLiveEntryStatuses()
@@ -360,7 +360,7 @@ public sealed partial class JobCardViewModel : ObservableObject
         // Captured before the Refetching swap. Refetching keeps the same Data, but reading the
         // status first keeps the comparison independent of that.
         var priorStatus = CurrentStatus;
-        // Keep the last good summary visible while refreshing (ios#39 / macos#155).
+        // Keep the last good summary visible while refreshing.
         if (Summary.Data is { } keep)
         {
             Summary = LoadState<JobRow>.Refetching(keep);
@@ -401,8 +401,7 @@ public sealed partial class JobCardViewModel : ObservableObject
     }
 
     /// <summary>
-    /// True while the job is pending or in progress, or completed but still awaiting verification
-    /// (issue #231).
+    /// True while the job is pending or in progress, or completed but still awaiting verification.
     /// </summary>
     private static bool MayStillChange(JobRow row) => row.Status switch
     {

@@ -585,7 +585,7 @@ namespace Ixdalor.Features.Transfers
             var entries = _vm?.Entries?.Data;
             if (entries == null)
             {
-                // The fetch failed before a single file loaded (phase 9.6 sweep) -- "Loading…"
+                // The fetch failed before a single file loaded -- "Loading…"
                 // forever would be a lie; show it like the list load failures already do
                 bool failed = _vm?.Entries?.Phase == Core.Models.LoadPhase.Failure;
                 var loading = new StackPanel { Spacing = 0 };

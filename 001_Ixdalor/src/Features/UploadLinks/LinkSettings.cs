@@ -2,7 +2,7 @@ namespace Ixdalor.Features.UploadLinks;
 
 /// <summary>
 /// The name, and everything else the panel spells out for each of these, sit one line apart in
-/// the right pane (R-CREATE-13), so the name itself is never echoed there.
+/// the right pane, so the name itself is never echoed there.
 ///
 /// <c>HasPassword</c> is <c>notEmpty Password</c> fused in: if something other than the field's
 /// live input ever commits a value into <c>Password</c>, the countersign row flips with it for

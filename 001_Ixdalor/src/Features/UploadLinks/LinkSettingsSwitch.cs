@@ -3,7 +3,7 @@ namespace Ixdalor.Features.UploadLinks;
 /// <summary>
 /// One toggle in the settings panel, as the panel shows it: a sentence of what it does and one
 /// line naming who can act on it. The set is fixed outside ongoing uploads — the spec rejects
-/// look-alike switches whose copy promises non-existent powers (R-CREATE-13), so the panel is
+/// look-alike switches whose copy promises non-existent powers, so the panel is
 /// exactly these, each at its spec'd default.
 /// </summary>
 public sealed record LinkSettingsSwitch(LinkSettingsSwitchKey Key, string Label, string Detail)

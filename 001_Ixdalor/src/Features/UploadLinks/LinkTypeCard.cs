@@ -2,7 +2,7 @@ namespace Ixdalor.Features.UploadLinks;
 
 /// <summary>
 /// One link type, as the picker shows it: the title is the type itself, the pitch one line, and
-/// the capability line — which is where Dormant is felt (R-CREATE-2, -5, -7) — either lit or
+/// the capability line — which is where Dormant is felt — either lit or
 /// carrying the reason it is dark. A reason, when present, is spoken in the control's own
 /// <c>StatusTone</c>.
 ///

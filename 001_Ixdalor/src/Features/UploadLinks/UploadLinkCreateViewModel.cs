@@ -43,7 +43,7 @@ public sealed partial class UploadLinkCreateViewModel : ObservableObject, IEmail
     /// link whose type the user already chose, so the sheet opens on the details step.
     /// It also picks the mutation: the typed link create, or the shipped upload-link
     /// create.</param>
-    /// <param name="funnel">Reports the ENG-1449 funnel. Injected so the tests can
+    /// <param name="funnel">Reports the link funnel. Injected so the tests can
     /// assert the two steps emit what analytics looks for; production sends.</param>
     public UploadLinkCreateViewModel(
         LinkScope scope,
@@ -75,7 +75,7 @@ public sealed partial class UploadLinkCreateViewModel : ObservableObject, IEmail
     public LinkScope Scope => _scope;
     public string ServedFrom { get; }
 
-    // ---- phase 1: the "what do you want to link?" type step (ENG-1449) ----
+    // ---- phase 1: the "what do you want to link?" type step ----
 
     public string DefaultLinkName => _scope.DefaultLinkName;
 
