@@ -1,6 +1,6 @@
 // Stands in for the WinUI XAML markup compiler of the Windows App SDK, off Windows only. That compiler runs
 // on Windows only, and its licence forbids running, patching or working around it elsewhere; on Windows it
-// runs (001_Ixdalor/Ixdalor.csproj) and this generator is not used.
+// runs (Ixdalor/Ixdalor.csproj) and this generator is not used.
 //
 // For each .xaml (an AdditionalFiles item) with x:Class whose code-behind class is in the build, it emits
 // what that compiler gives the code-behind: the partial class on the root element's type, a field for each

@@ -12,7 +12,7 @@ namespace Ixdalor.Tests.TestSupport;
 /// A local gRPC server standing in for the helper: it serves an AgentSocketService implementation
 /// on a pipe name. Off Windows <c>NamedPipeClientStream(".", name)</c> dials the Unix socket
 /// <c>$TMPDIR/CoreFxPipe_&lt;name&gt;</c>, so Kestrel listens there (on Windows on the named pipe
-/// itself) with HTTP/2, over the helper's side of the local TLS set (001_Ixdalor/Tls) as the app
+/// itself) with HTTP/2, over the helper's side of the local TLS set (Ixdalor/Tls) as the app
 /// expects by default.
 /// </summary>
 public sealed class FakeHelper : IAsyncDisposable
