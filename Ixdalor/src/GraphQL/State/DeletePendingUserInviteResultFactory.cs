@@ -60,8 +60,8 @@ namespace Ixdalor.GraphQL.State
         switch (data.DeletePendingUserInvite ?? throw new global::System.ArgumentNullException())
         				#nullable enable
         				{
-        					case global::System.Guid Value52F8930AEF6A09848B5C5AAD349FC2E10:
-        						 result = new global::Ixdalor.GraphQL.State.DeletePendingUserInvite_UserInvites_UserInviteMutations(Value52F8930AEF6A09848B5C5AAD349FC2E10);
+        					case global::System.Guid id:
+        						 result = new global::Ixdalor.GraphQL.State.DeletePendingUserInvite_UserInvites_UserInviteMutations(id);
         						break;
         
         					default:

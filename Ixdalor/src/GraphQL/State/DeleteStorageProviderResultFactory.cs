@@ -75,8 +75,8 @@ namespace Ixdalor.GraphQL.State
         switch (data.Id ?? throw new global::System.ArgumentNullException())
         				#nullable enable
         				{
-        					case global::System.Guid Value149BE86D2BA037EC2F3DAFDF4A1642F7:
-        						 result = new global::Ixdalor.GraphQL.State.DeleteStorageProvider_StorageProviders_Delete_StorageProvider(Value149BE86D2BA037EC2F3DAFDF4A1642F7);
+        					case global::System.Guid id:
+        						 result = new global::Ixdalor.GraphQL.State.DeleteStorageProvider_StorageProviders_Delete_StorageProvider(id);
         						break;
         
         					default:

@@ -75,8 +75,8 @@ namespace Ixdalor.GraphQL.State
         switch (data.Id ?? throw new ArgumentNullException())
         				#nullable enable
         				{
-        					case global::System.Guid Value149BE86D2BA037EC2F3DAFDF4A1642F7:
-        						 result = new global::Ixdalor.GraphQL.DeleteUploadLink_UploadLinks_Delete_UploadLink(Value149BE86D2BA037EC2F3DAFDF4A1642F7,  data.SoftDeletedAt);
+        					case global::System.Guid id:
+        						 result = new global::Ixdalor.GraphQL.DeleteUploadLink_UploadLinks_Delete_UploadLink(id,  data.SoftDeletedAt);
         						break;
         
         					default:

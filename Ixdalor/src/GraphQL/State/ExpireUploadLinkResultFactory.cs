@@ -75,8 +75,8 @@ namespace Ixdalor.GraphQL.State
         switch (data.Id ?? throw new ArgumentNullException())
         				#nullable enable
         				{
-        					case global::System.Guid Value149BE86D2BA037EC2F3DAFDF4A1642F7:
-        						 result = new global::Ixdalor.GraphQL.ExpireUploadLink_UploadLinks_Expire_UploadLink(Value149BE86D2BA037EC2F3DAFDF4A1642F7,  data.ExpiresAt);
+        					case global::System.Guid id:
+        						 result = new global::Ixdalor.GraphQL.ExpireUploadLink_UploadLinks_Expire_UploadLink(id,  data.ExpiresAt);
         						break;
         
         					default:

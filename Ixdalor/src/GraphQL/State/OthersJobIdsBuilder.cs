@@ -123,12 +123,11 @@ namespace Ixdalor.GraphQL.State
             __typename = jsonElement.GetProperty("__typename").GetString();
             if (__typename?.Equals("User", global::System.StringComparison.Ordinal) == true)
             {
-                global::System.String __typenamekqu7sf = __typename;
                 global::Ixdalor.GraphQL.State.JobConnectionData othersJobs = Deserialize_NonNullableIOthersJobIds_Me_OthersJobs(
                     obj.GetPropertyOrNull("othersJobs")
                 );
                 return new global::Ixdalor.GraphQL.State.UserData(
-                    __typenamekqu7sf,
+                    __typename,
                     default,
                     default,
                     default,
@@ -225,7 +224,6 @@ namespace Ixdalor.GraphQL.State
             __typename = jsonElement.GetProperty("__typename").GetString();
             if (__typename?.Equals("Job", global::System.StringComparison.Ordinal) == true)
             {
-                global::System.String __typenamerq1hrd = __typename;
                 global::System.Guid id = Deserialize_NonNullableGuid(obj.GetPropertyOrNull("id"));
                 global::Ixdalor.GraphQL.JobStatus status = Deserialize_NonNullableJobStatus(
                     obj.GetPropertyOrNull("status")
@@ -234,7 +232,7 @@ namespace Ixdalor.GraphQL.State
                     obj.GetPropertyOrNull("insertedAt")
                 );
                 return new global::Ixdalor.GraphQL.State.JobData(
-                    __typenamerq1hrd,
+                    __typename,
                     id,
                     status,
                     default,
@@ -327,7 +325,6 @@ namespace Ixdalor.GraphQL.State
             __typename = jsonElement.GetProperty("__typename").GetString();
             if (__typename?.Equals("PageInfo", global::System.StringComparison.Ordinal) == true)
             {
-                global::System.String __typenamefhpo5b = __typename;
                 global::System.String endCursor = Deserialize_String(
                     obj.GetPropertyOrNull("endCursor")
                 );
@@ -335,7 +332,7 @@ namespace Ixdalor.GraphQL.State
                     obj.GetPropertyOrNull("hasNextPage")
                 );
                 return new global::Ixdalor.GraphQL.State.PageInfoData(
-                    __typenamefhpo5b,
+                    __typename,
                     new global::System.Nullable<global::System.Boolean>(hasNextPage),
                     endCursor
                 );

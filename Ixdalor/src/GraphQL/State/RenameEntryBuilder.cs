@@ -76,12 +76,11 @@ namespace Ixdalor.GraphQL.State
             __typename = jsonElement.GetProperty("__typename").GetString();
             if (__typename?.Equals("FilesMutations", global::System.StringComparison.Ordinal) == true)
             {
-                global::System.String __typenamee5blnc = __typename;
                 global::Ixdalor.GraphQL.State.FolderEntryData rename = Deserialize_NonNullableIRenameEntry_Files_Rename(
                     obj.GetPropertyOrNull("rename")
                 );
                 return new global::Ixdalor.GraphQL.State.FilesMutationsData(
-                    __typenamee5blnc,
+                    __typename,
                     rename,
                     default
                 );
