@@ -2006,10 +2006,14 @@ public sealed partial class ShellView : UserControl
 
         if (session.ActiveComposeIntent is not null)
         {
-            // Whether it was playing is recorded before pausing, so ending the compose resumes
-            // only playback this code stopped.
-            session.SetPausedForComposeResume(Detail.IsPlaying);
-            Detail.PausePlayer();
+            // A compose begun for a drawing keeps playback running. Otherwise whether it was
+            // playing is recorded before pausing, so ending the compose resumes only playback
+            // this code stopped.
+            if (session.AnnotationDraft is null)
+            {
+                session.SetPausedForComposeResume(Detail.IsPlaying);
+                Detail.PausePlayer();
+            }
             return;
         }
 

@@ -121,8 +121,8 @@ public sealed partial class LegacyAgentMigrator : ObservableObject
     /// <summary>
     /// Off-thread probe for the old agent: the uninstall registry key, else the
     /// default install dir under Program Files holding the marker binary
-    /// ('ixdalor-agent.exe'). Resolves the install dir (registry's InstallLocation,
-    /// else the default dir) and the uninstaller path (registry's UninstallString,
+    /// ('ixdalor-agent.exe'). Resolves the install dir (the machine hive's InstallLocation,
+    /// else the default dir) and the uninstaller path (the machine hive's UninstallString,
     /// else 'uninstall.exe' in the install dir, else null). Returns null unless the
     /// marker binary exists or a legacy process runs from the install dir.
     /// </summary>
@@ -149,9 +149,11 @@ public sealed partial class LegacyAgentMigrator : ObservableObject
                 if (key == null) continue;
 
                 displayName ??= key.GetValue("DisplayName") as string;
+                // The uninstaller runs elevated, so its path and the install dir it may be found in
+                // come from the machine hive only, which a user-level process can't write.
                 var location = (key.GetValue("InstallLocation") as string)?.Trim('"');
-                if (!string.IsNullOrEmpty(location)) installLocation ??= location;
-                if (uninstallString == null)
+                if (!string.IsNullOrEmpty(location) && hive == RegistryHive.LocalMachine) installLocation ??= location;
+                if (uninstallString == null && hive == RegistryHive.LocalMachine)
                 {
                     var raw = key.GetValue("UninstallString") as string;
                     if (!string.IsNullOrEmpty(raw))

@@ -136,9 +136,8 @@ public sealed partial class CommentComposerViewModel : ObservableObject
     public void ComposerActivated()
     {
         Session.ClearCommentSelection();
-        // BeginCompose returning true appears to mean playback may keep running; only a false
-        // result pauses it.
-        if (!Session.BeginCompose(returnsFocusToPlayer: false))
+        // A compose already in flight pauses playback here, unless it is an open drawing.
+        if (!Session.BeginCompose(returnsFocusToPlayer: false) && !IsDrawingAnnotation)
         {
             _pausePlayback();
         }
@@ -149,8 +148,8 @@ public sealed partial class CommentComposerViewModel : ObservableObject
     /// button): opens the draft when there isn't one, and drops a post-it at
     /// the playhead when the composing marker is empty — the button alone
     /// doesn't draft a comment body, so the marker must not wait for a
-    /// body-text gesture. Playback starts the session's compose run through
-    /// the drawing.
+    /// body-text gesture. The session's compose run starts here, and playback
+    /// keeps running through the drawing.
     /// </summary>
     public void EnterDrawMode()
     {

@@ -53,6 +53,7 @@ public sealed class VideoSurface : Grid
     private bool _isFullscreen;
 
     private Windows.Foundation.Rect _lastBounds = Windows.Foundation.Rect.Empty;
+    private double _lastScale;
     private bool _active = true;   // input-routing state
 
     public VideoSurface()
@@ -410,10 +411,11 @@ public sealed class VideoSurface : Grid
 
         double scale = XamlRoot.RasterizationScale;
         var bounds = new Windows.Foundation.Rect(topLeft.X, topLeft.Y, ActualWidth, ActualHeight);
-        // The comparison uses DIP bounds and ignores scale. A DPI change with unchanged layout
-        // needs force to re-apply.
-        if (!force && bounds == _lastBounds) return;
+        // The comparison covers the DIP bounds and the scale, so a DPI change with unchanged
+        // layout re-applies too.
+        if (!force && bounds == _lastBounds && scale == _lastScale) return;
         _lastBounds = bounds;
+        _lastScale = scale;
 
         // DIPs are converted to device pixels. At scale 1.5, a slot at (10, 20) sized 101x51
         // becomes x=15, y=30, w=152 (151.5 rounded), h=76 (76.5 rounded to even).
